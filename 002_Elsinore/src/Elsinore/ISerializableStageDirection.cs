@@ -1,0 +1,25 @@
+using Obbevo.IO.Json;
+using Obbevo.Scripting;
+using Obbevo.Scripting.Ast;
+using Elsinore.Game;
+using ObjectTracker = global::ObjectTracker;
+
+namespace Elsinore
+{
+    /// <summary>
+    /// Stage directions that can be serialized should implement this.
+    /// </summary>
+    public interface ISerializableStageDirection : IStageDirection
+    {
+        /// <summary>
+        /// Gets the category and type of the stage direction.
+        /// </summary>
+        string Type { get; }
+
+        /// <summary>
+        /// Gets a JSON representation of the state of this stage direction.
+        /// </summary>
+        /// <returns>JSON blob.</returns>
+        JsonValue ToJson();
+    }
+}

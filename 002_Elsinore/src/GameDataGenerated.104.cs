@@ -1,0 +1,12 @@
+using Obbevo;
+using Obbevo.Scripting;
+using Obbevo.Scripting.Ast;
+using Obbevo.Scripting.CodeGenerator;
+using Elsinore.Game;
+
+/// <summary>
+/// Generated interpreter class for GameData.
+/// File for partial class extension. You may edit this freely.
+/// </summary>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+}
