@@ -6,7 +6,7 @@ using Serialization;
 
 namespace Obbevo
 {
-  public static class DebugProfiler
+  public static partial class DebugProfiler
   {
     /// <summary>
     /// Reads and writes go to the shared handler in Callbacks, so replacing it here affects every

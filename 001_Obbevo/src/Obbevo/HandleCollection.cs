@@ -126,7 +126,7 @@ namespace Obbevo
 
   [Serializable]
   [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-  public class HandleCollection<a, k>
+  public partial class HandleCollection<a, k>
   {
     /// <summary>
     /// One counter per key, so different keys count independently and can hand out the same id.

@@ -7,7 +7,7 @@ namespace Obbevo.Collections
 
   [Serializable]
   [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-  public class MutableStack<T> : IEnumerable<T>
+  public partial class MutableStack<T> : IEnumerable<T>
   {
     internal Stack<T> contents;
 

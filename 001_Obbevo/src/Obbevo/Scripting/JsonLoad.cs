@@ -6,7 +6,7 @@ using Obbevo.IO;
 using static Obbevo.IO.Json;
 namespace Obbevo.Scripting{
 
-public static class JsonLoad{
+public static partial class JsonLoad{
 
 public static a jload<a>(Dictionary< object, JsonValue> mm, JsonValue obj, string key, FSharpFunc<JsonValue, a> fn)
 {

@@ -17,9 +17,9 @@ namespace u.ae
         /// The atom is built from the predicate held in Obbevo.Logic.TRUE, not from TruePredicate
         /// above.
         /// </summary>
-        internal static readonly GroundAtom TrueGroundAtom = new GroundAtom(Obbevo.Logic.TRUE.bbp, FSharpList<GroundTerm>.Empty);
+        internal static readonly GroundAtom TrueGroundAtom = new GroundAtom(Obbevo.Logic.TRUE.Name, FSharpList<GroundTerm>.Empty);
         internal static readonly Predicate FalsePredicate = new Predicate("false", 0);
-        internal static readonly GroundAtom FalseGroundAtom = new GroundAtom(Obbevo.Logic.FALSE.bbp, FSharpList<GroundTerm>.Empty);
+        internal static readonly GroundAtom FalseGroundAtom = new GroundAtom(Obbevo.Logic.FALSE.Name, FSharpList<GroundTerm>.Empty);
         internal static readonly GroundLiteral PositiveTrueLiteral = new GroundLiteral(Obbevo.Logic.TrueAtom, true);
         internal static readonly GroundLiteral NegativeTrueLiteral = new GroundLiteral(Obbevo.Logic.TrueAtom, false);
         internal static readonly GroundLiteral PositiveFalseLiteral = new GroundLiteral(Obbevo.Logic.FalseAtom, true);

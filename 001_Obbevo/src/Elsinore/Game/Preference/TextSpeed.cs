@@ -11,5 +11,16 @@ namespace Elsinore.Game.Preference
     Fast,
     Fastest,
     Instant,
+    TextSpeedInfinity,
+    TextSpeed10,
+    TextSpeed9,
+    TextSpeed8,
+    TextSpeed7,
+    TextSpeed5,
+    TextSpeed4,
+    TextSpeed3,
+    TextSpeed2,
+    TextSpeed1Slow,
+    TextSpeed0IsMax,
   }
 }
