@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -184,7 +185,7 @@ namespace Obbevo
   /// <summary>A literal over a logic domain: fid is the index of the fact, pol the truth it asks for.</summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
-  public sealed class CompiledLiteral : IEquatable<CompiledLiteral>
+  public sealed class CompiledLiteral : IEquatable<CompiledLiteral>, IComparable
   {
     public int fid { get; }
     public bool pol { get; }
@@ -194,14 +195,22 @@ namespace Obbevo
     public bool Equals(CompiledLiteral other) { return other != null && fid == other.fid && pol == other.pol; }
     public override bool Equals(object obj) { return Equals(obj as CompiledLiteral); }
     public override int GetHashCode() { return fid * 2 + (pol ? 1 : 0); }
+    public int CompareTo(object obj) { return GetHashCode().CompareTo(obj.GetHashCode()); }
   }
 
   /// <summary>A GroundCnf compiled against a logic domain (see Logic.LogicDomain.CompileCnf).</summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
-  public sealed class CompiledCnf
+  public sealed class CompiledCnf : IStructuralEquatable, IStructuralComparable
   {
     public CompiledLiteral[][] cnfLits { get; }
     public CompiledCnf(CompiledLiteral[][] cnfLits) { this.cnfLits = cnfLits; }
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      var o = obj as CompiledCnf;
+      return o != null && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, cnfLits, o.cnfLits);
+    }
+    public int GetHashCode(IEqualityComparer comp) { return LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, cnfLits); }
+    public int CompareTo(object obj, IComparer comp) { return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, cnfLits, ((CompiledCnf)obj).cnfLits); }
   }
 }

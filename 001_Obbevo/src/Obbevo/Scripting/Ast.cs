@@ -68,8 +68,8 @@ namespace Obbevo.Scripting
       // expression.
       if (e.Tag == 3) {
           var call = (ExpressionT.CallFunc) e;
-          if (call.item1.cey.Tag == 2) {
-              var op = ((ExpressionT.OperatorExp) call.item1.cey).item;
+          if (call.item1.expr.Tag == 2) {
+              var op = ((ExpressionT.OperatorExp) call.item1.expr).item;
               return FSharpOption<Tuple<Ast.Operator, Ast.Expression[]>>.Some(new
                         Tuple<Ast.Operator, Ast.Expression[]>(op, call.item2));
           }
@@ -84,8 +84,8 @@ namespace Obbevo.Scripting
             var call = (ExpressionT.CallFunc) e;
             // Tag 1 in the function position is the identifier case; the argument array is
             // returned as it stands, without copying.
-            if (call.item1.cey.Tag == 1) {
-                var name = ((ExpressionT.Ident) call.item1.cey).item;
+            if (call.item1.expr.Tag == 1) {
+                var name = ((ExpressionT.Ident) call.item1.expr).item;
                 return FSharpOption<Tuple<string, Ast.Expression[]>>.Some(new
                           Tuple<string, Ast.Expression[]>(name, call.item2));
             }

@@ -11,7 +11,7 @@ namespace Obbevo.Scripting
   /// Marks the class as an F# module, so F# code calls these as module functions.
   /// </summary>
   [CompilationMapping(SourceConstructFlags.Module)]
-  public static class AstManipulation
+  public static partial class AstManipulation
   {
     internal static void IterateStatements(FSharpFunc<Statement, Unit> f, Statement s)
     {
@@ -62,7 +62,7 @@ namespace Obbevo.Scripting
     public static void iterBasicStmts(FSharpFunc<Statement, Unit> f, Scene scene)
     {
       // Each top-level statement is walked in source order.
-      Statement[] statements = scene.Stmts;
+      Statement[] statements = scene.Statements;
 
       foreach (var s in statements)
         IterateStatements(f, s);
@@ -181,7 +181,7 @@ namespace Obbevo.Scripting
         case 2:
         {
           StatementT.Action action = (StatementT.Action)stmt;
-          ActionStatement actionStatement = action.Item.Stmt;
+          ActionStatement actionStatement = action.Item.Statement;
           
           // Only stage directions contribute expressions, namely their argument list. Other action
           // kinds are skipped.
@@ -235,7 +235,7 @@ namespace Obbevo.Scripting
     })]
     public static void iterInternalExpressions(FSharpFunc<Expression, Unit> f, Scene scene)
     {
-      Statement[] statements = scene.Stmts;
+      Statement[] statements = scene.Statements;
 
       foreach (var s in statements)
         IterateStatementExpressions(f, s);
@@ -261,7 +261,7 @@ namespace Obbevo.Scripting
         case 2:
         {
           StatementT.Action action = (StatementT.Action)stmt;
-          ActionStatement actionStatement = action.Item.Stmt;
+          ActionStatement actionStatement = action.Item.Statement;
           
           // Actions other than stage directions have no expressions to map and are returned as the
           // same instance.
@@ -282,7 +282,7 @@ namespace Obbevo.Scripting
             StatementT.NewAction(new Ast.Action(
                                             ActionStatement.NewStageDirection(
                                                 stageType, stage, nargs), 
-                                            item.Filters, item.Metadata)),
+                                            item.Label, item.Tags)),
             s.Meta);
         }
         case 3:
@@ -330,7 +330,7 @@ namespace Obbevo.Scripting
     {
       // The scene keeps its name and meta; only its statements are rebuilt.
       string name = scene.Name;
-      Statement[] statements = scene.Stmts;
+      Statement[] statements = scene.Statements;
       Statement[] statementArray = new Statement[statements.Length];
       string str = name;
 
@@ -407,7 +407,7 @@ namespace Obbevo.Scripting
         case 2:
         {
           StatementT.Action action = (StatementT.Action)stmt;
-          ActionStatement actionStatement = action.Item.Stmt;
+          ActionStatement actionStatement = action.Item.Statement;
           
           if (!actionStatement.IsStageDirection)
             return s;
@@ -426,7 +426,7 @@ namespace Obbevo.Scripting
             StatementT.NewAction(new Ast.Action(
                                             ActionStatement.NewStageDirection(
                                                 stageType, stage, nargs),
-                                            item.Filters, item.Metadata)),
+                                            item.Label, item.Tags)),
             s.Meta);
         }
         case 3:
@@ -471,7 +471,7 @@ namespace Obbevo.Scripting
     {
       // The scene keeps its name and meta; only its statements are rebuilt.
       string name = scene.Name;
-      Statement[] statements = scene.Stmts;
+      Statement[] statements = scene.Statements;
       Statement[] statementArray = new Statement[statements.Length];
       string str = name;
 
@@ -645,7 +645,7 @@ namespace Obbevo.Scripting
         case 2:
           {
             StatementT.Action action = (StatementT.Action)stmt.Stmt;
-            ActionStatement actionStatement = action.Item.Stmt;
+            ActionStatement actionStatement = action.Item.Statement;
             
             if (!actionStatement.IsStageDirection)
             {
@@ -667,7 +667,7 @@ namespace Obbevo.Scripting
             for (int i = 0; i < nargs.Length; i++)
               nargs[i] = _f.Invoke(args[i]);
 
-            stmt1 = StatementT.NewAction(new Ast.Action(ActionStatement.NewStageDirection(stageType, stage, nargs), item.Filters, item.Metadata));
+            stmt1 = StatementT.NewAction(new Ast.Action(ActionStatement.NewStageDirection(stageType, stage, nargs), item.Label, item.Tags));
             break;
           }
         case 3:
@@ -715,7 +715,7 @@ namespace Obbevo.Scripting
       // own meta is used only as that parent and is stored back unchanged.
       FSharpFunc<Statement, Statement> fsharpFunc =
         mapStmt.Invoke(scene.Meta);
-      Statement[] stmts = scene.Stmts;
+      Statement[] stmts = scene.Statements;
       Statement[] statementArray = new Statement[stmts.Length];
       string str = name;
 
@@ -744,7 +744,7 @@ namespace Obbevo.Scripting
 
       // Program metadata and scene names are kept as they are. Only statement and expression meta
       // are rewritten.
-      return new Program(statementArray, p.Metadata);
+      return new Program(statementArray, p.Types);
     }
 
     [CompilationArgumentCounts(new int[]
@@ -763,7 +763,7 @@ namespace Obbevo.Scripting
         Ast.Action item = action1.Item;
         // The do-nothing branch copies the original action's filters, metadata and statement meta,
         // so both branches carry the same attributes.
-        Statement elseItem = new Statement(StatementT.NewAction(new Ast.Action(ActionStatement.NopAction, item.Filters, item.Metadata)), action.Meta);
+        Statement elseItem = new Statement(StatementT.NewAction(new Ast.Action(ActionStatement.NopAction, item.Label, item.Tags)), action.Meta);
 
         // The if takes the meta argument, not the action's meta.
         return new Statement(StatementT.NewIfStatement(cond, action, FSharpOption<Statement>.Some(elseItem)), meta);

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 
 namespace Obbevo.Scripting
 {
-    public static class FlowAnalysis
+    public static partial class FlowAnalysis
     {
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace Obbevo.Scripting
         internal static int AppendStatement(List<List<Ast.Statement>> blocks, List<(int, int)> edges, int currentBlock, Ast.Statement stmt)
         {
             FSharpFunc<int, FSharpFunc<Ast.Statement, int>> blockFold = new BlockFoldStep(blocks, edges);
-            var kind = stmt.cfh;
+            var kind = stmt.stmt;
 
             switch (kind.Tag)
             {
@@ -93,7 +93,7 @@ namespace Obbevo.Scripting
 
             blocks.Add(new List<Ast.Statement>());
             int startBlock = blocks.Count - 1;
-            ArrayModule.Fold<Ast.Statement, int>(graphFold, startBlock, scene.cfk);
+            ArrayModule.Fold<Ast.Statement, int>(graphFold, startBlock, scene.statements);
 
             // The node count equals the block count, so every edge endpoint is a valid index into
             // Blocks.
