@@ -30,20 +30,23 @@ namespace UnityEngine {
         /// <summary>The first live camera tagged MainCamera.</summary>
         public static Camera main => Array.Find(FindObjectsOfType<Camera>(), c => c.CompareTag("MainCamera"));
         public static Camera current => main;
-        const float fieldOfView = 60f;
 
-        /// <summary>A perspective camera through its transform, over the whole screen.</summary>
+        /// <summary>Half the view's height and width at a depth: a 60 degree perspective camera
+        /// through its transform, over the whole screen.</summary>
+        static (float h, float w) HalfView(float depth) {
+            var h = (float)Math.Tan(30 * Mathf.Deg2Rad) * depth;
+            return (h, h * Screen.width / Screen.height);
+        }
+
         public Vector3 WorldToViewportPoint(Vector3 position) {
             var p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-            var h = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2) * p.z;
-            var w = h * Screen.width / Screen.height;
+            var (h, w) = HalfView(p.z);
             return new Vector3(0.5f + p.x / (2 * w), 0.5f + p.y / (2 * h), p.z);
         }
         public Vector3 ViewportToScreenPoint(Vector3 position) => new Vector3(position.x * Screen.width, position.y * Screen.height, position.z);
         public Vector3 WorldToScreenPoint(Vector3 position) => ViewportToScreenPoint(WorldToViewportPoint(position));
         public Vector3 ScreenToWorldPoint(Vector3 position) {
-            var h = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2) * position.z;
-            var w = h * Screen.width / Screen.height;
+            var (h, w) = HalfView(position.z);
             var p = new Vector3((position.x / Screen.width - 0.5f) * 2 * w, (position.y / Screen.height - 0.5f) * 2 * h, position.z);
             return transform.rotation * p + transform.position;
         }

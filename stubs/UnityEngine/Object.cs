@@ -18,6 +18,7 @@ namespace UnityEngine {
         public override bool Equals(object o) => o is Object x && this == x;
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
+        internal Object CloneShallow() => (Object)MemberwiseClone();
 
         /// <summary>Destroyed at the end of the frame, as in the engine.</summary>
         public static void Destroy(Object obj) {
@@ -31,30 +32,22 @@ namespace UnityEngine {
 
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
 
-        /// <summary>Components (or game objects) of live, active game objects.</summary>
+        /// <summary>Components of live, active game objects.</summary>
         public static T[] FindObjectsOfType<T>() where T : Object =>
             GameObject.live.Where(g => g.activeInHierarchy)
-                .SelectMany(g => typeof(T) == typeof(GameObject) ? new Object[] { g } : g.components.ToArray())
-                .OfType<T>().ToArray();
+                .SelectMany(g => g.components).OfType<T>().ToArray();
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null, false);
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object {
-            var copy = Instantiate(original, null, false);
-            var t = (copy as GameObject ?? (copy as Component).gameObject).transform;
-            t.position = position;
-            t.rotation = rotation;
-            return copy;
-        }
+        public static T Instantiate<T>(T original) where T : Object => Copy(original, null, false, null);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => Copy(original, parent, false, null);
+        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object => Copy(original, parent, instantiateInWorldSpace, null);
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => Copy(original, null, false, (position, rotation));
 
         /// <summary>
         /// Copies the original's whole game object tree; fields of the copied components that point
         /// into the original tree are pointed at the copies, and their events start with no
-        /// listeners. Awake and OnEnable run on the copy.
+        /// listeners. Awake and OnEnable run on the copy once it is placed.
         /// </summary>
-        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object {
+        static T Copy<T>(T original, Transform parent, bool instantiateInWorldSpace, (Vector3, Quaternion)? place) where T : Object {
             var srcGo = original as GameObject ?? (original as Component).gameObject;
             var map = new Dictionary<Object, Object>();
             var copy = srcGo.CloneTree(map);
@@ -66,6 +59,7 @@ namespace UnityEngine {
                         else if (f.GetValue(c) is Events.IListeners e) f.SetValue(c, Activator.CreateInstance(e.GetType()));
             }
             if (parent != null) copy.transform.SetParent(parent, instantiateInWorldSpace);
+            if (place is (Vector3 p, Quaternion r)) { copy.transform.position = p; copy.transform.rotation = r; }
             copy.Activate();
             return (T)map[original];
         }
@@ -210,7 +204,7 @@ namespace UnityEngine {
             map[this] = go;
             go.components.Clear();
             foreach (var c in components) {
-                var c2 = (Component)c.MemberwiseCloneComponent();
+                var c2 = (Component)c.CloneShallow();
                 c2.gameObject = go;
                 if (c2 is MonoBehaviour mb) { mb.awoken = false; mb.started = false; }
                 if (c2 is Transform t2) { t2.children = new List<Transform>(); t2.parent_ = null; }
@@ -235,10 +229,5 @@ namespace UnityEngine {
             }
             return null;
         }
-    }
-
-    static class CloneExt {
-        static readonly MethodInfo clone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
-        internal static object MemberwiseCloneComponent(this Component c) => clone.Invoke(c, null);
     }
 }

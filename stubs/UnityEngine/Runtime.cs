@@ -30,7 +30,7 @@ namespace UnityEngine {
         public static bool isDebugBuild => true;
 
         static void Emit(LogType type, string message, string stackTrace = "") {
-            (type == LogType.Log ? Console.Out : Console.Error).WriteLine(message);
+            (type == LogType.Log ? Console.Out : Console.Error).WriteLine(stackTrace == "" ? message : message + "\n" + stackTrace);
             Application.Raise(message, stackTrace, type);
         }
 

@@ -7,7 +7,9 @@ using Xunit;
 
 namespace Tests.Engine
 {
-  // One class, so the tests never drive the engine's single frame loop at the same time.
+  // The engine has one frame loop: every test class that drives it joins this collection, so
+  // they never run at the same time.
+  [Collection("Engine")]
   public class EngineTests
   {
     class EchoBackend : IConsoleBackend

@@ -49,7 +49,7 @@ namespace Tests.Json
     [InlineData("\"\\q\"", "(1,3)")]
     public void MalformedInputNamesLineAndColumn(string text, string where)
     {
-      var e = Assert.Throws<FormatException>(() => ParseWithMeta(text, "f.json"));
+      var e = Assert.Throws<JsonException>(() => ParseWithMeta(text, "f.json"));
       Assert.StartsWith("f.json" + where, e.Message);
     }
 

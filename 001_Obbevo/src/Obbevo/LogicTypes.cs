@@ -11,8 +11,8 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class Predicate : IEquatable<Predicate>, IComparable<Predicate>, IComparable
   {
-    public string Name { get; }
-    public int Arity { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public string Name { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 1)] public int Arity { get; }
 
     public Predicate(string name, int arity) { Name = name; Arity = arity; }
 
@@ -68,7 +68,7 @@ namespace Obbevo
     {
       internal readonly int item;
       internal Constant(int item) { this.item = item; }
-      public int Item { get { return item; } }
+      [CompilationMapping(SourceConstructFlags.Field, 0, 0)] public int Item { get { return item; } }
     }
 
     [Serializable]
@@ -77,8 +77,8 @@ namespace Obbevo
       internal readonly string item1;
       internal readonly GroundTerm[] item2;
       internal Function(string item1, GroundTerm[] item2) { this.item1 = item1; this.item2 = item2; }
-      public string Item1 { get { return item1; } }
-      public GroundTerm[] Item2 { get { return item2; } }
+      [CompilationMapping(SourceConstructFlags.Field, 1, 0)] public string Item1 { get { return item1; } }
+      [CompilationMapping(SourceConstructFlags.Field, 1, 1)] public GroundTerm[] Item2 { get { return item2; } }
     }
 
     public int CompareTo(GroundTerm other)
@@ -119,8 +119,8 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class GroundAtom : IEquatable<GroundAtom>, IComparable<GroundAtom>, IComparable
   {
-    public string Name { get; }
-    public FSharpList<GroundTerm> Args { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public string Name { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 1)] public FSharpList<GroundTerm> Args { get; }
 
     public GroundAtom(string name, FSharpList<GroundTerm> args) { Name = name; Args = args; }
 
@@ -154,8 +154,8 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class GroundLiteral : IEquatable<GroundLiteral>, IComparable<GroundLiteral>, IComparable
   {
-    public GroundAtom Atom { get; }
-    public bool bbw { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public GroundAtom Atom { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 1)] public bool bbw { get; }
 
     public GroundLiteral(GroundAtom atom, bool sign) { Atom = atom; bbw = sign; }
 
@@ -178,7 +178,7 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class GroundCnf
   {
-    public GroundLiteral[][] cnfCnj { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public GroundLiteral[][] cnfCnj { get; }
     public GroundCnf(GroundLiteral[][] cnfCnj) { this.cnfCnj = cnfCnj; }
   }
 
@@ -187,8 +187,8 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class CompiledLiteral : IEquatable<CompiledLiteral>, IComparable
   {
-    public int fid { get; }
-    public bool pol { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public int fid { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 1)] public bool pol { get; }
 
     public CompiledLiteral(int fid, bool pol) { this.fid = fid; this.pol = pol; }
 
@@ -203,7 +203,7 @@ namespace Obbevo
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class CompiledCnf : IStructuralEquatable, IStructuralComparable
   {
-    public CompiledLiteral[][] cnfLits { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 0)] public CompiledLiteral[][] cnfLits { get; }
     public CompiledCnf(CompiledLiteral[][] cnfLits) { this.cnfLits = cnfLits; }
     public bool Equals(object obj, IEqualityComparer comp)
     {

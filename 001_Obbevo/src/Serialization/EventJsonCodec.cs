@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.IO;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -17,7 +17,7 @@ namespace Serialization
     {
         /// <summary>
         /// Hashes every field of an event with the supplied comparer, in the reverse of declaration
-        /// order (bfg first, beq last). Any field added to equality must be added here too, or
+        /// order (bfg first, Id last). Any field added to equality must be added here too, or
         /// events that compare equal could hash differently.
         /// </summary>
         internal static int ComputeEventHash(IEqualityComparer comp, ElsinoreEvent @this, Unit unitVar)
@@ -31,7 +31,7 @@ namespace Serialization
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bff) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bfe) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpOption<string>>(comp, @this.bfd) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpOption<string>>(comp, @this.bfc) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpOption<string>>(comp, @this.Description) + ((hash << 6) + (hash >> 2)));
             // The enum is hashed by its underlying integer value, so renaming a member keeps the
             // hash but renumbering it does not.
             hash = -1640531527 + ((int)@this.bfb + ((hash << 6) + (hash >> 2)));
@@ -46,10 +46,9 @@ namespace Serialization
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<RoomId[]>(comp, @this.bet) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (@this.bes.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<TimeWindow[]>(comp, @this.ber) + ((hash << 6) + (hash >> 2)));
-            // beq is hashed but is not compared in EventsEqualPartOne or EventsEqualPartTwo, so
-            // two events that differ only in beq compare equal under the comparer; any hash still
-            // has to agree with that equality.
-            hash = -1640531527 + (@this.beq.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+            // Id is not compared in EventsEqualPartOne or EventsEqualPartTwo; ElsinoreEvent.Equals
+            // compares it before calling them, so the hash agrees with that equality.
+            hash = -1640531527 + (@this.Id.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
             return hash;
         }
 
@@ -70,7 +69,7 @@ namespace Serialization
                 {
                     if (@this.bfb == that.bfb)
                     {
-                        if (LanguagePrimitives.GenericEqualityWithComparer<FSharpOption<string>>(comp, @this.bfc, that.bfc))
+                        if (LanguagePrimitives.GenericEqualityWithComparer<FSharpOption<string>>(comp, @this.Description, that.Description))
                         {
                             if (LanguagePrimitives.GenericEqualityWithComparer<FSharpOption<string>>(comp, @this.bfd, that.bfd))
                             {
@@ -204,8 +203,8 @@ namespace Serialization
 
         /// <summary>
         /// Equality without a caller-supplied comparer, using F#'s ER semantics, under which NaN
-        /// equals NaN. Scenes are compared here by their bcx strings alone. Only the fields bex
-        /// through bfg are checked; ber, bes, bet, beu, bev and bew are not.
+        /// equals NaN. Scenes are compared here by their Name strings alone. Only the fields bex
+        /// through bfg are checked here; ElsinoreEvent.Equals checks Id and ber through bew first.
         /// </summary>
         internal static bool EventsEqualExact(ElsinoreEvent @this, ElsinoreEvent obj, Unit unitVar)
         {
@@ -219,12 +218,12 @@ namespace Serialization
                         SceneId thatScene = obj.bfa;
                         // string.Equals is ordinal and case-sensitive, and two null strings
                         // compare equal.
-                        bool sameScene = string.Equals(thisScene.bcx, thatScene.bcx);
+                        bool sameScene = string.Equals(thisScene.Name, thatScene.Name);
                         if (sameScene)
                         {
                             if (@this.bfb == obj.bfb)
                             {
-                                if (LanguagePrimitives.GenericEqualityER<FSharpOption<string>>(@this.bfc, obj.bfc))
+                                if (LanguagePrimitives.GenericEqualityER<FSharpOption<string>>(@this.Description, obj.Description))
                                 {
                                     if (LanguagePrimitives.GenericEqualityER<FSharpOption<string>>(@this.bfd, obj.bfd))
                                     {
@@ -869,7 +868,7 @@ namespace Serialization
                 CharacterId key = kvp.Key;
                 // bcv is written out as the property name, and this must match what CharacterId
                 // was built from for the output to read back the same way.
-                return new Tuple<string, JsonValue>(key.bcv, valueConverter.Invoke(kvp.Value));
+                return new Tuple<string, JsonValue>(key.Name, valueConverter.Invoke(kvp.Value));
             }
         }
 
@@ -883,7 +882,7 @@ namespace Serialization
 
             public override JsonValue Invoke(RoomId x)
             {
-                return JsonValue.NewString(x.bcz);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -911,7 +910,7 @@ namespace Serialization
 
             public override JsonValue Invoke(CharacterId x)
             {
-                return JsonValue.NewString(x.bcv);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -929,7 +928,7 @@ namespace Serialization
                 ConjunctiveNormalForm conjunction = tupledArg.Item2;
                 // The condition is grounded with Logic.groundCnfOf before it is written, so the
                 // output is the ground form rather than the parsed one.
-                return new Tuple<string, JsonValue>(character.bcv, DataUtil.cnf2j(Logic.groundCnfOf(conjunction)));
+                return new Tuple<string, JsonValue>(character.Name, DataUtil.cnf2j(Logic.groundCnfOf(conjunction)));
             }
         }
 
@@ -944,7 +943,7 @@ namespace Serialization
             public override Tuple<string, JsonValue> Invoke(KeyValuePair<CharacterId, ArrivalLocation> kvp)
             {
                 CharacterId key = kvp.Key;
-                return new Tuple<string, JsonValue>(key.bcv, kvp.Value.ToJson());
+                return new Tuple<string, JsonValue>(key.Name, kvp.Value.ToJson());
             }
         }
 

@@ -381,7 +381,7 @@ public override JsonValue Invoke(HEventId x)
 {
 // Every id type is written back as a plain JSON string from its single string field. That is the
 // same form the JsonTo*Id closures read, so a write followed by a read gives an equal id.
-return JsonValue.NewString(x.bcu);
+return JsonValue.NewString(x.Name);
 }
 }
 [System.SerializableAttribute]
@@ -392,7 +392,7 @@ internal RoomIdToJson(){
 }
 public override JsonValue Invoke(RoomId x)
 {
-return JsonValue.NewString(x.bcz);
+return JsonValue.NewString(x.Name);
 }
 }
 [System.SerializableAttribute]
@@ -414,7 +414,7 @@ internal CharacterIdToJson(){
 }
 public override JsonValue Invoke(CharacterId x)
 {
-return JsonValue.NewString(x.bcv);
+return JsonValue.NewString(x.Name);
 }
 }
 [System.SerializableAttribute]
@@ -429,7 +429,7 @@ var a = tupledArg.Item1;
 var b = tupledArg.Item2;
 // The condition is written with DataUtil.cnf2j, which is the writer side of parseGroundConjunction
 // used when reading.
-return new Tuple<string, JsonValue>(a.bcv, DataUtil.cnf2j(b));
+return new Tuple<string, JsonValue>(a.Name, DataUtil.cnf2j(b));
 }
 }
 [System.SerializableAttribute]
@@ -441,7 +441,7 @@ internal ArrivalKeyValueToJsonPair(){
 public override Tuple<string, JsonValue> Invoke(KeyValuePair<CharacterId, ArrivalLocation> kvp)
 {
 var a = kvp.Key;
-return new Tuple<string, JsonValue>(a.bcv, kvp.Value.ToJson());
+return new Tuple<string, JsonValue>(a.Name, kvp.Value.ToJson());
 }
 }
 [System.SerializableAttribute]
@@ -452,7 +452,7 @@ internal SceneIdToJson(){
 }
 public override JsonValue Invoke(SceneId x)
 {
-return JsonValue.NewString(x.bcx);
+return JsonValue.NewString(x.Name);
 }
 }
 [System.SerializableAttribute]
@@ -463,7 +463,7 @@ internal SceneIdToJson2(){
 }
 public override JsonValue Invoke(SceneId x)
 {
-return JsonValue.NewString(x.bcx);
+return JsonValue.NewString(x.Name);
 }
 }
 [System.SerializableAttribute]
@@ -474,7 +474,7 @@ internal SceneIdToJson3(){
 }
 public override JsonValue Invoke(SceneId x)
 {
-return JsonValue.NewString(x.bcx);
+return JsonValue.NewString(x.Name);
 }
 }
 }}

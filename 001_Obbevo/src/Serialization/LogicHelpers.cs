@@ -11,16 +11,16 @@ using static Obbevo.IO.Json;
 namespace Serialization {
 internal static class LogicHelpers {
     /// <summary>
-    /// A stage action may start only if slot i has not started and every index in action.bcq is
-    /// marked done. An empty bcq array needs nothing else, so a not-yet-started action is ready at
-    /// once. Each bcq entry must be a valid index into isDone.
+    /// A stage action may start only if slot i has not started and every index in action.Blocks is
+    /// marked done. An empty Blocks array needs nothing else, so a not-yet-started action is ready at
+    /// once. Each Blocks entry must be a valid index into isDone.
     /// </summary>
     internal static bool IsStageReady(Elsinore.Game.StageDirector x, int i, Obbevo.Scripting.InterpreterResult action) {
         // A started action is never reported ready again, even if all its blocks are done.
         if (x.isStarted[i]) {
             return false;
         }
-        int[] blocks = action.bcq;
+        int[] blocks = action.Blocks;
         for (int index = 0; index < blocks.Length; index = index + 1) {
             if (!x.isDone[blocks[index]]) {
                 return false;
@@ -72,9 +72,9 @@ internal static class LogicHelpers {
     }
     internal static int IndexOfLeadAtom(Elsinore.Game.LeadUpdater @this, Elsinore.Game.LeadType typ, Elsinore.Game.Lead lead, Elsinore.Game.LeadLine line, FSharpFunc<LeadType, FSharpFunc<string, FSharpFunc<string, GroundAtom>>> atomfn) {
         Elsinore.Game.LeadUpdater updater = @this;
-        // The atom is built from the lead type, lead.bih and line.bid, and then looked up in the
+        // The atom is built from the lead type, lead.Id and line.Id, and then looked up in the
         // logic domain. A missing atom gives whatever IndexOfAtom returns for it.
-        return updater.logic.domain.IndexOfAtom(FSharpFunc<Elsinore.Game.LeadType, string>.InvokeFast<string, Obbevo.GroundAtom>(atomfn, typ, lead.bih, line.bid));
+        return updater.logic.domain.IndexOfAtom(FSharpFunc<Elsinore.Game.LeadType, string>.InvokeFast<string, Obbevo.GroundAtom>(atomfn, typ, lead.Id, line.Id));
     }
     internal static Elsinore.Game.LeadLineCheckData CreateLeadLineCheckData(Elsinore.Game.LeadUpdater @this, Elsinore.Game.LeadType typ, FSharpFunc<Obbevo.Scripting.Ast.Expression, CompiledCnf> getCnf, Elsinore.Game.Lead lead, Elsinore.Game.LeadLine line) {
         Elsinore.Game.LeadUpdater updater = @this;
@@ -125,38 +125,38 @@ internal static class LogicHelpers {
     /// CompareTimelineItemWith.
     /// </summary>
     internal static int CompareTimelineItem(TimelineItem @this, TimelineItem obj, Microsoft.FSharp.Core.Unit unitVar) {
-        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<SceneId[]>(LanguagePrimitives.GenericComparer, @this.bmr, obj.bmr);
+        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<SceneId[]>(LanguagePrimitives.GenericComparer, @this.sceneIds, obj.sceneIds);
         if (result != 0) {
             return result;
         }
-        result = @this.bms.CompareTo(obj.bms);
+        result = @this.startTick.CompareTo(obj.startTick);
         if (result != 0) {
             return result;
         }
-        result = @this.bmt.CompareTo(obj.bmt);
+        result = @this.endTick.CompareTo(obj.endTick);
         if (result != 0) {
             return result;
         }
-        return @this.bmu.CompareTo(obj.bmu);
+        return @this.died.CompareTo(obj.died);
     }
     /// <summary>
     /// Same field order as CompareTimelineItem. Only the array comparison uses the caller's
     /// comparer.
     /// </summary>
     internal static int CompareTimelineItemWith(IComparer comp, TimelineItem @this, TimelineItem objTemp, Microsoft.FSharp.Core.Unit unitVar) {
-        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<SceneId[]>(comp, @this.bmr, objTemp.bmr);
+        int result = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<SceneId[]>(comp, @this.sceneIds, objTemp.sceneIds);
         if (result != 0) {
             return result;
         }
-        result = @this.bms.CompareTo(objTemp.bms);
+        result = @this.startTick.CompareTo(objTemp.startTick);
         if (result != 0) {
             return result;
         }
-        result = @this.bmt.CompareTo(objTemp.bmt);
+        result = @this.endTick.CompareTo(objTemp.endTick);
         if (result != 0) {
             return result;
         }
-        return @this.bmu.CompareTo(objTemp.bmu);
+        return @this.died.CompareTo(objTemp.died);
     }
     [System.Serializable]
     internal sealed class IsTerminalResult : FSharpFunc<Obbevo.Scripting.InterpreterResult, bool> {
@@ -166,7 +166,7 @@ internal static class LogicHelpers {
         public override bool Invoke(Obbevo.Scripting.InterpreterResult result) {
             // Only tags 1 and 4 count as non-terminal. Any other tag, including one added later,
             // counts as terminal unless it is listed here.
-            switch (result.bcp.Tag) {
+            switch (result.Action.Tag) {
             case 1:
             case 4:
                 return false;
@@ -408,7 +408,7 @@ internal static class LogicHelpers {
         public override JsonValue Invoke(InterpreterResult ir) {
             // The fields are written in the order action, blocks, changes. The key names must stay
             // equal to those read by InterpreterResultParser.
-            FSharpList<System.Tuple<string, JsonValue>> fields = FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("action", ir.bcp.ToJson(new LogicHelpers.StageDirectionFormatter(formatStageDirection))), FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("blocks", JsonLoad.jArrayFromArray<int>(new LogicHelpers.IntJsonFormatter(), ir.bcq)), FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("changes", JsonLoad.jArrayFromArray<GroundLiteral>(new LogicHelpers.LiteralJsonFormatter(), ir.bcr)), FSharpList<System.Tuple<string, JsonValue>>.Empty)));
+            FSharpList<System.Tuple<string, JsonValue>> fields = FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("action", ir.Action.ToJson(new LogicHelpers.StageDirectionFormatter(formatStageDirection))), FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("blocks", JsonLoad.jArrayFromArray<int>(new LogicHelpers.IntJsonFormatter(), ir.Blocks)), FSharpList<System.Tuple<string, JsonValue>>.Cons(new System.Tuple<string, JsonValue>("changes", JsonLoad.jArrayFromArray<GroundLiteral>(new LogicHelpers.LiteralJsonFormatter(), ir.LogicChanges)), FSharpList<System.Tuple<string, JsonValue>>.Empty)));
             return JsonValue.NewObject(JObject.ofList(fields));
         }
     }
@@ -419,7 +419,7 @@ internal static class LogicHelpers {
         }
         public override JsonValue Invoke(CharacterId x) {
             // Writes the raw bcv text. CharacterIdParser reads it back as the same id.
-            return JsonValue.NewString(x.bcv);
+            return JsonValue.NewString(x.Name);
         }
     }
     [System.Serializable]
@@ -508,7 +508,7 @@ internal static class LogicHelpers {
         public Elsinore.Game.LeadType LeadType;
         public FSharpFunc<Obbevo.Scripting.Ast.Expression, CompiledCnf> getCnf;
         public override Elsinore.Game.LeadLineCheckData[] Invoke(Lead lead) {
-            LeadLine[] lines = lead.bik;
+            LeadLine[] lines = lead.Lines;
             // A null bik array fails fast with the parameter name "array", rather than with a null
             // dereference inside the loop.
             if (lines == null) {
@@ -606,12 +606,12 @@ internal static class LogicHelpers {
             this.loop = loop;
         }
         /// <summary>
-        /// A history entry passes only if its ccn.ccl equals this loop and the literal is shown to
+        /// A history entry passes only if its ccn.Loop equals this loop and the literal is shown to
         /// the player. Visible entries from other loops are dropped.
         /// </summary>
         public override FSharpOption<GroundLiteral> Invoke(Obbevo.Logic.HistoryItem hi) {
             bool visible;
-            if (hi.ccn.ccl == loop) {
+            if (hi.ccn.Loop == loop) {
                 visible = Elsinore.Game.Model.shouldShowLiteralToPlayer(state.blg, hi.ccm);
             } else {
                 visible = false;
@@ -633,7 +633,7 @@ internal static class LogicHelpers {
         }
         public override Obbevo.Logic.HistoryItem[] Invoke(Elsinore.Game.SceneId s) {
             // Reads only the head entry of blf, so history comes from that entry alone.
-            return state.blf.Head.ChangesOfScene(s.bcx);
+            return state.blf.Head.ChangesOfScene(s.Name);
         }
     }
     [System.Serializable]
@@ -648,7 +648,7 @@ internal static class LogicHelpers {
         public override bool Invoke(GroundLiteral lit) {
             // A literal whose subject comes back as None never matches, because it is compared
             // against Some of the item's character.
-            return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<CharacterId>>(Elsinore.Game.Model.subjectOfAtomG(state.blc, lit.bbv), FSharpOption<CharacterId>.Some(Item.bmp));
+            return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<CharacterId>>(Elsinore.Game.Model.subjectOfAtomG(state.Data, lit.Atom), FSharpOption<CharacterId>.Some(Item.subjectId));
         }
     }
     [System.Serializable]
@@ -663,14 +663,14 @@ internal static class LogicHelpers {
         public override FSharpOption<InformationId> Invoke(GroundLiteral lc) {
             bool isOwnedInfo;
             if (lc.bbw) {
-                isOwnedInfo = string.Equals(lc.bbv.bbt, Elsinore.Game.Model.OWNED_INFO.bbp);
+                isOwnedInfo = string.Equals(lc.Atom.Name, Elsinore.Game.Model.OWNED_INFO.Name);
             } else {
                 isOwnedInfo = false;
             }
             if (isOwnedInfo) {
                 // The first argument is read as a symbol constant. A matching literal with no
                 // arguments throws an index-out-of-range error.
-                return FSharpOption<InformationId>.Some(new InformationId(lc.bbv.bbu[0].AsSymbolConstant));
+                return FSharpOption<InformationId>.Some(new InformationId(lc.Atom.Args[0].AsSymbolConstant));
             }
             return null;
         }

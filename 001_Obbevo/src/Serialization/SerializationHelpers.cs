@@ -18,11 +18,11 @@ namespace Serialization
     internal static partial class SerializationHelpers
     {
         /// <summary>
-        /// True when the event's id beq equals id under F# structural equality.
+        /// True when the event's Id equals id under F# structural equality.
         /// </summary>
         internal static bool EventIdMatches(HEventId id, ElsinoreEvent obj)
         {
-            return obj.beq.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+            return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
         }
 
         /// <summary>
@@ -38,8 +38,8 @@ namespace Serialization
             }
             var a = default(int);
             var b = LanguagePrimitives.GenericComparer;
-            var c = @this.bga;
-            var d = obj.bga;
+            var c = @this.IsMajor;
+            var d = obj.IsMajor;
             int @int;
             // Booleans are compared as 0 and 1, so false is less than true.
             if ((c ? 1 : 0) < (d ? 1 : 0))
@@ -105,8 +105,8 @@ namespace Serialization
                 return n;
             }
             var a = default(int);
-            var b = @this.bga;
-            var c = objTemp.bga;
+            var b = @this.IsMajor;
+            var c = objTemp.IsMajor;
             int @int;
             if ((b ? 1 : 0) < (c ? 1 : 0))
             {
@@ -169,15 +169,15 @@ namespace Serialization
             var num = 0;
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgr) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgq) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.MusicStateIds) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgo) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgn) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgm) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgl) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgk) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgj) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Locations) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.CharacterIds) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Actors) + ((num << 6) + (num >> 2)));
             var num2 = -1640531527;
-            var bgi = @this.bgi;
+            var bgi = @this.Avatar;
             // The hash of bgi uses its own GetHashCode with the comparer instead of the generic
             // helper.
             num = num2 + (bgi.GetHashCode(comp) + ((num << 6) + (num >> 2)));
@@ -191,9 +191,9 @@ namespace Serialization
         internal static bool NameListEqualsWithComparer(NameList @this, NameList that, IEqualityComparer comp, Unit unitVar)
         {
 
-            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgk, that.bgk))
+            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.CharacterIds, that.CharacterIds))
             {
-                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgl, that.bgl))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.Locations, that.Locations))
                 {
                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgm, that.bgm))
                     {
@@ -201,7 +201,7 @@ namespace Serialization
                         {
                             if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgo, that.bgo))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgp, that.bgp))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.MusicStateIds, that.MusicStateIds))
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgq, that.bgq))
                                     {
@@ -229,19 +229,19 @@ namespace Serialization
         internal static bool NameListEquals(NameList @this, NameList obj, Unit unitVar)
         {
 
-            var a = @this.bgi;
+            var a = @this.Avatar;
             var builtIn = a;
-            var a2 = obj.bgi;
+            var a2 = obj.Avatar;
             var builtIn2 = a2;
 
             // Ordinal string equality, where two nulls count as equal.
-            if (string.Equals(builtIn.bcv, builtIn2.bcv))
+            if (string.Equals(builtIn.Name, builtIn2.Name))
             {
-                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgj, obj.bgj))
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.Actors, obj.Actors))
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgk, obj.bgk))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.CharacterIds, obj.CharacterIds))
                     {
-                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgl, obj.bgl))
+                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.Locations, obj.Locations))
                         {
                             if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgm, obj.bgm))
                             {
@@ -249,7 +249,7 @@ namespace Serialization
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgo, obj.bgo))
                                     {
-                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgp, obj.bgp))
+                                        if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.MusicStateIds, obj.MusicStateIds))
                                         {
                                             if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgq, obj.bgq))
                                             {
@@ -281,21 +281,21 @@ namespace Serialization
         internal static int HashInformation(IEqualityComparer comp, Information @this, Unit unitVar)
         {
             var num = 0;
-            num = -1640531527 + (@this.bhb.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bha) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (@this.TruthCondition.GetHashCode(comp) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Categories) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgz) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgy) + ((num << 6) + (num >> 2)));
             var num2 = -1640531527;
             var bgx = @this.bgx;
             num = num2 + (((bgx != null) ? (bgx.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num3 = -1640531527;
-            var bgw = @this.bgw;
+            var bgw = @this.ShortDescription;
             num = num3 + (((bgw != null) ? (bgw.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num4 = -1640531527;
-            var bgv = @this.bgv;
+            var bgv = @this.Name;
             num = num4 + (((bgv != null) ? (bgv.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num5 = -1640531527;
-            var bgu = @this.bgu;
+            var bgu = @this.Id;
             return (num5 + (bgu.GetHashCode(comp) + ((num << 6) + (num >> 2))));
         }
 
@@ -305,13 +305,13 @@ namespace Serialization
         /// </summary>
         internal static bool InformationEquals(Information @this, Information that, IEqualityComparer comp, Unit unitVar)
         {
-            var a = @this.bgu;
-            var val = that.bgu;
+            var a = @this.Id;
+            var val = that.Id;
             if (a.Equals(val, comp))
             {
-                if (string.Equals(@this.bgv, that.bgv))
+                if (string.Equals(@this.Name, that.Name))
                 {
-                    if (string.Equals(@this.bgw, that.bgw))
+                    if (string.Equals(@this.ShortDescription, that.ShortDescription))
                     {
                         if (string.Equals(@this.bgx, that.bgx))
                         {
@@ -319,9 +319,9 @@ namespace Serialization
                             {
                                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgz, that.bgz))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bha, that.bha))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.Categories, that.Categories))
                                     {
-                                        return (@this.bhb.Equals(that.bhb, comp));
+                                        return (@this.TruthCondition.Equals(that.TruthCondition, comp));
                                     }
                                     return false;
                                 }
@@ -466,17 +466,17 @@ namespace Serialization
             var s = obj as SmalltalkItem;
             if (s != null)
             {
-                if (@this.bhq.Equals(s.bhq, comp))
+                if (@this.Character.Equals(s.Character, comp))
                 {
-                    if (@this.bhr.Equals(s.bhr, comp))
+                    if (@this.Scene.Equals(s.Scene, comp))
                     {
-                        if (@this.bhs.Equals(s.bhs, comp))
+                        if (@this.Condition.Equals(s.Condition, comp))
                         {
-                            if (@this.bht.Equals(s.bht, comp))
+                            if (@this.Priority.Equals(s.Priority, comp))
                             {
-                                if (@this.bhu.Equals(s.bhu, comp))
+                                if (@this.Falloff.Equals(s.Falloff, comp))
                                 {
-                                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bhv, s.bhv);
+                                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.Event, s.Event);
                                 }
                                 return false;
                             }
@@ -539,9 +539,9 @@ namespace Serialization
         {
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            var bjb = @this.bjb;
+            var bjb = @this.EndingScene;
             var item = bjb;
-            var bjb2 = obj.bjb;
+            var bjb2 = obj.EndingScene;
             var other = bjb2;
             num = item.CompareTo(other, comparer);
             if (num < 0)
@@ -574,7 +574,7 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var num3 = string.CompareOrdinal(@this.bjd, obj.bjd);
+            var num3 = string.CompareOrdinal(@this.Icon, obj.Icon);
             if (num3 < 0)
             {
                 return num3;
@@ -584,8 +584,8 @@ namespace Serialization
                 return num3;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bje = @this.bje;
-            var flag = obj.bje;
+            var bje = @this.IsVisibleInBook;
+            var flag = obj.IsVisibleInBook;
             if ((bje ? 1 : 0) < (flag ? 1 : 0))
             {
                 return -1;
@@ -607,7 +607,7 @@ namespace Serialization
             }
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            num = string.CompareOrdinal(@this.bix, obj.bix);
+            num = string.CompareOrdinal(@this.Still, obj.Still);
             if (num < 0)
             {
                 return num;
@@ -617,7 +617,7 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var num2 = string.CompareOrdinal(@this.biy, obj.biy);
+            var num2 = string.CompareOrdinal(@this.SacrificeWhat, obj.SacrificeWhat);
             if (num2 < 0)
             {
                 return num2;
@@ -627,7 +627,7 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var num3 = string.CompareOrdinal(@this.biz, obj.biz);
+            var num3 = string.CompareOrdinal(@this.SacrificeFor, obj.SacrificeFor);
             if (num3 < 0)
             {
                 return num3;
@@ -637,7 +637,7 @@ namespace Serialization
                 return num3;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var num4 = string.CompareOrdinal(@this.bja, obj.bja);
+            var num4 = string.CompareOrdinal(@this.Description, obj.Description);
             if (num4 < 0)
             {
                 return num4;
@@ -656,9 +656,9 @@ namespace Serialization
         internal static int CompareEndingsWithComparer(IComparer comp, Ending @this, Ending objTemp, Unit unitVar)
         {
             var num = default(int);
-            var bjb = @this.bjb;
+            var bjb = @this.EndingScene;
             var arg00 = bjb;
-            var bjb2 = objTemp.bjb;
+            var bjb2 = objTemp.EndingScene;
             var other = bjb2;
             num = arg00.CompareTo(other, comp);
             if (num < 0)
@@ -689,7 +689,7 @@ namespace Serialization
             {
                 return num;
             }
-            var num2 = string.CompareOrdinal(@this.bjd, objTemp.bjd);
+            var num2 = string.CompareOrdinal(@this.Icon, objTemp.Icon);
             if (num2 < 0)
             {
                 return num2;
@@ -698,8 +698,8 @@ namespace Serialization
             {
                 return num2;
             }
-            var bje = @this.bje;
-            var flag = objTemp.bje;
+            var bje = @this.IsVisibleInBook;
+            var flag = objTemp.IsVisibleInBook;
             if ((bje ? 1 : 0) < (flag ? 1 : 0))
             {
                 return -1;
@@ -718,7 +718,7 @@ namespace Serialization
             {
                 return n;
             }
-            var num = string.CompareOrdinal(@this.bix, objTemp.bix);
+            var num = string.CompareOrdinal(@this.Still, objTemp.Still);
             if (num < 0)
             {
                 return num;
@@ -727,7 +727,7 @@ namespace Serialization
             {
                 return num;
             }
-            var num2 = string.CompareOrdinal(@this.biy, objTemp.biy);
+            var num2 = string.CompareOrdinal(@this.SacrificeWhat, objTemp.SacrificeWhat);
             if (num2 < 0)
             {
                 return num2;
@@ -736,7 +736,7 @@ namespace Serialization
             {
                 return num2;
             }
-            var num3 = string.CompareOrdinal(@this.biz, objTemp.biz);
+            var num3 = string.CompareOrdinal(@this.SacrificeFor, objTemp.SacrificeFor);
             if (num3 < 0)
             {
                 return num3;
@@ -745,7 +745,7 @@ namespace Serialization
             {
                 return num3;
             }
-            var num4 = string.CompareOrdinal(@this.bja, objTemp.bja);
+            var num4 = string.CompareOrdinal(@this.Description, objTemp.Description);
             if (num4 < 0)
             {
                 return num4;
@@ -765,31 +765,31 @@ namespace Serialization
         internal static int HashEnding(IEqualityComparer comp, Ending @this, Unit unitVar)
         {
             var num = 0;
-            num = -1640531527 + ((@this.bje ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.IsVisibleInBook ? 1 : 0) + ((num << 6) + (num >> 2)));
             var num2 = -1640531527;
-            var bjd = @this.bjd;
+            var bjd = @this.Icon;
             num = num2 + (((bjd != null) ? (bjd.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((int) @this.bjc + ((num << 6) + (num >> 2)));
             var num3 = -1640531527;
-            var bjb = @this.bjb;
+            var bjb = @this.EndingScene;
             num = num3 + (bjb.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             var num4 = -1640531527;
-            var bja = @this.bja;
+            var bja = @this.Description;
             num = num4 + (((bja != null) ? (bja.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num5 = -1640531527;
-            var biz = @this.biz;
+            var biz = @this.SacrificeFor;
             num = num5 + (((biz != null) ? (biz.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num6 = -1640531527;
-            var biy = @this.biy;
+            var biy = @this.SacrificeWhat;
             num = num6 + (((biy != null) ? (biy.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num7 = -1640531527;
-            var bix = @this.bix;
+            var bix = @this.Still;
             num = num7 + (((bix != null) ? (bix.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num8 = -1640531527;
-            var biw = @this.biw;
+            var biw = @this.UnlockEvent;
             num = num8 + (biw.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             var num9 = -1640531527;
-            var biv = @this.biv;
+            var biv = @this.Id;
             return (num9 + (biv.GetHashCode(comp) + ((num << 6) + (num >> 2))));
         }
 
@@ -799,28 +799,28 @@ namespace Serialization
         /// </summary>
         internal static bool EndingEquals(Ending @this, Ending that, IEqualityComparer comp, Unit unitVar)
         {
-            var eventId = @this.biw;
-            var val = that.biw;
+            var eventId = @this.UnlockEvent;
+            var val = that.UnlockEvent;
             if (eventId.Equals(val, comp))
             {
-                if (string.Equals(@this.bix, that.bix))
+                if (string.Equals(@this.Still, that.Still))
                 {
-                    if (string.Equals(@this.biy, that.biy))
+                    if (string.Equals(@this.SacrificeWhat, that.SacrificeWhat))
                     {
-                        if (string.Equals(@this.biz, that.biz))
+                        if (string.Equals(@this.SacrificeFor, that.SacrificeFor))
                         {
-                            if (string.Equals(@this.bja, that.bja))
+                            if (string.Equals(@this.Description, that.Description))
                             {
-                                var scene = @this.bjb;
+                                var scene = @this.EndingScene;
 
-                                var val2 = that.bjb;
+                                var val2 = that.EndingScene;
                                 if (scene.Equals(val2, comp))
                                 {
                                     if (@this.bjc == that.bjc)
                                     {
-                                        if (string.Equals(@this.bjd, that.bjd))
+                                        if (string.Equals(@this.Icon, that.Icon))
                                         {
-                                            return @this.bje == that.bje;
+                                            return @this.IsVisibleInBook == that.IsVisibleInBook;
                                         }
                                         return false;
                                     }
@@ -845,37 +845,37 @@ namespace Serialization
         /// </summary>
         internal static bool EndingEqualsDefault(Ending @this, Ending obj, Unit unitVar)
         {
-            var a = @this.biv;
+            var a = @this.Id;
             var builtIn = a;
-            var a2 = obj.biv;
+            var a2 = obj.Id;
             var builtIn2 = a2;
-            if (string.Equals(builtIn.bdi, builtIn2.bdi))
+            if (string.Equals(builtIn.Name, builtIn2.Name))
             {
-                var a3 = @this.biw;
+                var a3 = @this.UnlockEvent;
                 var builtIn3 = a3;
-                var a4 = obj.biw;
+                var a4 = obj.UnlockEvent;
                 var builtIn4 = a4;
-                if (string.Equals(builtIn3.bcu, builtIn4.bcu))
+                if (string.Equals(builtIn3.Name, builtIn4.Name))
                 {
-                    if (string.Equals(@this.bix, obj.bix))
+                    if (string.Equals(@this.Still, obj.Still))
                     {
-                        if (string.Equals(@this.biy, obj.biy))
+                        if (string.Equals(@this.SacrificeWhat, obj.SacrificeWhat))
                         {
-                            if (string.Equals(@this.biz, obj.biz))
+                            if (string.Equals(@this.SacrificeFor, obj.SacrificeFor))
                             {
-                                if (string.Equals(@this.bja, obj.bja))
+                                if (string.Equals(@this.Description, obj.Description))
                                 {
-                                    var a5 = @this.bjb;
+                                    var a5 = @this.EndingScene;
                                     var builtIn5 = a5;
-                                    var a6 = obj.bjb;
+                                    var a6 = obj.EndingScene;
                                     var builtIn6 = a6;
-                                    if (string.Equals(builtIn5.bcx, builtIn6.bcx))
+                                    if (string.Equals(builtIn5.Name, builtIn6.Name))
                                     {
                                         if (@this.bjc == obj.bjc)
                                         {
-                                            if (string.Equals(@this.bjd, obj.bjd))
+                                            if (string.Equals(@this.Icon, obj.Icon))
                                             {
-                                                return @this.bje == obj.bje;
+                                                return @this.IsVisibleInBook == obj.IsVisibleInBook;
                                             }
                                             return false;
                                         }
@@ -907,7 +907,7 @@ namespace Serialization
             }
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            num = string.CompareOrdinal(@this.bjq, obj.bjq);
+            num = string.CompareOrdinal(@this.Name, obj.Name);
             if (num < 0)
             {
                 return num;
@@ -917,9 +917,9 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bjr = @this.bjr;
+            var bjr = @this.Scene;
             var item = bjr;
-            var bjr2 = obj.bjr;
+            var bjr2 = obj.Scene;
             var other = bjr2;
             var num2 = item.CompareTo(other, comparer);
             if (num2 < 0)
@@ -930,7 +930,7 @@ namespace Serialization
             {
                 return num2;
             }
-            var num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.bjs, obj.bjs);
+            var num3 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.Locations, obj.Locations);
             if (num3 < 0)
             {
                 return num3;
@@ -957,8 +957,8 @@ namespace Serialization
         internal static int ComparePetDataWithComparer(IComparer comp, PetData @this, PetData objTemp, Unit unitVar)
         {
             var num = default(int);
-            var bjp = @this.bjp;
-            var bjp2 = objTemp.bjp;
+            var bjp = @this.Type;
+            var bjp2 = objTemp.Type;
             int @int;
             // The enum is compared by its underlying int, so reordering the enum members changes
             // this ordering.
@@ -979,7 +979,7 @@ namespace Serialization
             {
                 return num;
             }
-            var num2 = string.CompareOrdinal(@this.bjq, objTemp.bjq);
+            var num2 = string.CompareOrdinal(@this.Name, objTemp.Name);
             if (num2 < 0)
             {
                 return num2;
@@ -989,9 +989,9 @@ namespace Serialization
                 return num2;
             }
             var comparer = comp;
-            var bjr = @this.bjr;
+            var bjr = @this.Scene;
             var arg00 = bjr;
-            var bjr2 = objTemp.bjr;
+            var bjr2 = objTemp.Scene;
             var other = bjr2;
             num = arg00.CompareTo(other, comparer);
             if (num < 0)
@@ -1002,7 +1002,7 @@ namespace Serialization
             {
                 return num;
             }
-            num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.bjs, objTemp.bjs);
+            num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.Locations, objTemp.Locations);
             if (num < 0)
             {
                 return num;
@@ -1024,9 +1024,9 @@ namespace Serialization
         internal static ParseResult ParseResultWithKey(ParseResult jpr, Dictionary<object, JsonValue> mm, string key)
         {
             // Replaces the root with the value stored under key and keeps the original metadata
-            // dictionary (cgr), so the positions reported for errors still point into the source
+            // dictionary, so the positions reported for errors still point into the source
             // document.
-            return new ParseResult(JsonLoad.jload<JsonValue>(mm, jpr.cgq, key, new JsonIdentityAlt()), jpr.cgr);
+            return new ParseResult(JsonLoad.jload<JsonValue>(mm, jpr.cgq, key, new JsonIdentityAlt()), jpr.metadata);
         }
 
         internal static FSharpFunc<GroundAtom, FSharpOption<string>> AtomTextLookup(TextMappingData x, IDictionary<GroundAtom, FSharpOption<string>> dict)
@@ -1093,7 +1093,7 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var num3 = string.CompareOrdinal(@this.bmc, obj.bmc);
+            var num3 = string.CompareOrdinal(@this.OverrideSaveFolder, obj.OverrideSaveFolder);
             if (num3 < 0)
             {
                 return num3;
@@ -1120,8 +1120,8 @@ namespace Serialization
         {
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            var blx = @this.blx;
-            var flag = obj.blx;
+            var blx = @this.DisableTutorialPrompts;
+            var flag = obj.DisableTutorialPrompts;
             int @int;
             if ((blx ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1141,8 +1141,8 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blx = @this.bly;
-            flag = obj.bly;
+            blx = @this.AutoAutoText;
+            flag = obj.AutoAutoText;
             int int2;
             if ((blx ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1162,8 +1162,8 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blx = @this.blz;
-            flag = obj.blz;
+            blx = @this.DoShowExtraExplorationUiInformation;
+            flag = obj.DoShowExtraExplorationUiInformation;
             int int3;
             if ((blx ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1192,8 +1192,8 @@ namespace Serialization
         {
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            var blu = @this.blu;
-            var flag = obj.blu;
+            var blu = @this.OverrideUiEnabled;
+            var flag = obj.OverrideUiEnabled;
             int @int;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1213,8 +1213,8 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blu = @this.blv;
-            flag = obj.blv;
+            blu = @this.DoAutosave;
+            flag = obj.DoAutosave;
             int int2;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1234,8 +1234,8 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blu = @this.blw;
-            flag = obj.blw;
+            blu = @this.DoRuntimeAnalysisChecks;
+            flag = obj.DoRuntimeAnalysisChecks;
             int int3;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1265,8 +1265,8 @@ namespace Serialization
         {
             var num = default(int);
             var comparer = LanguagePrimitives.GenericComparer;
-            var blq = @this.blq;
-            var flag = obj.blq;
+            var blq = @this.ControllersEnabled;
+            var flag = obj.ControllersEnabled;
             int @int;
             if ((blq ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1286,8 +1286,8 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blq = @this.blr;
-            flag = obj.blr;
+            blq = @this.UseSingleThreadOnLoad;
+            flag = obj.UseSingleThreadOnLoad;
             int int2;
             if ((blq ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1307,8 +1307,8 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            blq = @this.bls;
-            flag = obj.bls;
+            blq = @this.EnableDebugCameraControls;
+            flag = obj.EnableDebugCameraControls;
             int int3;
             if ((blq ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1327,7 +1327,7 @@ namespace Serialization
             {
                 return num3;
             }
-            var num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.blt, obj.blt);
+            var num4 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.OverrideStartingState, obj.OverrideStartingState);
             if (num4 < 0)
             {
                 return num4;
@@ -1382,7 +1382,7 @@ namespace Serialization
             {
                 return num2;
             }
-            var num3 = string.CompareOrdinal(@this.bmc, objTemp.bmc);
+            var num3 = string.CompareOrdinal(@this.OverrideSaveFolder, objTemp.OverrideSaveFolder);
             if (num3 < 0)
             {
                 return num3;
@@ -1408,8 +1408,8 @@ namespace Serialization
                 return n;
             }
             var num = default(int);
-            var bma = @this.blx;
-            var flag = objTemp.blx;
+            var bma = @this.DisableTutorialPrompts;
+            var flag = objTemp.DisableTutorialPrompts;
             int @int;
             if ((bma ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1428,8 +1428,8 @@ namespace Serialization
             {
                 return num;
             }
-            bma = @this.bly;
-            flag = objTemp.bly;
+            bma = @this.AutoAutoText;
+            flag = objTemp.AutoAutoText;
             int int2;
             if ((bma ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1448,8 +1448,8 @@ namespace Serialization
             {
                 return num2;
             }
-            bma = @this.blz;
-            flag = objTemp.blz;
+            bma = @this.DoShowExtraExplorationUiInformation;
+            flag = objTemp.DoShowExtraExplorationUiInformation;
             int int3;
             if ((bma ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1477,7 +1477,7 @@ namespace Serialization
         /// </summary>
         internal static int CompareDebugConfigModes(IComparer comp, DebugConfig @this, DebugConfig objTemp, Unit unitVar)
         {
-            var num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.blt, objTemp.blt);
+            var num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.OverrideStartingState, objTemp.OverrideStartingState);
             if (num < 0)
             {
                 return num;
@@ -1488,8 +1488,8 @@ namespace Serialization
             }
             var num2 = default(int);
 
-            var blu = @this.blu;
-            var flag = objTemp.blu;
+            var blu = @this.OverrideUiEnabled;
+            var flag = objTemp.OverrideUiEnabled;
             int @int;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1508,8 +1508,8 @@ namespace Serialization
             {
                 return num2;
             }
-            blu = @this.blv;
-            flag = objTemp.blv;
+            blu = @this.DoAutosave;
+            flag = objTemp.DoAutosave;
             int int2;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1528,8 +1528,8 @@ namespace Serialization
             {
                 return num3;
             }
-            blu = @this.blw;
-            flag = objTemp.blw;
+            blu = @this.DoRuntimeAnalysisChecks;
+            flag = objTemp.DoRuntimeAnalysisChecks;
             int int3;
             if ((blu ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1560,8 +1560,8 @@ namespace Serialization
             if ((DebugConfig) obj != null)
             {
                 var num = default(int);
-                var blq = @this.blq;
-                var flag = objTemp.blq;
+                var blq = @this.ControllersEnabled;
+                var flag = objTemp.ControllersEnabled;
                 int @int;
                 if ((blq ? 1 : 0) < (flag ? 1 : 0))
                 {
@@ -1580,8 +1580,8 @@ namespace Serialization
                 {
                     return num;
                 }
-                blq = @this.blr;
-                flag = objTemp.blr;
+                blq = @this.UseSingleThreadOnLoad;
+                flag = objTemp.UseSingleThreadOnLoad;
                 int int2;
                 if ((blq ? 1 : 0) < (flag ? 1 : 0))
                 {
@@ -1600,8 +1600,8 @@ namespace Serialization
                 {
                     return num2;
                 }
-                blq = @this.bls;
-                flag = objTemp.bls;
+                blq = @this.EnableDebugCameraControls;
+                flag = objTemp.EnableDebugCameraControls;
                 int int3;
                 if ((blq ? 1 : 0) < (flag ? 1 : 0))
                 {
@@ -1634,20 +1634,20 @@ namespace Serialization
             var num = 0;
             num = -1640531527 + ((@this.bmd ? 1 : 0) + ((num << 6) + (num >> 2)));
             var num2 = -1640531527;
-            var bmc = @this.bmc;
+            var bmc = @this.OverrideSaveFolder;
             num = num2 + (((bmc != null) ? (bmc.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((@this.bmb ? 1 : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((@this.bma ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blz ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.bly ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blx ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blw ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blv ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blu ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.blt) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.bls ? 1 : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.blr ? 1 : 0) + ((num << 6) + (num >> 2)));
-            return (-1640531527 + ((@this.blq ? 1 : 0) + ((num << 6) + (num >> 2))));
+            num = -1640531527 + ((@this.DoShowExtraExplorationUiInformation ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.AutoAutoText ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.DisableTutorialPrompts ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.DoRuntimeAnalysisChecks ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.DoAutosave ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.OverrideUiEnabled ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.OverrideStartingState) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.EnableDebugCameraControls ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.UseSingleThreadOnLoad ? 1 : 0) + ((num << 6) + (num >> 2)));
+            return (-1640531527 + ((@this.ControllersEnabled ? 1 : 0) + ((num << 6) + (num >> 2))));
         }
 
         /// <summary>
@@ -1656,21 +1656,21 @@ namespace Serialization
         internal static bool DebugConfigEquals(DebugConfig @this, DebugConfig that, Unit unitVar)
         {
 
-            if (@this.blv == that.blv)
+            if (@this.DoAutosave == that.DoAutosave)
             {
-                if (@this.blw == that.blw)
+                if (@this.DoRuntimeAnalysisChecks == that.DoRuntimeAnalysisChecks)
                 {
-                    if (@this.blx == that.blx)
+                    if (@this.DisableTutorialPrompts == that.DisableTutorialPrompts)
                     {
-                        if (@this.bly == that.bly)
+                        if (@this.AutoAutoText == that.AutoAutoText)
                         {
-                            if (@this.blz == that.blz)
+                            if (@this.DoShowExtraExplorationUiInformation == that.DoShowExtraExplorationUiInformation)
                             {
                                 if (@this.bma == that.bma)
                                 {
                                     if (@this.bmb == that.bmb)
                                     {
-                                        if (string.Equals(@this.bmc, that.bmc))
+                                        if (string.Equals(@this.OverrideSaveFolder, that.OverrideSaveFolder))
                                         {
                                             return @this.bmd == that.bmd;
                                         }
@@ -1697,23 +1697,23 @@ namespace Serialization
         internal static bool DebugConfigEqualsAll(DebugConfig @this, DebugConfig obj, Unit unitVar)
         {
 
-            if (@this.blu == obj.blu)
+            if (@this.OverrideUiEnabled == obj.OverrideUiEnabled)
             {
-                if (@this.blv == obj.blv)
+                if (@this.DoAutosave == obj.DoAutosave)
                 {
-                    if (@this.blw == obj.blw)
+                    if (@this.DoRuntimeAnalysisChecks == obj.DoRuntimeAnalysisChecks)
                     {
-                        if (@this.blx == obj.blx)
+                        if (@this.DisableTutorialPrompts == obj.DisableTutorialPrompts)
                         {
-                            if (@this.bly == obj.bly)
+                            if (@this.AutoAutoText == obj.AutoAutoText)
                             {
-                                if (@this.blz == obj.blz)
+                                if (@this.DoShowExtraExplorationUiInformation == obj.DoShowExtraExplorationUiInformation)
                                 {
                                     if (@this.bma == obj.bma)
                                     {
                                         if (@this.bmb == obj.bmb)
                                         {
-                                            if (string.Equals(@this.bmc, obj.bmc))
+                                            if (string.Equals(@this.OverrideSaveFolder, obj.OverrideSaveFolder))
                                             {
                                                 return @this.bmd == obj.bmd;
                                             }
@@ -1748,7 +1748,7 @@ namespace Serialization
 
             public override bool Invoke(ElsinoreEvent obj)
             {
-                return obj.beq.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -1764,7 +1764,7 @@ namespace Serialization
 
             public override bool Invoke(PrimitiveEvent obj)
             {
-                return obj.bdu.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -1891,8 +1891,8 @@ namespace Serialization
 
             public override FSharpOption<string>[] Invoke(ElsinoreEvent e)
             {
-                // Always a one-element array, holding bfc even when it is None.
-                return new FSharpOption<string>[] { e.bfc };
+                // Always a one-element array, holding Description even when it is None.
+                return new FSharpOption<string>[] { e.Description };
             }
         }
 
@@ -2026,7 +2026,7 @@ namespace Serialization
 
             public override JsonValue Invoke(StageMarkerId x)
             {
-                return JsonValue.NewString(x.bdb);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2039,7 +2039,7 @@ namespace Serialization
 
             public override JsonValue Invoke(RoomId x)
             {
-                return JsonValue.NewString(x.bcz);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2054,7 +2054,7 @@ namespace Serialization
             {
                 // The main room bge comes first, followed by the rooms in bgf. For example, bge R1
                 // with bgf [R2, R3] gives [R1, R2, R3].
-                return ArrayModule.Append(new RoomId[] { loc.bge }, loc.bgf);
+                return ArrayModule.Append(new RoomId[] { loc.Id }, loc.bgf);
             }
         }
 
@@ -2074,7 +2074,7 @@ namespace Serialization
             /// </summary>
             public override FSharpOption<RoomId[]> Invoke(Location loc)
             {
-                if (loc.bge.Equals(rid, LanguagePrimitives.GenericEqualityComparer))
+                if (loc.Id.Equals(rid, LanguagePrimitives.GenericEqualityComparer))
                 {
                     return FSharpOption<RoomId[]>.Some(loc.bgf);
                 }
@@ -2107,7 +2107,7 @@ namespace Serialization
 
             public override bool Invoke(Actor obj)
             {
-                return obj.bfz.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2123,7 +2123,7 @@ namespace Serialization
 
             public override bool Invoke(Actor obj)
             {
-                return obj.bfz.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2139,7 +2139,7 @@ namespace Serialization
 
             public override bool Invoke(Actor obj)
             {
-                return obj.bfz.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2323,7 +2323,7 @@ namespace Serialization
 
             public override JsonValue Invoke(CharacterId x)
             {
-                return JsonValue.NewString(x.bcv);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2349,7 +2349,7 @@ namespace Serialization
 
             public override JsonValue Invoke(DoorId x)
             {
-                return JsonValue.NewString(x.bda);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2362,7 +2362,7 @@ namespace Serialization
 
             public override JsonValue Invoke(EnvironmentId x)
             {
-                return JsonValue.NewString(x.bdk);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2375,7 +2375,7 @@ namespace Serialization
 
             public override JsonValue Invoke(SceneId x)
             {
-                return JsonValue.NewString(x.bcx);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2388,7 +2388,7 @@ namespace Serialization
 
             public override JsonValue Invoke(MusicStateId x)
             {
-                return JsonValue.NewString(x.bdg);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2401,7 +2401,7 @@ namespace Serialization
 
             public override JsonValue Invoke(SoundEventId x)
             {
-                return JsonValue.NewString(x.bdf);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2414,7 +2414,7 @@ namespace Serialization
 
             public override JsonValue Invoke(VoiceEventId x)
             {
-                return JsonValue.NewString(x.bdh);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -2428,7 +2428,7 @@ namespace Serialization
             public override Tuple<string, JsonValue> Invoke(KeyValuePair<CharacterId, VoiceEventId[]> kvp)
             {
                 var character = kvp.Key;
-                return new Tuple<string, JsonValue>(character.bcv, JsonLoad.jArrayFromArray<VoiceEventId>(new VoiceEventIdToJson(), kvp.Value));
+                return new Tuple<string, JsonValue>(character.Name, JsonLoad.jArrayFromArray<VoiceEventId>(new VoiceEventIdToJson(), kvp.Value));
             }
         }
 
@@ -2470,7 +2470,7 @@ namespace Serialization
 
             public override bool Invoke(InformationScene x)
             {
-                return x.bgs.Equals(character, LanguagePrimitives.GenericEqualityComparer);
+                return x.Character.Equals(character, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2486,7 +2486,7 @@ namespace Serialization
 
             public override bool Invoke(InformationScene x)
             {
-                return x.bgs.Equals(character, LanguagePrimitives.GenericEqualityComparer);
+                return x.Character.Equals(character, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2638,7 +2638,7 @@ namespace Serialization
 
             public override bool Invoke(Information obj)
             {
-                return obj.bgu.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2654,7 +2654,7 @@ namespace Serialization
 
             public override bool Invoke(Information obj)
             {
-                return obj.bgu.Equals(infoid, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(infoid, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -2778,7 +2778,7 @@ namespace Serialization
                         // First call only: opens the enumerator over the information items.
                         // Setting pc to 1 marks the outer enumerator as open, so Close will
                         // dispose it.
-                        @enum = ((IEnumerable<Information>) @this.bhd).GetEnumerator();
+                        @enum = ((IEnumerable<Information>) @this.Information).GetEnumerator();
                         pc = 1;
                         step = NextInformation;
                         break;
@@ -2833,7 +2833,7 @@ namespace Serialization
                                 pc = 5;
                                 // Only the scene id of the information scene is yielded, not the
                                 // scene itself.
-                                current = @is.bgt;
+                                current = @is.Scene;
                                 return 1;
                             }
                             step = InformationScenesDone;
@@ -2948,7 +2948,7 @@ namespace Serialization
             public override string[] Invoke(Information i)
             {
                 // Fixed order bgv, bgw, bgx. The entries can be null.
-                return new string[] { i.bgv, i.bgw, i.bgx };
+                return new string[] { i.Name, i.ShortDescription, i.bgx };
             }
         }
 
@@ -3026,7 +3026,7 @@ namespace Serialization
 
             public override JsonValue Invoke(AnimStateId x)
             {
-                return JsonValue.NewString(x.bdd);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -3039,7 +3039,7 @@ namespace Serialization
 
             public override AnimParamId Invoke(Animation obj)
             {
-                return obj.bhf;
+                return obj.Param;
             }
         }
 
@@ -3068,7 +3068,7 @@ namespace Serialization
 
             public override bool Invoke(Animation obj)
             {
-                return obj.bhf.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Param.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -3145,7 +3145,7 @@ namespace Serialization
                 var hash = kvp.Key;
                 var key = hash.ToString();
                 var state = kvp.Value;
-                return new Tuple<string, JsonValue>(key, JsonValue.NewString(state.bdd));
+                return new Tuple<string, JsonValue>(key, JsonValue.NewString(state.Name));
             }
         }
 
@@ -3158,7 +3158,7 @@ namespace Serialization
 
             public override AnimControllerId Invoke(CharAnimList obj)
             {
-                return obj.bhk;
+                return obj.Controller;
             }
         }
 
@@ -3200,7 +3200,7 @@ namespace Serialization
 
             public override bool Invoke(CharAnimList obj)
             {
-                return obj.bhk.Equals(controllerId, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Controller.Equals(controllerId, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -3216,7 +3216,7 @@ namespace Serialization
 
             public override bool Invoke(CharAnimList obj)
             {
-                return obj.bhk.Equals(controllerId, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Controller.Equals(controllerId, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -3381,7 +3381,7 @@ namespace Serialization
 
             public override bool Invoke(SmalltalkItem s)
             {
-                return s.bhq.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return s.Character.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -3467,7 +3467,7 @@ namespace Serialization
 
             public override JsonValue Invoke(RoomId x)
             {
-                return JsonValue.NewString(x.bcz);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -3595,15 +3595,15 @@ namespace Serialization
                 {
                     case 1:
                         pc = 2;
-                        current = x.bii;
+                        current = x.Slug;
                         return 1;
                     case 2:
                         // An absent bij is skipped, not yielded as null. In that case the lines
                         // follow straight after bih.
-                        if (x.bij != null)
+                        if (x.Subtitle != null)
                         {
                             pc = 3;
-                            current = x.bij.Value;
+                            current = x.Subtitle.Value;
                             return 1;
                         }
                         step = OpenLines;
@@ -3625,7 +3625,7 @@ namespace Serialization
                     // therefore all yield the same first string.
                     default:
                         pc = 1;
-                        current = x.bih;
+                        current = x.Id;
                         return 1;
                 }
 
@@ -3636,7 +3636,7 @@ namespace Serialization
                         case OpenLines:
                             // The line enumerator is only opened after the header strings, so the
                             // header states never need disposal.
-                            @enum = ((IEnumerable<LeadLine>) x.bik).GetEnumerator();
+                            @enum = ((IEnumerable<LeadLine>) x.Lines).GetEnumerator();
                             pc = 4;
                             step = NextLine;
                             break;
@@ -3645,7 +3645,7 @@ namespace Serialization
                             {
                                 ln = @enum.Current;
                                 pc = 5;
-                                current = ln.bie;
+                                current = ln.Text;
                                 return 1;
                             }
                             step = Finish;
@@ -3815,7 +3815,7 @@ namespace Serialization
 
             public override bool Invoke(Lead obj)
             {
-                return string.Equals(obj.bih, id);
+                return string.Equals(obj.Id, id);
             }
         }
 
@@ -4261,7 +4261,7 @@ namespace Serialization
 
             public override bool Invoke(Ending obj)
             {
-                return obj.biv.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -4304,7 +4304,7 @@ namespace Serialization
             public override string[] Invoke(Ending e)
             {
                 // Fixed order bja, biy, biz. bix is not included.
-                return new string[] { e.bja, e.biy, e.biz };
+                return new string[] { e.Description, e.SacrificeWhat, e.SacrificeFor };
             }
         }
 
@@ -4359,7 +4359,7 @@ namespace Serialization
 
             public override bool Invoke(Closeup obj)
             {
-                return obj.bjh.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return obj.Id.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -4400,7 +4400,7 @@ namespace Serialization
             public override string[] Invoke(Closeup c)
             {
                 // bjj comes before bji.
-                return new string[] { c.bjj, c.bji };
+                return new string[] { c.Title, c.Text };
             }
         }
 
@@ -4511,7 +4511,7 @@ namespace Serialization
 
             public override int Invoke(PetLocation dl)
             {
-                return dl.bjm;
+                return dl.Time;
             }
         }
 
@@ -4569,7 +4569,7 @@ namespace Serialization
 
             public override bool Invoke(PetData x)
             {
-                return x.bjo.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return x.Owner.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -4582,7 +4582,7 @@ namespace Serialization
 
             public override CharacterId Invoke(PetData petData)
             {
-                return petData.bjo;
+                return petData.Owner;
             }
         }
 
@@ -4595,7 +4595,7 @@ namespace Serialization
 
             public override SceneId Invoke(PetData petData)
             {
-                return petData.bjr;
+                return petData.Scene;
             }
         }
 
@@ -4661,7 +4661,7 @@ namespace Serialization
 
             public override Dictionary<JsonValue, Meta> Invoke(ParseResult jpr)
             {
-                return jpr.cgr;
+                return jpr.metadata;
             }
         }
 
@@ -4678,8 +4678,8 @@ namespace Serialization
             public override bool Invoke(Scene s)
             {
                 // Keeps a scene only when its id is not in toRemove. The id is rebuilt from the
-                // scene's cfj for the set lookup, so equality rests on SceneId.
-                return !toRemove.Contains(new SceneId(s.cfj));
+                // scene's Name for the set lookup, so equality rests on SceneId.
+                return !toRemove.Contains(new SceneId(s.Name));
             }
         }
 
@@ -5080,7 +5080,7 @@ namespace Serialization
 
             public override JsonValue Invoke(RoomId x)
             {
-                return JsonValue.NewString(x.bcz);
+                return JsonValue.NewString(x.Name);
             }
         }
 
@@ -5128,7 +5128,7 @@ namespace Serialization
 
             public override HEventId Invoke(ElsinoreEvent obj)
             {
-                return obj.beq;
+                return obj.Id;
             }
         }
 
@@ -5141,12 +5141,12 @@ namespace Serialization
 
             public override FSharpOption<HEventId> Invoke(PrimitiveEvent e)
             {
-                return e.bdv;
+                return e.Parent;
             }
         }
 
         [Serializable]
-        internal sealed class PrimitiveEventPairSelector : FSharpFunc<PrimitiveEvent, FSharpOption<Tuple<PEventId, ElsinoreEvent>>>
+        internal sealed partial class PrimitiveEventPairSelector : FSharpFunc<PrimitiveEvent, FSharpOption<Tuple<PEventId, ElsinoreEvent>>>
         {
             public DataLookup @this;
 
@@ -5156,13 +5156,13 @@ namespace Serialization
             /// </summary>
             public override FSharpOption<Tuple<PEventId, ElsinoreEvent>> Invoke(PrimitiveEvent p)
             {
-                var eventId = p.bdv;
+                var eventId = p.Parent;
                 if (eventId != null)
                 {
                     var id = eventId.Value;
                     // The indexer on hevents is used, so an id that is missing from the table
                     // fails here instead of being skipped.
-                    return FSharpOption<Tuple<PEventId, ElsinoreEvent>>.Some(new Tuple<PEventId, ElsinoreEvent>(p.bdu, @this.hevents[id]));
+                    return FSharpOption<Tuple<PEventId, ElsinoreEvent>>.Some(new Tuple<PEventId, ElsinoreEvent>(p.Id, @this.hevents[id]));
                 }
                 return null;
             }

@@ -60,6 +60,8 @@ namespace UnityEngine.UI {
             : isPointerInside ? SelectionState.Highlighted
             : SelectionState.Normal;
 
+        protected override void OnDisable() => isPointerInside = isPointerDown = false;
+
         public virtual void Select() => EventSystem.current?.SetSelectedGameObject(gameObject);
 
         public virtual void OnPointerDown(PointerEventData eventData) => isPointerDown = true;

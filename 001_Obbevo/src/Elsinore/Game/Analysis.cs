@@ -29,7 +29,7 @@ namespace Elsinore.Game {
     internal static void WriteActivationDetails(GameState state, Scheduler.EventInfo ei1, global::System.IO.TextWriter w, Unit unitVar) {
       bnd(w, "Can Event Activate?");
       // Timing is judged against the head of blf, so blf must be non-empty or Head throws.
-      Scheduler.DebugEventActivationInfo info = Scheduler.getActivationDebugInfo(state.ble, state.blf.Head, ei1);
+      Scheduler.DebugEventActivationInfo info = Scheduler.getActivationDebugInfo(state.Schedule, state.blf.Head, ei1);
       bnh(w, "Within time window?", info.isWithinTimeWindow);
       string label = "No resource conflicts?";
       bool noConflicts;
@@ -56,7 +56,7 @@ namespace Elsinore.Game {
         // The primitive events are resolved once, from state 0, and the same array is reused for
         // every state in the history; an event whose primitive set changes over play would be
         // tracked by its state-0 members only.
-        PrimitiveEvent[] pids = data.State(FSharpOption<int>.Some(0)).blh.PrimitiveEventsOf(hev);
+        PrimitiveEvent[] pids = data.State(FSharpOption<int>.Some(0)).Lookup.PrimitiveEventsOf(hev);
         // One flag per recorded state, in history order, true where the event is held back by at
         // least one suppressor in that state.
         bool[] suppressed = data.history.ForEachState<bool>(new Analysis.SuppressedStatePredicate(pids));
@@ -73,7 +73,7 @@ namespace Elsinore.Game {
       // The optional index picks which recorded state to inspect; what None selects is decided by
       // Data.State, not here.
       GameState state = data.State(stateIndex);
-      PrimitiveEvent[] pl = state.blh.PrimitiveEventsOf(eventId);
+      PrimitiveEvent[] pl = state.Lookup.PrimitiveEventsOf(eventId);
       // Mirrors the null check of a standard array map, so a null primitive list fails with the
       // same exception name as the library would give.
       if (pl == null) {
@@ -83,8 +83,8 @@ namespace Elsinore.Game {
       // even though only the first is used afterwards.
       Scheduler.EventInfo[] phr = new Scheduler.EventInfo[pl.Length];
       for (int i = 0; i < phr.Length; i = i + 1) {
-        Scheduler.ScheduleState scheduleState = state.ble;
-        phr[i] = scheduleState.eventInfos[global::Obbevo.MyDict.find<PEventId, int>(scheduleState.eventToIndex, pl[i].bdu)];
+        Scheduler.ScheduleState scheduleState = state.Schedule;
+        phr[i] = scheduleState.eventInfos[global::Obbevo.MyDict.find<PEventId, int>(scheduleState.eventToIndex, pl[i].Id)];
       }
       // Only the first primitive event is reported; an event with no primitive events throws
       // IndexOutOfRangeException here.
@@ -271,14 +271,14 @@ namespace Elsinore.Game {
               // Event ids compare by their bcu string alone here, while the comparer overload
               // delegates to HEventId.Equals; the two must stay in agreement for hashing and
               // equality to match.
-              if (string.Equals(thisEvtDetail.Item1.bcu, objEvtDetail.Item1.bcu)) {
+              if (string.Equals(thisEvtDetail.Item1.Name, objEvtDetail.Item1.Name)) {
                 return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(thisEvtDetail.Item2, objEvtDetail.Item2);
               }
               return false;
             }
             Analysis.Query.SuppressionHistory thisSupHist = (Analysis.Query.SuppressionHistory)this;
             Analysis.Query.SuppressionHistory objSupHist = (Analysis.Query.SuppressionHistory)obj;
-            return string.Equals(thisSupHist.Item.bcu, objSupHist.Item.bcu);
+            return string.Equals(thisSupHist.Item.Name, objSupHist.Item.Name);
           }
           return false;
         }
@@ -416,10 +416,10 @@ namespace Elsinore.Game {
       /// least one element or this throws.
       /// </summary>
       public override bool Invoke(GameState state) {
-        Scheduler.ScheduleState scheduleState = state.ble;
-        PEventId pid = this.pids[0].bdu;
+        Scheduler.ScheduleState scheduleState = state.Schedule;
+        PEventId pid = this.pids[0].Id;
         Scheduler.EventInfo ei1 = scheduleState.eventInfos[global::Obbevo.MyDict.find<PEventId, int>(scheduleState.eventToIndex, pid)];
-        Scheduler.DebugEventActivationInfo x = Scheduler.getActivationDebugInfo(state.ble, state.blf.Head, ei1);
+        Scheduler.DebugEventActivationInfo x = Scheduler.getActivationDebugInfo(state.Schedule, state.blf.Head, ei1);
         // True means held back: at least one suppressor is listed for the event in this state.
         return !(x.suppressedBy.Length == 0);
       }
@@ -615,10 +615,10 @@ namespace Elsinore.Game {
       /// checks only when the event is pending; other states stop after the times.
       /// </summary>
       void Analysis.IResponse.ToText(global::System.IO.TextWriter w) {
-        Analysis.bnd(w, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Details of event %s")).Invoke(this.eventId.bcu));
+        Analysis.bnd(w, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Details of event %s")).Invoke(this.eventId.Name));
         FSharpFunc<string, string> roomsFormat = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Rooms: %s"));
         string separator = ", ";
-        RoomId[] rooms = this.primitiveEvent.bdw;
+        RoomId[] rooms = this.primitiveEvent.Rooms;
         // Same null guard as a standard array map would raise, so a null room list fails before
         // any room line is written.
         if (rooms == null) {
@@ -626,7 +626,7 @@ namespace Elsinore.Game {
         }
         string[] roomNames = new string[rooms.Length];
         for (int i = 0; i < roomNames.Length; i = i + 1) {
-          roomNames[i] = rooms[i].bcz;
+          roomNames[i] = rooms[i].Name;
         }
         // Room names are joined with a comma and space; an event with no rooms writes "Rooms: "
         // with nothing after it.

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Microsoft.FSharp.Core;
 
 namespace Elsinore.Game
@@ -217,14 +217,14 @@ namespace Elsinore.Game
             // Every value that is not one of the two singletons is taken to be AtMarker here.
             AtMarker atMarker = (AtMarker)this;
             UnknownMarkerId item = atMarker.item;
-            return JsonValue.NewString(item.bcy);
+            return JsonValue.NewString(item.Name);
         }
 
         public bool Equals(ArrivalLocation obj)
         {
             // Marker names are compared with string.Equals, which is ordinal and case-sensitive,
             // so a marker named "Door" is not equal to one named "door".
-            return this == null ? obj == null : (obj != null && (this.Tag != obj.Tag ? false : (!(this is AtMarker) ? true : string.Equals(((AtMarker)this).item.bcy, ((AtMarker)obj).item.bcy))));
+            return this == null ? obj == null : (obj != null && (this.Tag != obj.Tag ? false : (!(this is AtMarker) ? true : string.Equals(((AtMarker)this).item.Name, ((AtMarker)obj).item.Name))));
         }
 
         public sealed override bool Equals(object obj)

@@ -264,7 +264,7 @@ namespace Elsinore.Game
 			}
 			public override FSharpOption<TextLocation> Invoke(ParseResult x)
 			{
-				return OptionModule.Map<Meta, TextLocation>(new MetaLocationSelector(), CollectionExtensions.TryGetOption<JsonValue, Meta>(x.metadata, this.JsonValue));
+				return OptionModule.Map<Meta, TextLocation>(new MetaLocationSelector(), Obbevo.CollectionExtensions.TryGetOption<JsonValue, Meta>(x.metadata, this.JsonValue));
 			}
 		}
 		internal sealed class ExpressionParser : FSharpFunc<JsonValue, Expression>

@@ -3,7 +3,7 @@ namespace Elsinore.Game {
   using System.Collections;
   using System.Collections.Generic;
   using System.Diagnostics;
-  using Obbevo.IO.Json;
+  using static Obbevo.IO.Json;
   using Obbevo.Scripting;
   using Microsoft.FSharp.Collections;
   using Microsoft.FSharp.Core;

@@ -140,31 +140,24 @@ namespace Elsinore.Game
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal readonly int _tag;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_Pending = new EventState(0);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_Assembling = new EventState(1);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_AwaitingTrigger = new EventState(2);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_TearingDown = new EventState(3);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_Occurred = new EventState(4);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    [DebuggerNonUserCode]
     internal static readonly EventState _unique_Abandoned = new EventState(5);
 
     [SpecialName]

@@ -5,7 +5,7 @@ namespace Elsinore.Game {
   using System.Diagnostics;
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
-  using Obbevo.IO.Json;
+  using static Obbevo.IO.Json;
   using Obbevo.Scripting;
   using Microsoft.FSharp.Collections;
   using Microsoft.FSharp.Core;

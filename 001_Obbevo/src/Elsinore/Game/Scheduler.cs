@@ -31,7 +31,7 @@ namespace Elsinore.Game
         {
             CompiledCnf condition = data.logicDomain.CompileCnf(e._EventCond);
 
-            TimeWindow[] windows = e._TimeWindow;
+            TimeWindow[] windows = e.Time;
             if (windows == null) { throw new ArgumentNullException("array"); }
             CompiledTimeWindow[] timeWindows = new CompiledTimeWindow[windows.Length];
             for (int l = 0; l < timeWindows.Length; l++)
@@ -41,9 +41,9 @@ namespace Elsinore.Game
 
             int[] roomIndices = ArrayModule.Choose(
                 FSharpFunc<RoomId, FSharpOption<int>>.FromConverter(r => ArrayModule.TryFindIndex(FSharpFunc<RoomId, bool>.FromConverter(y => r.Equals((object)y, LanguagePrimitives.GenericEqualityComparer)), data.roomIds)),
-                e._EventLoc);
+                e.Rooms);
 
-            CharacterId[] participants = e._EventPc;
+            CharacterId[] participants = e.Participants;
             if (participants == null) { throw new ArgumentNullException("array"); }
             int[] participantIndices = new int[participants.Length];
             for (int l = 0; l < participantIndices.Length; l++)
@@ -51,7 +51,7 @@ namespace Elsinore.Game
                 participantIndices[l] = IndexOfParticipant(data, participants[l]);
             }
 
-            Tuple<CharacterId, GroundCnf>[] observers = e._EventObs;
+            Tuple<CharacterId, GroundCnf>[] observers = e.Observers;
             if (observers == null) { throw new ArgumentNullException("array"); }
             CharacterId[] observerIds = new CharacterId[observers.Length];
             for (int l = 0; l < observerIds.Length; l++)
@@ -156,7 +156,7 @@ namespace Elsinore.Game
                 bool result;
                 // The horizon is the inclusive span from now to now + timeLimit. If no time window
                 // touches it, the event cannot start whatever its condition is.
-                if (!isOverlappingWindow(ev._TimeWindow, state.currentTime2, state.currentTime2 + timeLimit))
+                if (!isOverlappingWindow(ev.Time, state.currentTime2, state.currentTime2 + timeLimit))
                 {
                     result = true;
                 }
@@ -213,7 +213,7 @@ namespace Elsinore.Game
                 return false;
             }
             PrimitiveEvent e = option.Value;
-            return proveCannotFinish(maxDepth, memo, logic, state, timeLimit, state.eventInfos[MyDict.find(state.eventToIndex, e.Eid)]);
+            return proveCannotFinish(maxDepth, memo, logic, state, timeLimit, state.eventInfos[MyDict.find(state.eventToIndex, e.Id)]);
         }
 
         internal static bool ProveLiteralCannotBeAsserted(int maxDepth, MemoTable memo, Logic.LogicState logic, ScheduleState state, int timeLimit, CompiledLiteral lit)
@@ -327,7 +327,7 @@ namespace Elsinore.Game
                 // are only logged, not rejected.
                 if (ev._EventPrio <= 0)
                 {
-                    string message = "Event " + ev.Eid.eid + " has nonpositive preempt priority, will never activate!";
+                    string message = "Event " + ev.Id.Name + " has nonpositive preempt priority, will never activate!";
                     DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, message);
                 }
             }
@@ -693,18 +693,18 @@ namespace Elsinore.Game
             // comparison in activation cannot displace.
             Tuple<RoomId, PEventId>[] usedRooms = activeEvents.SelectMany(oth =>
                 preemptDefenseOf(oth) >= ei.primitiveEvent._EventPrio
-                    ? oth.primitiveEvent._EventLoc
-                        .Where(p => ei.primitiveEvent._EventLoc.Any(x => x.Equals((object)p, LanguagePrimitives.GenericEqualityComparer)))
-                        .Select(p => new Tuple<RoomId, PEventId>(p, oth.primitiveEvent.Eid))
+                    ? oth.primitiveEvent.Rooms
+                        .Where(p => ei.primitiveEvent.Rooms.Any(x => x.Equals((object)p, LanguagePrimitives.GenericEqualityComparer)))
+                        .Select(p => new Tuple<RoomId, PEventId>(p, oth.primitiveEvent.Id))
                     : Enumerable.Empty<Tuple<RoomId, PEventId>>()).ToArray();
             Tuple<CharacterId, PEventId>[] usedCharacters = activeEvents.SelectMany(oth =>
                 preemptDefenseOf(oth) >= ei.primitiveEvent._EventPrio
-                    ? oth.primitiveEvent._EventPc
-                        .Where(p => ei.primitiveEvent._EventPc.Any(x => x.Equals((object)p, LanguagePrimitives.GenericEqualityComparer)))
-                        .Select(p => new Tuple<CharacterId, PEventId>(p, oth.primitiveEvent.Eid))
+                    ? oth.primitiveEvent.Participants
+                        .Where(p => ei.primitiveEvent.Participants.Any(x => x.Equals((object)p, LanguagePrimitives.GenericEqualityComparer)))
+                        .Select(p => new Tuple<CharacterId, PEventId>(p, oth.primitiveEvent.Id))
                     : Enumerable.Empty<Tuple<CharacterId, PEventId>>()).ToArray();
             PEventId[] suppressedBy = getConflictsWithInsuppressible(state, logic, ei)
-                .Select(irre => irre.primitiveEvent.Eid)
+                .Select(irre => irre.primitiveEvent.Id)
                 .ToArray();
             // Each group of the ground condition is evaluated on its own, so the result lists
             // exactly the groups that currently fail.
@@ -743,7 +743,7 @@ namespace Elsinore.Game
 
             // This is computed before any state changes, so the suppression below does not depend
             // on where the automatic event sits in the array.
-            bool hasAutomatic = state.eventInfos.Any(ei => shouldOccur(state, ei) && ei.primitiveEvent._IsUnimportant && ei.primitiveEvent._EventTrig == EventTrigger.Automatic);
+            bool hasAutomatic = state.eventInfos.Any(ei => shouldOccur(state, ei) && ei.primitiveEvent._IsUnimportant && ei.primitiveEvent.Trigger == EventTrigger.Automatic);
 
             bool hasCancelledEvent = false;
             foreach (EventInfo ei in state.eventInfos)
@@ -754,9 +754,9 @@ namespace Elsinore.Game
                     // An unimportant event that was triggered, rather than automatic, is held back
                     // for this tick when an unimportant automatic event ends in the same tick. It
                     // stays awaiting trigger and is checked again next tick.
-                    if (ei.primitiveEvent._EventTrig != EventTrigger.Automatic && ei.primitiveEvent._IsUnimportant && hasAutomatic)
+                    if (ei.primitiveEvent.Trigger != EventTrigger.Automatic && ei.primitiveEvent._IsUnimportant && hasAutomatic)
                     {
-                        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Debug, "Triggered event " + ei.primitiveEvent.Eid.eid + " suppressed by automatic event happening same tick");
+                        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Debug, "Triggered event " + ei.primitiveEvent.Id.Name + " suppressed by automatic event happening same tick");
                     }
                     else
                     {
@@ -790,7 +790,7 @@ namespace Elsinore.Game
                     // are dropped, so those events need a fresh trigger.
                     if (ei.triggerTime.HasValue && ei.primitiveEvent._IsUnimportant && ei.eventState.IsPreTearingDown)
                     {
-                        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Debug, "Clearing trigger for event " + ei.primitiveEvent.Eid.eid + " because another event happened");
+                        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Debug, "Clearing trigger for event " + ei.primitiveEvent.Id.Name + " because another event happened");
                         ei.TriggerTime = new int?();
                     }
                 }
@@ -828,7 +828,7 @@ namespace Elsinore.Game
                 }
                 else if (ei.eventState.IsAssembling
                          && (time >= ei.StateEndTime
-                             || ei.isAssembled && (ei.primitiveEvent.IsTimeConstraintsAreOptional || ei.primitiveEvent._EventTrig != EventTrigger.None)))
+                             || ei.isAssembled && (ei.primitiveEvent.IsTimeConstraintsAreOptional || ei.primitiveEvent.Trigger != EventTrigger.None)))
                 {
                     updateEvent(EventState.AwaitingTrigger, state, ei);
                 }
@@ -841,7 +841,7 @@ namespace Elsinore.Game
                 updateEvent(EventState.Assembling, state, ei);
                 // An event with zero assembly time passes straight through assembling. Both
                 // transition times then record this same tick.
-                if (ei.primitiveEvent._EventConstr.TimeToAssemble == 0)
+                if (ei.primitiveEvent.Duration.Assembly == 0)
                 {
                     updateEvent(EventState.AwaitingTrigger, state, ei);
                 }
@@ -862,12 +862,12 @@ namespace Elsinore.Game
                 for (int i = 0; i < ei.observerIndices.Length; i++)
                 {
                     int c = ei.observerIndices[i];
-                    GroundCnf obsCond = ei.primitiveEvent._EventObs[i].Item2;
+                    GroundCnf obsCond = ei.primitiveEvent.Observers[i].Item2;
                     // The character's current event, or -1 when free.
                     int priObs = state.charToEvent[c];
                     // An observer is taken from its current event unless that event is Important.
                     // It is taken only when the observer's own condition holds.
-                    if ((priObs < 0 || !state.eventInfos[priObs].primitiveEvent._EventImportance.Equals(EventImportance.Important))
+                    if ((priObs < 0 || !state.eventInfos[priObs].primitiveEvent.Importance.Equals(EventImportance.Important))
                         && Logic.evaluateConjunction(logic, obsCond))
                     {
                         state.charToEvent[c] = ei.index;
@@ -964,7 +964,7 @@ namespace Elsinore.Game
             }
             finally
             {
-                profiler.Dispose();
+                ((IDisposable)profiler).Dispose();
             }
         }
 
@@ -1141,7 +1141,7 @@ namespace Elsinore.Game
                     {
                         return true;
                     }
-                    return primitiveEvent._EventTrig == EventTrigger.Automatic;
+                    return primitiveEvent.Trigger == EventTrigger.Automatic;
                 }
             }
 
@@ -1168,21 +1168,21 @@ namespace Elsinore.Game
                     if (primitiveEvent.IsTimeConstraintsAreOptional)
                     {
                         if (eventState.IsAssembling)
-                            return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent._EventConstr.TimeToAssemble;
+                            return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent.Duration.Assembly;
                         if (eventState.IsAwaitingTrigger)
-                            return transitionTimes[EventState.AwaitingTrigger.Index].Value + primitiveEvent._EventConstr.TimeToStage;
+                            return transitionTimes[EventState.AwaitingTrigger.Index].Value + primitiveEvent.Duration.Trigger;
                         if (eventState.IsTearingDown)
-                            return transitionTimes[EventState.TearingDown.Index].Value + primitiveEvent._EventConstr.TimeToTear;
+                            return transitionTimes[EventState.TearingDown.Index].Value + primitiveEvent.Duration.Teardown;
                         throw new InvalidOperationException("event not in a state that ends!");
                     }
                     if (eventState.IsAssembling)
-                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent._EventConstr.TimeToAssemble;
+                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent.Duration.Assembly;
                     // Here only the assembling transition is read, so the deadline stays fixed
                     // even if the event left assembling early because it was marked assembled.
                     if (eventState.IsAwaitingTrigger)
-                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent._EventConstr.TimeToAssemble + primitiveEvent._EventConstr.TimeToStage;
+                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent.Duration.Assembly + primitiveEvent.Duration.Trigger;
                     if (eventState.IsTearingDown)
-                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent._EventConstr.TimeToAssemble + primitiveEvent._EventConstr.TimeToStage + primitiveEvent._EventConstr.TimeToTear;
+                        return transitionTimes[EventState.Assembling.Index].Value + primitiveEvent.Duration.Assembly + primitiveEvent.Duration.Trigger + primitiveEvent.Duration.Teardown;
                     throw new InvalidOperationException("event not in a state that ends!");
                 }
             }
@@ -1611,7 +1611,7 @@ namespace Elsinore.Game
 
             public EventInfo this[PEventId eid] => eventInfos[MyDict.find(eventToIndex, eid)];
 
-            public FSharpOption<EventInfo> TryGet(PEventId eid) => OptionModule.Map(FSharpFunc<int, EventInfo>.FromConverter(i => eventInfos[i]), CollectionExtensions.TryGetOption(eventToIndex, eid));
+            public FSharpOption<EventInfo> TryGet(PEventId eid) => OptionModule.Map(FSharpFunc<int, EventInfo>.FromConverter(i => eventInfos[i]), Obbevo.CollectionExtensions.TryGetOption(eventToIndex, eid));
 
             public StaticScheduleData Data => data;
 
@@ -1650,7 +1650,7 @@ namespace Elsinore.Game
                 }
                 catch (KeyNotFoundException)
                 {
-                    throw new ArgumentException("unknown character " + cid.cid, "cid");
+                    throw new ArgumentException("unknown character " + cid.Name, "cid");
                 }
             }
 

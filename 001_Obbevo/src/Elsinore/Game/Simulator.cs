@@ -1,7 +1,7 @@
 using Obbevo;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
@@ -16,22 +16,22 @@ namespace Elsinore.Game
                                                     FSharpFunc<SceneId, Unit> runScene,
                                                     Unit unitVar0)
         {
-            foreach (System.Tuple<Scheduler.EventInfo, EventState> tup in gs.events.EventInfoStates)
+            foreach (System.Tuple<Scheduler.EventInfo, EventState> tup in gs.Schedule._RecentEventStateChanges)
             {
                 Scheduler.EventInfo info = tup.Item1;
                 EventState eventState = tup.Item2;
-                if (eventState.Tag == EventState.Tags.JustBeforeEntering)
+                if (eventState.IsAwaitingTrigger)
                 {
                     // Beginning runs before ending; either is skipped when it is None.
-                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.beginning);
-                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.ending);
+                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.AuxilliaryTriggerScene);
+                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.AwaitingTriggerScene);
                 }
-                else if (eventState.Tag == EventState.Tags.RightAfterResultScreen)
+                else if (eventState.IsTearingDown)
                 {
                     // The player counts as attending only for triggered events, and only where
                     // otherOtherPlayerAttends is set.
-                    setIsPlayerAttending.Invoke(info.IsTriggered ? info.primitiveEvent.otherPlayerAttends : false);
-                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.performance);
+                    setIsPlayerAttending.Invoke(info.IsTriggered ? info.primitiveEvent.IsAttendable : false);
+                    OptionModule.Iterate<SceneId>(runScene, info.primitiveEvent.MainScene);
                     // Reset after the performance so later scenes run with the player not
                     // attending.
                     setIsPlayerAttending.Invoke(false);
@@ -39,41 +39,41 @@ namespace Elsinore.Game
             }
 
             // NotesUpdate events must be triggered each turn.
-            foreach (Scheduler.EventInfo info in gs.events.EventInfos)
+            foreach (Scheduler.EventInfo info in gs.Schedule.EventState)
             {
                 EventState eventState = info.eventState;
-                EventTrigger trigger = info.primitiveEvent.trigger;
+                EventTrigger trigger = info.primitiveEvent.Trigger;
                 // Only untriggered NotesUpdate events about to be entered fire, so each fires at
                 // most once per pass.
-                if (eventState.Tag == EventState.Tags.JustBeforeEntering
-                    && trigger == EventTrigger.NotesUpdate
+                if (eventState.IsAwaitingTrigger
+                    && trigger == EventTrigger.Automatic
                     && !info.IsTriggered)
                 {
-                    Scheduler.trigger(info.primitiveEvent.actionBlock, gs.events);
+                    Scheduler.trigger(info.primitiveEvent.Id, gs.Schedule);
                 }
             }
         }
 
         public static void simulateActionlessGame(GameState gs, object api, System.Action<bool> setIsPlayerAttending)
         {
-            Interpreter simulator = new Interpreter(gs.directorsNotes.cfg.mcg);
+            Interpreter simulator = new Interpreter(gs.Data.Scenes.Scenes);
             Obbevo.Scripting.Environment environment = new Obbevo.Scripting.Environment(
                 api,
                 api,
-                MapModule.OfArray<string, object>(Model.builtInVariableSeq(gs.directorsNotes)),
-                gs.rooms.Head,
+                MapModule.OfArray<string, object>(Model.builtInVariableSeq(gs.Data)),
+                gs.blf.Head,
                 null,
                 new Origin("", 0, 0));
             FSharpFunc<SceneId, Unit> runScene = new SceneInvoker(gs, api, simulator, environment);
 
             // Stops on GameOver or once the clock reaches MaximumFourtySecondIters, so a game that
             // never ends still returns.
-            while (!gs.rooms.Head.IsTrue(Model.Atom.GameOver)
-                   && (int)gs.events.GameTime.gameClock.fourtySecondIters < MaximumFourtySecondIters)
+            while (!gs.blf.Head.IsTrue(Model.Atom.GameOver)
+                   && (int)gs.Schedule.GameTime.gameClock.MinutesFromEpoch < MaximumFourtySecondIters)
             {
                 // The scheduler advances first, so the event states read below are the ones from
                 // this step.
-                Scheduler.update(gs.events, gs.rooms.Head);
+                Scheduler.update(gs.Schedule, gs.blf.Head);
                 ProcessScheduledEvents(gs, setIsPlayerAttending, runScene, null);
             }
         }
@@ -100,13 +100,13 @@ namespace Elsinore.Game
                 // Variables, location and previous scene come from the shared environment built at
                 // the start.
                 simulator.ExecuteSceneWithNoActions(
-                    MyDict.find<string, Scene>(simulator.scenes, sid.Id),
+                    MyDict.find<string, Scene>(simulator.scenes, sid.Name),
                     new Obbevo.Scripting.Environment(api,
                                                      api,
-                                                     environment.variables,
-                                                     environment.location,
-                                                     environment.previousScene,
-                                                     new Origin(sid.Id, gs.events.gameTimeTicks, gs.events.curLoop)));
+                                                     environment.localVariables,
+                                                     environment.logicState,
+                                                     environment.previous,
+                                                     new Origin(sid.Name, gs.Schedule.CurrentTime, gs.Schedule.curLoop)));
                 // F# represents unit as null.
                 return null;
             }

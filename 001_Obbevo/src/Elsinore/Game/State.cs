@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using Obbevo.IO.Json;
-using Obbevo.Logic;
+using static Obbevo.IO.Json;
+using static Obbevo.Logic;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Typechecker;
+using static Obbevo.Scripting.Typechecker;
 using Microsoft.FSharp.Core;
 
 namespace Elsinore.Game
 {
   [Serializable]
   [CompilationMapping(SourceConstructFlags.ObjectType)]
-  public class ElsinoreDataEx
+  public partial class ElsinoreDataEx
   {
     internal ElsinoreFileData fileData;
     internal ElsinoreData data;
@@ -65,7 +65,7 @@ namespace Elsinore.Game
 
   [Serializable]
   [CompilationMapping(SourceConstructFlags.ObjectType)]
-  public class NumericalRangeAccessor<P>
+  public partial class NumericalRangeAccessor<P>
   {
     internal NumericalRange<P, int> range;
     internal FSharpFunc<Tuple<P, FSharpOption<int>>, Unit> setter;
@@ -134,5 +134,12 @@ namespace Elsinore.Game
     PerfectDay = 2,
     Demo = 3,
     DemoTitle = 4,
+    Prologue = 5,
+    Epilogue = 6,
+    Wednesday = 7,
+    Nightmare = 8,
+    DemoCd = 9,
+    DemoNoUi = 10,
+    Main = 11,
   }
 }

@@ -12,14 +12,14 @@ namespace Elsinore.Game
   {
     public static GameState RecoverScheduleStateFromLogic(GameState baseState, Obbevo.Logic.LogicState logic, int loop, ElsinoreDataEx dataEx)
     {
-      ElsinoreData table = baseState.blc;
+      ElsinoreData table = baseState.Data;
       Scheduler.StaticScheduleData scheduleData = dataEx.scheddata;
       Scheduler.ScheduleState state = new Scheduler.ScheduleState(scheduleData, loop);
-      PrimitiveEvent[] primitiveEvents = table.bkj.bfx;
+      PrimitiveEvent[] primitiveEvents = table.Schedule.PrimitiveEvents;
       for (int i = 0; i != (primitiveEvents).Length; i = i + 1)
       {
         PrimitiveEvent primitiveEvent = primitiveEvents[i];
-        GroundAtom atom = Model.Atom.OccurredP(primitiveEvent.bdu);
+        GroundAtom atom = Model.Atom.OccurredP(primitiveEvent.Id);
         // Only important events that the logic marks as occurred are rebuilt; all others keep what
         // the ScheduleState constructor gave them.
         if ((primitiveEvent.IsImportant) && (logic.IsTrue(atom)))
@@ -28,16 +28,16 @@ namespace Elsinore.Game
           int num = (1 * origin.cck);
           // Both branches give a span of assembly+trigger+teardown around the occurrence tick.
           // They differ only in whether the trigger time falls before or after that tick. Example:
-          // occurred at 100 with assembly 10, trigger 5 and teardown 20 gives (90, 125) when bei
+          // occurred at 100 with assembly 10, trigger 5 and teardown 20 gives (90, 125) when MainScene
           // is null, and (85, 120) otherwise.
-          Tuple<int, int> extents = (primitiveEvent.bei == null) ? (new Tuple<int, int>(num - primitiveEvent.bec.assemblyValue, num + primitiveEvent.bec.teardownValue + primitiveEvent.bec.triggerValue)) : (new Tuple<int, int>(num - (primitiveEvent.bec.assemblyValue + primitiveEvent.bec.triggerValue), num + primitiveEvent.bec.teardownValue));
+          Tuple<int, int> extents = (primitiveEvent.MainScene == null) ? (new Tuple<int, int>(num - primitiveEvent.Duration.assemblyValue, num + primitiveEvent.Duration.teardownValue + primitiveEvent.Duration.triggerValue)) : (new Tuple<int, int>(num - (primitiveEvent.Duration.assemblyValue + primitiveEvent.Duration.triggerValue), num + primitiveEvent.Duration.teardownValue));
           int startTime = extents.Item1;
           int endTime = extents.Item2;
-          Scheduler.EventInfo einfo = (state.eventInfos)[MyDict.find<PEventId, int>(state.eventToIndex, primitiveEvent.bdu)];
+          Scheduler.EventInfo einfo = (state.eventInfos)[MyDict.find<PEventId, int>(state.eventToIndex, primitiveEvent.Id)];
           einfo.transitionTimes[EventState.Assembling.Index] = new int?(startTime);
           einfo.transitionTimes[EventState.Occurred.Index] = new int?(endTime);
           einfo.State = EventState.Occurred;
-          GroundAtom atom2 = Model.Atom.PlayerAttendedP(primitiveEvent.bdu);
+          GroundAtom atom2 = Model.Atom.PlayerAttendedP(primitiveEvent.Id);
           if (logic.IsTrue(atom2))
           {
             // TriggerTime is set only when the player attended; otherwise it stays as constructed.
@@ -53,7 +53,7 @@ namespace Elsinore.Game
       Scheduler.calculateCachedData(state);
       // The logic history becomes a one-element list holding only logic, and the other fields are
       // taken from baseState unchanged.
-      return new GameState(baseState.blc, state, FSharpList<Obbevo.Logic.LogicState>.Cons(logic, FSharpList<Obbevo.Logic.LogicState>.Empty), baseState.blg, baseState.blh, baseState.bli, baseState.blj);
+      return new GameState(baseState.Data, state, FSharpList<Obbevo.Logic.LogicState>.Cons(logic, FSharpList<Obbevo.Logic.LogicState>.Empty), baseState.blg, baseState.Lookup, baseState.Preferences, baseState.SystemConfig);
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ namespace Elsinore.Game
         // A condition that is not a plain conjunction cannot be evaluated here, so it is logged
         // and the invitation is treated as hidden.
         FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<string, string>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>("Bad condition for visibility for %s %s"));
-        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, FSharpFunc<string, string>.InvokeFast<string>(new Timeline.FormatStringCurry(format), c.bcv, e.beq.bcu));
+        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, FSharpFunc<string, string>.InvokeFast<string>(new Timeline.FormatStringCurry(format), c.Name, e.Id.Name));
         return false;
       }
       else
@@ -119,7 +119,7 @@ namespace Elsinore.Game
         // A condition that is not a plain conjunction is logged and attendance is treated as
         // hidden.
         FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<string, string>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>("Bad condition for attendance for %s %s"));
-        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, FSharpFunc<string, string>.InvokeFast<string>(new Timeline.FormatStringCurryAttendance(format), c.bcv, e.beq.bcu));
+        DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, FSharpFunc<string, string>.InvokeFast<string>(new Timeline.FormatStringCurryAttendance(format), c.Name, e.Id.Name));
         return false;
       }
       else
@@ -143,7 +143,7 @@ namespace Elsinore.Game
       int endTime = extents.Item2;
       // The scenes of all primitive events are concatenated, and duplicates are kept.
       SceneId[] scenes = ArrayModule.Collect<PrimitiveEvent, SceneId>(new Timeline.AllScenesSelector(), primitiveEvents);
-      Game.ElsinoreEvent e = state.blh.hevents[eventId];
+      Game.ElsinoreEvent e = state.Lookup.hevents[eventId];
       bool flag = logic.IsTrue(Model.Atom.Invited(eventId));
       // Attended and invited flags come from the logic. Only participants that were encountered
       // and pass attendance visibility are listed.
@@ -154,12 +154,12 @@ namespace Elsinore.Game
     {
       if (willHappen)
       {
-        Tuple<int, int> extents = Timeline.calculateTimeExtents(future.ble, events);
+        Tuple<int, int> extents = Timeline.calculateTimeExtents(future.Schedule, events);
         int startTime = extents.Item1;
         int endTime = extents.Item2;
         // A start before the current game time is only logged; the item is still returned with
         // that start.
-        if (startTime < (int)state.ble.GameTime.bdm.bcs)
+        if (startTime < (int)state.Schedule.GameTime.gameClock.MinutesFromEpoch)
         {
           DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, "future event is in the past!");
         }
@@ -168,16 +168,16 @@ namespace Elsinore.Game
         CharacterId[] characters2 = (dcfg.bmb) ? (he.bex) : ArrayModule.Filter<CharacterId>(new Timeline.IsCharacterVisibleInEvent(characters, logic, he), he.bex);
         // An upcoming invitation is never marked attended and is always marked invited, with no
         // scenes and no death.
-        return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(c, Game.TimelineType.NewEvent(new Game.TimelineEvent(he.beq, false, true, characters2)), new SceneId[0], startTime, endTime, false));
+        return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(c, Game.TimelineType.NewEvent(new Game.TimelineEvent(he.Id, false, true, characters2)), new SceneId[0], startTime, endTime, false));
       }
       else
       {
         // The last entry of ber must exist.
-        FSharpOption<int> lastTime = he.ber[he.ber.Length - 1].bdr;
-        // Without a bdr value the impossible event is placed 60 ticks after the current game time
+        FSharpOption<int> lastTime = he.ber[he.ber.Length - 1].End;
+        // Without an End value the impossible event is placed 60 ticks after the current game time
         // as a zero-length item, so a current time of 300 gives 360.
-        int time = (lastTime == null) ? ((int)state.ble.GameTime.bdm.bcs + 60) : lastTime.Value;
-        return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(c, Game.TimelineType.NewImpossibleEvent(he.beq), new SceneId[0], time, time, false));
+        int time = (lastTime == null) ? ((int)state.Schedule.GameTime.gameClock.MinutesFromEpoch + 60) : lastTime.Value;
+        return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(c, Game.TimelineType.NewImpossibleEvent(he.Id), new SceneId[0], time, time, false));
       }
     }
 
@@ -235,7 +235,7 @@ namespace Elsinore.Game
     public static Tuple<CharacterId, TimelineItem[]>[] CreateTimelines(Game.DebugConfig dcfg, Game.GameState state, FSharpOption<Game.GameState> futureState, CharacterId[] characters)
     {
       // Event extents are computed once and shared by all characters.
-      Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>[] allEvents = ArrayModule.Choose<ElsinoreEvent, Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>(new Timeline.InvitedEventTimeExtentsSelector(state), state.blc.bkj.bfw);
+      Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>[] allEvents = ArrayModule.Choose<ElsinoreEvent, Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>(new Timeline.InvitedEventTimeExtentsSelector(state), state.Data.Schedule.Events);
       // Only the newest logic state in the history is read.
       Obbevo.Logic.LogicState logic = state.blf.Head;
       Obbevo.GroundAtom[] hasSeen = logic.FactsOf(Model.HAS_SEEN);
@@ -282,7 +282,7 @@ namespace Elsinore.Game
       public override FSharpOption<Tuple<int, int>> Invoke(PrimitiveEvent e)
       {
         Scheduler.EventInfo eventInfo;
-        PEventId eventId = e.bdu;
+        PEventId eventId = e.Id;
         eventInfo = ((this.state).eventInfos)[MyDict.find<PEventId, int>((this.state).eventToIndex, eventId)];
         if ((eventInfo).DidActivate)
         {
@@ -390,13 +390,13 @@ namespace Elsinore.Game
 
       public override FSharpOption<Tuple<HEventId, Game.PrimitiveEvent[], Tuple<int, int>>> Invoke(Game.ElsinoreEvent e)
       {
-        Game.PrimitiveEvent[] array = this.state.blh.PrimitiveEventsOf(e.beq);
+        Game.PrimitiveEvent[] array = this.state.Lookup.PrimitiveEventsOf(e.Id);
         Scheduler.EventInfo eventInfo;
-        Scheduler.ScheduleState schedule = (this.state).ble;
+        Scheduler.ScheduleState schedule = (this.state).Schedule;
         // Only the first primitive event decides whether the event is listed and when it starts,
         // so the array must not be empty. The end adds the whole event's duration to that start:
         // assembling at 50 with durations 10, 5 and 20 gives (50, 85).
-        PEventId eventId = array[0].bdu;
+        PEventId eventId = array[0].Id;
         eventInfo = ((schedule).eventInfos)[MyDict.find<PEventId, int>(schedule.eventToIndex, eventId)];
         if ((eventInfo.primitiveEvent.IsImportant) && (eventInfo.eventState.IsActiveOrDone))
         {
@@ -404,7 +404,7 @@ namespace Elsinore.Game
           int? assemblingTime = eventInfo.transitionTimes[EventState.Assembling.Index];
           num = (assemblingTime.Value);
           Duration duration = (e.bew);
-          return FSharpOption<Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>.Some(new Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>(e.beq, array, new Tuple<int, int>(num, num + (duration.assemblyValue + duration.triggerValue + duration.teardownValue))));
+          return FSharpOption<Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>.Some(new Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>(e.Id, array, new Tuple<int, int>(num, num + (duration.assemblyValue + duration.triggerValue + duration.teardownValue))));
         }
         return null;
       }
@@ -422,7 +422,7 @@ namespace Elsinore.Game
 
       public override bool Invoke(SceneId s)
       {
-        return string.Equals(this.origin.ccj, s.bcx);
+        return string.Equals(this.origin.ccj, s.Name);
       }
     }
 
@@ -446,7 +446,7 @@ namespace Elsinore.Game
       public override bool Invoke(GroundAtom a)
       {
         Obbevo.Logic.Origin origin = this.logic.ProvenanceOf(a);
-        return string.Equals((a.bbu)[0].AsSymbolConstant, this.Character.bcv) && ArrayModule.Exists<SceneId>(new Timeline.MatchesOriginScene(origin), scenes);
+        return string.Equals((a.Args)[0].AsSymbolConstant, this.Character.Name) && ArrayModule.Exists<SceneId>(new Timeline.MatchesOriginScene(origin), scenes);
       }
     }
 
@@ -475,7 +475,7 @@ namespace Elsinore.Game
       public override bool Invoke(Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>> tupledArg)
       {
         HEventId item = tupledArg.Item1;
-        Game.ElsinoreEvent e = this.state.blh.hevents[item];
+        Game.ElsinoreEvent e = this.state.Lookup.hevents[item];
         CharacterId[] bex = e.bex;
         bool flag = false;
         for (int i = 0; i < bex.Length && !flag; i++)
@@ -552,14 +552,14 @@ namespace Elsinore.Game
       {
         // HAS_SEEN facts hold the character first and the information id second; facts for other
         // characters are skipped.
-        if (string.Equals((atom.bbu)[0].AsSymbolConstant, this.Character.bcv))
+        if (string.Equals((atom.Args)[0].AsSymbolConstant, this.Character.Name))
         {
-          Information information = this.state.blh.edata.bkl.InformationOf(new InformationId((atom.bbu)[1].AsSymbolConstant));
+          Information information = this.state.Lookup.edata.Information.InformationOf(new InformationId((atom.Args)[1].AsSymbolConstant));
           Obbevo.Logic.Origin origin = this.state.blf.Head.ProvenanceOf(atom);
           // Seen items are zero-length, placed at the tick the fact was recorded.
           int time = origin.cck * 1;
           SceneId[] scenes = new SceneId[] { information.SceneOf(this.Character) };
-          return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(this.Character, Game.TimelineType.NewPresent(information.bgu), scenes, time, time, Timeline.IsDeathInScenes(this.logic, this.deaths, this.Character, scenes)));
+          return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(this.Character, Game.TimelineType.NewPresent(information.Id), scenes, time, time, Timeline.IsDeathInScenes(this.logic, this.deaths, this.Character, scenes)));
         }
         return null;
       }
@@ -578,8 +578,8 @@ namespace Elsinore.Game
 
       public override bool Invoke(Game.PrimitiveEvent e)
       {
-        Scheduler.ScheduleState schedule = (this.state).ble;
-        PEventId eventId = e.bdu;
+        Scheduler.ScheduleState schedule = (this.state).Schedule;
+        PEventId eventId = e.Id;
         return schedule.eventInfos[MyDict.find<PEventId, int>(schedule.eventToIndex, eventId)].DidActivate;
       }
     }
@@ -596,12 +596,12 @@ namespace Elsinore.Game
 
       public override bool Invoke(Game.PrimitiveEvent e)
       {
-        FSharpOption<Scheduler.EventInfo> einfo = this.future.ble.TryGet(e.bdu);
+        FSharpOption<Scheduler.EventInfo> einfo = this.future.Schedule.TryGet(e.Id);
 
         if (einfo == null)
         {
           // An event missing from the future schedule is logged and counted as not activating.
-          DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Background event %s has an erroneous invitation")).Invoke(e.bdu.bct));
+          DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Background event %s has an erroneous invitation")).Invoke(e.Id.Name));
           return false;
         }
         return einfo.Value.DidActivate;
@@ -673,7 +673,7 @@ namespace Elsinore.Game
       public override FSharpOption<Game.TimelineItem> Invoke(Obbevo.GroundAtom i)
       {
         // The first argument of an INVITED fact is the event id.
-        Game.ElsinoreEvent elsinoreEvent = this.state.blh.hevents[new HEventId((i.bbu)[0].AsSymbolConstant)];
+        Game.ElsinoreEvent elsinoreEvent = this.state.Lookup.hevents[new HEventId((i.Args)[0].AsSymbolConstant)];
         CharacterId[] bex = elsinoreEvent.bex;
         bool flag = false;
         for (int j = 0; j < bex.Length && !flag; j++)
@@ -683,7 +683,7 @@ namespace Elsinore.Game
 
         if (flag)
         {
-          Game.PrimitiveEvent[] primitiveEvents = this.state.blh.PrimitiveEventsOf(elsinoreEvent.beq);
+          Game.PrimitiveEvent[] primitiveEvents = this.state.Lookup.PrimitiveEventsOf(elsinoreEvent.Id);
           flag = ArrayModule.Exists<PrimitiveEvent>(new Timeline.DidActivateSelector(this.state), primitiveEvents);
           bool flag4 = ArrayModule.Exists<PrimitiveEvent>(new Timeline.ActivatesInFuture(this.future), primitiveEvents);
           // An item is built only when none of the event's primitive events has activated in the

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Diagnostics;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using static Microsoft.FSharp.Core.LanguagePrimitives;
 using Serialization;
 
 namespace Elsinore.Game {
@@ -230,8 +231,8 @@ namespace Elsinore.Game {
         }
 
         /// <summary>
-        /// Builds one of three shapes: "e:" plus the event's bcu, bmk and bml; "p:" plus the
-        /// subject's bcv and the information's bcw; or "i:" plus the event's bcu. An event key
+        /// Builds one of three shapes: "e:" plus the event's Name, bmk and bml; "p:" plus the
+        /// subject's Name and the information's Name; or "i:" plus the event's Name. An event key
         /// leaves out the subject, so two subjects with the same event share a key.
         /// </summary>
         public string Key {
@@ -241,14 +242,14 @@ namespace Elsinore.Game {
                     TimelineEvent history = e.item;
                     var format = PrintfModule.PrintFormatToStringThen(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string>("e:%s:%s:%s"));
                     // bmk is the flag PlayerAttended returns, so it prints as "True" or "False".
-                    return FSharpFunc<string, string>.InvokeFast<string, string>(new LogicHelpers.StringTripleTransform(format), history.bmj.bcu,
+                    return FSharpFunc<string, string>.InvokeFast<string, string>(new LogicHelpers.StringTripleTransform(format), history.bmj.Name,
                       history.bmk.ToString(), history.bml.ToString());
                 }
                 else if (tt is TimelineType.Present p) {
                     InformationId node = p.item;
                     var format = PrintfModule.PrintFormatToStringThen(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string>("p:%s:%s"));
-                    return FSharpFunc<string, string>.InvokeFast<string>(new LogicHelpers.StringCurriedTransform(format), this.subjectId.bcv,
-                      node.bcw);
+                    return FSharpFunc<string, string>.InvokeFast<string>(new LogicHelpers.StringCurriedTransform(format), this.subjectId.Name,
+                      node.Name);
                 }
                 else {
                     // Any case other than Event or Present lands here, and the cast throws
@@ -256,7 +257,7 @@ namespace Elsinore.Game {
                     TimelineType.ImpossibleEvent i = (TimelineType.ImpossibleEvent)tt;
                     HEventId hevent = i.item;
                     return PrintfModule.PrintFormatToStringThen(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>("i:%s")).Invoke(
-                      hevent.bcu);
+                      hevent.Name);
                 }
             }
         }
@@ -266,14 +267,14 @@ namespace Elsinore.Game {
         }
 
         /// <summary>
-        /// Strictly later than the clock's bcs. A start tick equal to the current tick counts as
+        /// Strictly later than the clock's MinutesFromEpoch. A start tick equal to the current tick counts as
         /// not in the future.
         /// </summary>
         public bool IsInFuture(GameState state) {
             int startTick = this.startTick;
-            GameTime gameTime = state.ble.GameTime;
-            GameClock thisClock = gameTime.bdm;
-            return startTick > (int)thisClock.bcs;
+            GameTime gameTime = state.Schedule.GameTime;
+            GameClock thisClock = gameTime.gameClock;
+            return startTick > (int)thisClock.MinutesFromEpoch;
         }
 
         /// <summary>
@@ -282,9 +283,9 @@ namespace Elsinore.Game {
         /// </summary>
         public bool IsOngoing(GameState state) {
             int num;
-            GameTime gameTime = state.ble.GameTime;
-            GameClock thisClock = gameTime.bdm;
-            num = (int)thisClock.bcs;
+            GameTime gameTime = state.Schedule.GameTime;
+            GameClock thisClock = gameTime.gameClock;
+            num = (int)thisClock.MinutesFromEpoch;
             if (this.startTick <= num) {
                 return num <= this.endTick;
             }
@@ -313,7 +314,7 @@ namespace Elsinore.Game {
 
         /// <summary>
         /// Future items get empty details. Otherwise the scenes' histories are joined in scene
-        /// order and filtered once against the state and the bdl tick. Both result arrays are then
+        /// order and filtered once against the state and the current loop. Both result arrays are then
         /// drawn from that same filtered set: literals about the subject, and the information ids
         /// found in them.
         /// </summary>
@@ -321,8 +322,8 @@ namespace Elsinore.Game {
             var thisg = this;
             if (!thisg.IsInFuture(state)) {
                 int now;
-                GameTime gameTime = state.ble.GameTime;
-                now = gameTime.bdl;
+                GameTime gameTime = state.Schedule.GameTime;
+                now = gameTime.Loop;
 
                 var items = ArrayModule.Choose<Obbevo.Logic.HistoryItem, Obbevo.GroundLiteral>(
                   new LogicHelpers.LoopLiteralFilter(state, now),
@@ -337,7 +338,7 @@ namespace Elsinore.Game {
         }
 
         /// <summary>
-        /// Subjects are matched by ordinal string equality on bcv, and the scene arrays by
+        /// Subjects are matched by ordinal string equality on Name, and the scene arrays by
         /// element-wise ER equality.
         /// </summary>
         public bool Equals(TimelineItem obj) {
@@ -345,7 +346,7 @@ namespace Elsinore.Game {
                 if (obj != null) {
                     CharacterId subjectId = this.subjectId;
                     CharacterId objp = obj.subjectId;
-                    if (string.Equals(subjectId.bcv, objp.bcv)) {
+                    if (string.Equals(subjectId.Name, objp.Name)) {
                         if (this.kind.Equals(obj.kind)) {
                             if (HashCompare.GenericEqualityERIntrinsic(this.sceneIds, obj.sceneIds)) {
                                 if (this.startTick == obj.startTick) {

@@ -144,9 +144,16 @@ namespace Obbevo.IO
       public static JsonArray ofSeq(IEnumerable<JsonValue> items) => JsonArray.NewArrayValue(items.ToArray());
     }
 
+    /// <summary>Malformed JSON text, or a value of the wrong kind.</summary>
+    [Serializable]
+    public class JsonException : Exception
+    {
+      public JsonException(string message, Exception inner) : base(message, inner) { }
+    }
+
     /// <summary>A value met where another kind was expected; Value lets loaders find its place in the file.</summary>
     [Serializable]
-    public sealed class TypeMismatchException : Exception
+    public sealed class TypeMismatchException : JsonException
     {
       public readonly JsonValue Value;
       public readonly string Expected;

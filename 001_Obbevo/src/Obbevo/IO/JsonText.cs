@@ -84,7 +84,7 @@ namespace Obbevo.IO
 
       TextPosition Here => new TextPosition(line, pos - lineStart + 1);
 
-      Exception Error(string msg) => new FormatException($"{file}({Here}): {msg}");
+      Exception Error(string msg) => new JsonException($"{file}({Here}): {msg}", null);
 
       char Peek => pos < text.Length ? text[pos] : '\0';
 

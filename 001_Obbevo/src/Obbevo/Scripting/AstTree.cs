@@ -125,7 +125,7 @@ namespace Obbevo.Scripting
 
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
-    public sealed class Expression
+    public sealed class Expression : IStructuralEquatable
     {
       internal readonly ExpressionT expr;
       internal readonly Meta meta;
@@ -134,6 +134,8 @@ namespace Obbevo.Scripting
       public Meta Meta { get { return meta; } }
       public override bool Equals(object obj) { var o = obj as Expression; return o != null && FieldsEqual(new object[] { expr, meta }, new object[] { o.expr, o.meta }); }
       public override int GetHashCode() { return FieldsHash(0, new object[] { expr, meta }); }
+      public bool Equals(object obj, IEqualityComparer comp) { return Equals(obj); }
+      public int GetHashCode(IEqualityComparer comp) { return GetHashCode(); }
     }
 
     [Serializable]

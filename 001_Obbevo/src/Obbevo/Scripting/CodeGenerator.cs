@@ -95,7 +95,7 @@ public static partial class CodeGenerator
 
   [Serializable]
   [CompilationMapping(SourceConstructFlags.ObjectType)]
-  public class GeneratedInterpreterBase<ScriptApi, StageApi> 
+  public partial class GeneratedInterpreterBase<ScriptApi, StageApi> 
   {
     internal List<InterpreterResult> simulationResult;
     internal List<GroundLiteral> logicChanges;
@@ -127,10 +127,10 @@ public static partial class CodeGenerator
       // from the previous scene.
       this.previousBlocker = null;
       var f = this.sceneMapping[sceneName];
-      this._scriptApi = (ScriptApi)env.cast;
+      this._scriptApi = (ScriptApi)env.callee;
       this._stageApi = (StageApi)env.stageApi;
-      this._logicOrigin = env.origin;
-      this._logicState = env.state;
+      this._logicOrigin = env.logicOrigin;
+      this._logicState = env.logicState;
       this._previousState = env.previous;
       f();
       // The closing Nothing result picks up any logic changes made after the last real action and
@@ -165,7 +165,7 @@ public static partial class CodeGenerator
       { this.addResult(actn, label, blockers, true); }
     public void addStage(Ast.StageDirectionBlockType block, IStageAction direction, FSharpOption<string> label, string[] blockers) 
       { this.addResult(RuntimeAction.NewStage(new StageAction(direction)), label, blockers, 
-        block.IsDoesNotBlockNext ? false : true); }
+        block.IsNo ? false : true); }
     /// <summary>
     /// The blocking choice is put off: the returned function records the Nothing action only when
     /// it is invoked, using the bool it is given as doesBlockNext.
@@ -561,7 +561,7 @@ public static partial class CodeGenerator
 
   [CompilationMapping(SourceConstructFlags.ObjectType)]
   [Serializable]
-  public class AllocationSet
+  public partial class AllocationSet
   {
     internal Dictionary<object, int> mapping;
     public int AddAllocation(object o)
@@ -1057,8 +1057,8 @@ public static partial class CodeGenerator
           {
             string str = (string) obj;
             writer.Write('"');
-            // Only newlines are escaped. Quotes and backslashes are written as they stand.
-            writer.Write(str.Replace("\n", "\\n"));
+            // Backslashes, quotes and newlines are escaped, so any text gives a valid C# literal.
+            writer.Write(str.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n"));
             writer.Write('"');
             return;
           }
@@ -1243,7 +1243,7 @@ public static partial class CodeGenerator
       string str3 = str1 + str2;
       writer1_1.Write(str3);
       writer.Write("() {\n");
-      Ast.Statement[] statements = scene.code;
+      Ast.Statement[] statements = scene.statements;
       FSharpFunc<Ast.Statement, Unit> statementWriter;
       int indentLevel1 = indentLevel + 1;
       statementWriter = new CodeGenerator.Serializer.SceneStatementWriter(writer, indentLevel1);

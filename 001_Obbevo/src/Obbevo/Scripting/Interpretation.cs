@@ -412,12 +412,12 @@ namespace Obbevo.Scripting
         {
             // Negation is accepted only for a boxed int. Negating int.MinValue wraps back to
             // int.MinValue unless checked arithmetic is enabled.
-            if (o.IsOpNeg && args is { Length: 1 } && args[0] is int)
+            if (o.IsNeg && args is { Length: 1 } && args[0] is int)
             {
                 var i = (int)args[0];
                 return -i;
             }
-            if (o.IsOpEqual && args is { Length: 2 })
+            if (o.IsEqual && args is { Length: 2 })
             {
                 var rhs = args[1];
                 var lhs = args[0];
@@ -425,7 +425,7 @@ namespace Obbevo.Scripting
                 // holding the same number compare as not equal, because the types differ.
                 return lhs.Equals(rhs);
             }
-            if (o.IsOpNotEqual && args is { Length: 2 })
+            if (o.IsNotEqual && args is { Length: 2 })
             {
                 var rhs = args[1];
                 var lhs = args[0];
@@ -434,25 +434,25 @@ namespace Obbevo.Scripting
             // Both operands only need to be IComparable. For built-in types such as int, CompareTo
             // throws if the right value is of a different type, and that exception is not caught
             // here.
-            if (o.IsOpLessEqual && args is { Length: 2 } && args[0] is IComparable lhsle && args[1] is IComparable rhsle)
+            if (o.IsLessOrEqual && args is { Length: 2 } && args[0] is IComparable lhsle && args[1] is IComparable rhsle)
             {
                 return lhsle.CompareTo(rhsle) <= 0;
             }
-            if (o.IsOpGreaterEqual && args is { Length: 2 } && args[0] is IComparable lhsge && args[1] is IComparable rhsge)
+            if (o.IsGreaterOrEqual && args is { Length: 2 } && args[0] is IComparable lhsge && args[1] is IComparable rhsge)
             {
                 return lhsge.CompareTo(rhsge) >= 0;
             }
-            if (o.IsOpLess && args is { Length: 2 } && args[0] is IComparable lhslt && args[1] is IComparable rhslt)
+            if (o.IsLess && args is { Length: 2 } && args[0] is IComparable lhslt && args[1] is IComparable rhslt)
             {
                 return lhslt.CompareTo(rhslt) < 0;
             }
-            if (o.IsOpGreater && args is { Length: 2 } && args[0] is IComparable lhsgt && args[1] is IComparable rhsgt)
+            if (o.IsGreater && args is { Length: 2 } && args[0] is IComparable lhsgt && args[1] is IComparable rhsgt)
             {
                 return lhsgt.CompareTo(rhsgt) > 0;
             }
             // Logical not accepts only a boolean. A wrong operand count or operand type for any
             // operator falls through to the type mismatch error below.
-            if (o.IsOpNot && args is { Length: 1 } && args[0] is bool)
+            if (o.IsNot && args is { Length: 1 } && args[0] is bool)
             {
                 var b = (bool)args[0];
                 return !b;
@@ -514,13 +514,13 @@ namespace Obbevo.Scripting
                             // false selects or. This happens only with exactly two operands. Any
                             // other count is evaluated eagerly below and then rejected by
                             // evalOper.
-                            if (inner.IsOpAnd && x.item2 is { Length: 2 })
+                            if (inner.IsAnd && x.item2 is { Length: 2 })
                             {
                                 var rhs = x.item2[1];
                                 var lhs = x.item2[0];
                                 return shortCircuit(c, lhs, rhs, true);
                             }
-                            if (inner.IsOpOr && x.item2 is { Length: 2 })
+                            if (inner.IsOr && x.item2 is { Length: 2 })
                             {
                                 var rhs = x.item2[1];
                                 var lhs = x.item2[0];
@@ -576,11 +576,11 @@ namespace Obbevo.Scripting
                 case ExpressionT.Tags.LogicExpression:
                     {
                         var x = t as ExpressionT.LogicExpression;
-                        if (x.item1.IsState)
+                        if (x.item1.IsPreviously)
                         {
                             var atom = x.item2;
-                            var context = c.environment.logicState;
-                            // A state atom is false when there is no logic state at all, rather
+                            var context = c.environment.previous;
+                            // A previously atom is false when there is no previous state at all, rather
                             // than an error.
                             return context != null
                               ? context.Value.IsTrue(atom.AsGround)    // it has something in the state, let's use it as context
@@ -589,14 +589,14 @@ namespace Obbevo.Scripting
                         else
                         {
                             var atom = x.item2;
-                            return c.environment.logicProgram.IsTrue(atom.AsGround); // context is the program
+                            return c.environment.logicState.IsTrue(atom.AsGround); // context is the program
                         }
                     }
                 case ExpressionT.Tags.LogicConjunction:
                     {
                         var x = t as ExpressionT.LogicConjunction;
                         var cnf = x.item;
-                        return Logic.evaluateConjunction(c.environment.logicProgram, cnf);
+                        return Logic.evaluateConjunction(c.environment.logicState, cnf);
                     }
             }
             // Reached for expression kinds that have no case above, and for calls whose callee is
@@ -623,21 +623,21 @@ namespace Obbevo.Scripting
                 bool flag;
                 if (action.IsOp_LogicAssert)
                 {
-                    var context = c.environment.logicProgram;
+                    var context = c.environment.logicState;
                     var origin = c.environment.logicOrigin;
                     // if it's not there yet, it becomes true - this means: flag indicates something changed
                     flag = context.AssertI(context.domain.IndexOfAtom(ground), origin);
                 }
                 else if (action.IsOp_LogicRetract)
                 {
-                    var context = c.environment.logicProgram;
+                    var context = c.environment.logicState;
                     var origin = c.environment.logicOrigin;
                     // if it's there, flag indicates it becomes false - this means: flag indicates something changed
                     flag = context.RetractI(context.domain.IndexOfAtom(ground), origin);
                 }
                 else
                 {
-                    var context = c.environment.logicProgram;
+                    var context = c.environment.logicState;
                     var origin = c.environment.logicOrigin;
                     // A counter increment is never reported as a change. It produces no literal,
                     // even though the counter value moves.
@@ -705,10 +705,9 @@ namespace Obbevo.Scripting
                             bool changeFrame;
                             switch (blockType.Tag)
                             {
-                                // Only node and edge stage directions change the frame. Dialogue
+                                // Only blocking (Default) stage directions change the frame. Dialogue
                                 // always changes it, and a no-op never does.
-                                case StageDirectionBlockType.Tags.Node:
-                                case StageDirectionBlockType.Tags.Edge:
+                                case StageDirectionBlockType.Tags.Default:
                                     changeFrame = true;
                                     break;
                                 default:
@@ -717,7 +716,7 @@ namespace Obbevo.Scripting
                             }
 
                             var loc = s.meta.location;
-                            var callee = c.environment.stage;
+                            var callee = c.environment.stageApi;
                             var name_ = name;
 
                             var argvals = args.Select(v => evaluate(c, v)).ToArray();

@@ -6,10 +6,10 @@ using Microsoft.FSharp.Core;
 
 namespace Obbevo.Scripting
 {
-  using Ast;
+  using static Ast;
 
   [Serializable]
-  public class Interpreter
+  public partial class Interpreter
   {
     internal Dictionary<string, Scene> scenes;
 
@@ -64,7 +64,7 @@ namespace Obbevo.Scripting
         RuntimeAction[] array = new RuntimeAction[results.Length];
         for (int i = 0; i < array.Length; i++)
         {
-          array[i] = results[i].action;
+          array[i] = results[i].Action;
         }
 
         return array;
@@ -140,7 +140,7 @@ namespace Obbevo.Scripting
                     if (argEx != null)
                     {
                       var target = argEx;
-                      Interpretation.runtimeErrorWithInner<Microsoft.FSharp.Core.Unit>(ErrorCode.IllegalLabel, statement.info.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Duplicate label %s")).Invoke(l), target);
+                      Interpretation.runtimeErrorWithInner<Microsoft.FSharp.Core.Unit>(ErrorCode.IllegalLabel, statement.meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Duplicate label %s")).Invoke(l), target);
                     }
                     else throw;
                   }
@@ -164,7 +164,7 @@ namespace Obbevo.Scripting
                     if (keyEx != null)
                     {
                       var target = keyEx;
-                      Interpretation.runtimeErrorWithInner<Microsoft.FSharp.Core.Unit>(ErrorCode.UnknownLabel, statement.info.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Unkown label %s")).Invoke(rl), target);
+                      Interpretation.runtimeErrorWithInner<Microsoft.FSharp.Core.Unit>(ErrorCode.UnknownLabel, statement.meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Unkown label %s")).Invoke(rl), target);
                       // If runtimeErrorWithInner returns instead of throwing, the reference falls
                       // back to the action just before this one; for the first action (index 0)
                       // that gives -1.

@@ -2,7 +2,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using System;
 using System.Reflection;
-using static DebugProfiler;
+using static Obbevo.DebugProfiler;
 
 namespace Obbevo.Scripting
 {

@@ -43,7 +43,7 @@ namespace Obbevo.Scripting
                 // single expected entry holding the error result.
                 Tuple<FSharpList<FSharpOption<Type>>, Type> invalidOperator()
                 {
-                    return new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(errort(ErrorCode.InvalidOperator, loc, "Invalid operator"), FSharpList<FSharpOption<Type>>.Empty), typeof(object));
+                    return new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(errort(ErrorCode.InvalidOperator, loc, "Invalid operator"), FSharpList<FSharpOption<Type>>.Empty), typeof(object));
                 }
 
                 // Item1 is the list of expected types handed to every argument check; Item2 is the
@@ -59,7 +59,7 @@ namespace Obbevo.Scripting
                             // The expected entry is the first argument's own inferred type, not a
                             // fixed type. So for this pair both arguments are measured against
                             // whatever the first one turned out to be.
-                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(topt[0], FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
+                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(topt[0], FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
                         }
                         else
                         {
@@ -75,7 +75,7 @@ namespace Obbevo.Scripting
                         {
                             // The list holds two entries, tcomp and then the first argument's
                             // inferred type, and each argument is run against both.
-                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(FSharpOption<Type>.Some(tcomp), Microsoft.FSharp.Collections.ListModule.Cons(topt[0], FSharpList<FSharpOption<Type>>.Empty)), typeof(bool));
+                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(FSharpOption<Type>.Some(tcomp), FSharpList<FSharpOption<Type>>.Cons(topt[0], FSharpList<FSharpOption<Type>>.Empty)), typeof(bool));
                         }
                         else
                         {
@@ -87,7 +87,7 @@ namespace Obbevo.Scripting
                     case 8:
                         if (args.Length == 2)
                         {
-                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(FSharpOption<Type>.Some(tbool), FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
+                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(FSharpOption<Type>.Some(tbool), FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
                         }
                         else
                         {
@@ -98,7 +98,7 @@ namespace Obbevo.Scripting
                     case 9:
                         if (args.Length == 1)
                         {
-                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(FSharpOption<Type>.Some(tbool), FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
+                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(FSharpOption<Type>.Some(tbool), FSharpList<FSharpOption<Type>>.Empty), typeof(bool));
                         }
                         else
                         {
@@ -111,7 +111,7 @@ namespace Obbevo.Scripting
                         {
                             // Any tag not listed above lands here, so a new operator tag is
                             // treated as an int-to-int unary operator unless it gets its own case.
-                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(Microsoft.FSharp.Collections.ListModule.Cons(FSharpOption<Type>.Some(tint), FSharpList<FSharpOption<Type>>.Empty), typeof(int));
+                            tup = new Tuple<FSharpList<FSharpOption<Type>>, Type>(FSharpList<FSharpOption<Type>>.Cons(FSharpOption<Type>.Some(tint), FSharpList<FSharpOption<Type>>.Empty), typeof(int));
                         }
                         else
                         {
@@ -175,7 +175,7 @@ namespace Obbevo.Scripting
                     // missing use is reported separately.
                     if (!condVars.Contains(boundVar))
                     {
-                        error(ErrorCode.MissingLogicVariable, atomWithoutVar.cer.cel, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Found unused variable %s in forall condition")).Invoke(boundVar));
+                        error(ErrorCode.MissingLogicVariable, atomWithoutVar.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Found unused variable %s in forall condition")).Invoke(boundVar));
                     }
                     var bodyVars = tcLogicStatement(loc, newBoundVars, body);
                     if (!bodyVars.Contains(boundVar))
@@ -183,7 +183,7 @@ namespace Obbevo.Scripting
                         error(ErrorCode.MissingLogicVariable, loc, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Found unused variable %s in forall body")).Invoke(boundVar));
                     }
                     var totalVars = condVars + bodyVars;
-                    var verbVars = new FSharpSet<string>(Microsoft.FSharp.Collections.ListModule.Cons(boundVar, FSharpList<string>.Empty));
+                    var verbVars = new FSharpSet<string>(FSharpList<string>.Cons(boundVar, FSharpList<string>.Empty));
                     // Removes only this forall's variable, so free variables from inner scopes
                     // still reach the caller.
                     return totalVars - verbVars;
@@ -191,8 +191,8 @@ namespace Obbevo.Scripting
                 else
                 {
                     var factStmt = (Ast.LogicStatement.FactStatement)lgStmt;
-                    var atom = factStmt.item.cfb;
-                    var logicAction = factStmt.item.cfa;
+                    var atom = factStmt.item.atom;
+                    var logicAction = factStmt.item.action;
                     // This rule applies only to one-argument atoms whose predicate name is a key
                     // in types.cbj. The same name with two arguments is allowed.
                     if (atom.cet.Length == 1 && types.cbj.ContainsKey(atom.ces))
@@ -210,8 +210,8 @@ namespace Obbevo.Scripting
             /// </summary>
             internal void tcStatement(Ast.Statement stmt)
             {
-                var loc = stmt.cfi.cel;
-                var get = stmt.cfh;
+                var loc = stmt.meta.location;
+                var get = stmt.stmt;
                 switch (get.Tag)
                 {
                     case 1:
@@ -240,7 +240,7 @@ namespace Obbevo.Scripting
                             var type0 = type.Value;
                             if (!(type0 == tunit))
                             {
-                                var get0 = expr.cey;
+                                var get0 = expr.expr;
                                 if (get0.Tag == 0)
                                 {
                                     string stringLiteral = ((Ast.ExpressionT.Literal)get0).item as string;
@@ -259,7 +259,7 @@ namespace Obbevo.Scripting
                         break;
                     case 2:
                         var action = ((Ast.StatementT.Action)get).item;
-                        var actionStatement = action.cfd;
+                        var actionStatement = action.statement;
                         var get1 = actionStatement;
                         if (!(get1 is Ast.ActionStatement.StageDirection))
                         {
@@ -313,7 +313,7 @@ namespace Obbevo.Scripting
                                                 new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, FSharpFunc<String, String>>, Unit, String, String, Tuple<string, string>>("Missing portrait emotion '%s' for character %s")
                                             );
 
-                                            error(ErrorCode.MissingPortraitEmotion, loc, FSharpFunc<String, String>.InvokeFast<String>(new PortraitEmotionMessage(f), str, speaker));
+                                            error(ErrorCode.MissingEmotionPortrait, loc, FSharpFunc<String, String>.InvokeFast<String>(new PortraitEmotionMessage(f), str, speaker));
                                         }
                                     }
                                 }
@@ -330,7 +330,7 @@ namespace Obbevo.Scripting
                         var actorDictType = tcMethodExt<global::System.Type>(new MethodStatementCheckClosure(this, stmt, loc), loc, FSharpOption<Type>.Some(config.cau), directionName, arguments);
                         break;
                     case 4:
-                        var sceneName = ((Ast.StatementT.CallScene)get).item;
+                        var sceneName = ((Ast.StatementT.SceneCall)get).item;
                         if (!allSceneNames.Contains(sceneName))
                         {
                             error(ErrorCode.UnknownScene, loc, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Calling unknown scene %s")).Invoke(sceneName));
@@ -344,7 +344,7 @@ namespace Obbevo.Scripting
                         expr = ifStmt.item1;
                         // The condition must be bool. Both branches are still checked when it is
                         // not.
-                        tcType(expr.cez.cel, Microsoft.FSharp.Core.FSharpOption<Type>.Some(tbool), tcExpression(expr));
+                        tcType(expr.meta.location, Microsoft.FSharp.Core.FSharpOption<Type>.Some(tbool), tcExpression(expr));
                         tcStatement(e0);
                         Microsoft.FSharp.Core.OptionModule.Iterate<Ast.Statement>(new ElseBranchCheck(this), maybeE1);
                         break;
@@ -356,7 +356,7 @@ namespace Obbevo.Scripting
                         // the left side is invalid.
                         type = tcExpression(rhsExpr);
                         FSharpOption<Type> assignedType;
-                        var lhs = lhsExpr.cey;
+                        var lhs = lhsExpr.expr;
                         if (lhs.Tag == 1)
                         {
                             var name = ((Ast.ExpressionT.Ident)lhs).item;
@@ -364,7 +364,7 @@ namespace Obbevo.Scripting
                             // in locals are looked up as writable members of config.cat.
                             if (CollectionExtensions.TryGetOption<string, Type>(locals, name) != null)
                             {
-                                assignedType = errort(ErrorCode.AssignToImmutableValue, lhsExpr.cez.cel, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("cannot assign to constant '%s'")).Invoke(name));
+                                assignedType = errort(ErrorCode.AssignToImmutableValue, lhsExpr.meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("cannot assign to constant '%s'")).Invoke(name));
                             }
                             else
                             {
@@ -378,7 +378,7 @@ namespace Obbevo.Scripting
                         }
                         else
                         {
-                            assignedType = errort(ErrorCode.InvalidAssignmentLHS, lhsExpr.cez.cel, "invalid expression for assignment lhs, must be reference or identifier");
+                            assignedType = errort(ErrorCode.InvalidAssignmentLHS, lhsExpr.meta.location, "invalid expression for assignment lhs, must be reference or identifier");
                         }
 
                         // A failed left side still goes through tcType, with its error result as
@@ -390,7 +390,7 @@ namespace Obbevo.Scripting
                         // post-compiled scenes.
                         if (isPostComp)
                         {
-                            error(ErrorCode.IllegalStatement, stmt.cfi.cel, "sections are not allowed in compiled scenes!");
+                            error(ErrorCode.IllegalStatement, stmt.meta.location, "sections are not allowed in compiled scenes!");
                         }
 
                         break;
@@ -477,12 +477,6 @@ namespace Obbevo.Scripting
                 HashSet<string> speakers = @this.types.cbk;
                 return MyDict.ofSeq(Microsoft.FSharp.Collections.SeqModule.Map(new SpeakerInfoMapper(speakerInfoSource), speakers));
             }
-        }
-
-        [Serializable]
-        internal sealed partial class StringFuncAdapter : FSharpFunc<string, string>
-        {
-            public FSharpFunc<string, string> InnerFunc;
         }
     }
 }

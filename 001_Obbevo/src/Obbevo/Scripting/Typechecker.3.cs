@@ -68,14 +68,14 @@ namespace Obbevo.Scripting {
           if (this.context.config.cas.Equals ((object) CompilationPhase.PreCompile, LanguagePrimitives.GenericEqualityComparer)) {
             // Dictionary.Add throws ArgumentException if this key is already present, so two basic
             // types under the same key fail here in PreCompile instead of one replacing the other.
-            this.predicates.Add (td.cfm, new PredicateDeclaration (td.cfm, new string[1]
+            this.predicates.Add (td.Name, new PredicateDeclaration (td.Name, new string[1]
             {
-              td.cfm
+              td.Name
             }));
           }
           // The pair's key and the BasicType's first argument are the same value, and the declared
           // item is always wrapped in Some, never None.
-          return FSharpOption<Tuple<string, BasicType>>.Some (new Tuple<string, BasicType> (td.cfm, new BasicType (td.cfm, FSharpOption<string>.Some (typeName))));
+          return FSharpOption<Tuple<string, BasicType>>.Some (new Tuple<string, BasicType> (td.Name, new BasicType (td.Name, FSharpOption<string>.Some (typeName))));
         }
         // Null is None for FSharpOption, so declarations of any other kind yield no binding and
         // add nothing to the predicates.
@@ -552,7 +552,7 @@ namespace Obbevo.Scripting {
     }
 
     [Serializable]
-    internal sealed class ConjunctionClauseChecker : FSharpFunc<GroundLiteral[], Microsoft.FSharp.Core.Unit> {
+    internal sealed partial class ConjunctionClauseChecker : FSharpFunc<GroundLiteral[], Microsoft.FSharp.Core.Unit> {
       [DebuggerBrowsable (DebuggerBrowsableState.Never)]
       public Typechecker.TypecheckContext context;
       public Ast.Expression expr;

@@ -77,7 +77,7 @@ namespace Obbevo.Scripting
         /// return type.
         /// </summary>
         [Serializable]
-        internal sealed class CanCheckClosure<TType> : FSharpFunc<TType, FSharpFunc<string, FSharpOption<Tuple<MethodInfo, System.Type[], System.Type>>>> where TType : System.Type
+        internal sealed partial class CanCheckClosure<TType> : FSharpFunc<TType, FSharpFunc<string, FSharpOption<Tuple<MethodInfo, System.Type[], System.Type>>>> where TType : System.Type
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public TypecheckContext @this;
@@ -208,7 +208,7 @@ namespace Obbevo.Scripting
         /// read only when Invoke runs, so types must stay filled for that index until then.
         /// </summary>
         [Serializable]
-        internal sealed class ExpressionTypeCheckClosure : FSharpFunc<FSharpOption<System.Type>, Unit>
+        internal sealed partial class ExpressionTypeCheckClosure : FSharpFunc<FSharpOption<System.Type>, Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public TypecheckContext @this;
@@ -222,7 +222,7 @@ namespace Obbevo.Scripting
             /// </summary>
             public override Unit Invoke(FSharpOption<System.Type> rt)
             {
-                @this.tcType(Expression.cez.cel, rt, types[Index]);
+                @this.tcType(Expression.meta.location, rt, types[Index]);
                 return null;
             }
         }
@@ -301,7 +301,7 @@ namespace Obbevo.Scripting
         /// are captured when the closure is created.
         /// </summary>
         [Serializable]
-        internal sealed class MethodStatementCheckClosure : FSharpFunc<MethodInfo,Unit>
+        internal sealed partial class MethodStatementCheckClosure : FSharpFunc<MethodInfo,Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public TypecheckContext @this;
@@ -319,7 +319,7 @@ namespace Obbevo.Scripting
         /// per-statement callback.
         /// </summary>
         [Serializable]
-        internal sealed class ElseBranchCheck : FSharpFunc<Ast.Statement, Unit>
+        internal sealed partial class ElseBranchCheck : FSharpFunc<Ast.Statement, Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public TypecheckContext @this;
@@ -336,7 +336,7 @@ namespace Obbevo.Scripting
         /// label.
         /// </summary>
         [Serializable]
-        internal sealed class CollectLabelsClosure : FSharpFunc<Tuple<FSharpSet<string>, Ast.Statement>, FSharpSet<string>>
+        internal sealed partial class CollectLabelsClosure : FSharpFunc<Tuple<FSharpSet<string>, Ast.Statement>, FSharpSet<string>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public TypecheckContext @this;
@@ -345,14 +345,14 @@ namespace Obbevo.Scripting
             {
                 var scope = tupledArg.Item1;
                 var t = tupledArg.Item2;
-                var kind = t.cfh;
+                var kind = t.stmt;
                 // Only statements with tag 2 (Action) define or reference labels. Every other
                 // statement passes the scope through unchanged.
                 if (kind.Tag == 2)
                 {
                     var action = (Ast.StatementT.Action) kind;
                     var act = action.item;
-                    var refs = act.cff;
+                    var refs = act.tags;
                     // References are checked before this statement's own label is added, so an
                     // action cannot satisfy its own reference. For scope {a}, refs [b] and new
                     // label c, one InvalidLabel is reported for b and {a, c} is returned.
@@ -360,14 +360,14 @@ namespace Obbevo.Scripting
                     {
                         if (!scope.Contains(label))
                         {
-                            @this.error(Typechecker.ErrorCode.InvalidLabel, t.cfi.cel,
+                            @this.error(Typechecker.ErrorCode.InvalidLabel, t.meta.location,
                                 PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
                                     new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(
                                         "Label '%s' is undefined or not defined on all code paths.")).Invoke(label));
                         }
                     }
 
-                    var newLabelOption = act.cfe;
+                    var newLabelOption = act.label;
                     // An empty option arrives as null under F# option representation, so no label
                     // is defined here.
                     if (newLabelOption == null)
@@ -378,7 +378,7 @@ namespace Obbevo.Scripting
                         // A duplicate is reported but still added. The set is unchanged by the
                         // add, and checking continues with the same scope.
                         if (scope.Contains(newLabel))
-                            @this.error(Typechecker.ErrorCode.DuplicateLabel, t.cfi.cel,
+                            @this.error(Typechecker.ErrorCode.DuplicateLabel, t.meta.location,
                                 PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(
                                     new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(
                                         "Duplicate label '%s'")).Invoke(newLabel));

@@ -29,7 +29,7 @@ namespace Obbevo.Scripting
                             // error, and checking goes on.
                             if (CollectionExtensions.TryGetOption(domain.atom2index, groundAtom) == null)
                             {
-                                this.warn(Typechecker.ErrorCode.AtomNotInDomain, atom.cer.cel, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Atom %s is not in logic domain, meaning it is never asserted, either by the scripts or the game runtime.")).Invoke(groundAtom.ToString()));
+                                this.warn(Typechecker.ErrorCode.AtomNotInDomain, atom.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Atom %s is not in logic domain, meaning it is never asserted, either by the scripts or the game runtime.")).Invoke(groundAtom.ToString()));
                             }
                         }
                     }
@@ -54,7 +54,7 @@ namespace Obbevo.Scripting
                         string kind = kindAndDeclarations.Item1;
                         // The lookup key is built from the name and the argument count, so the
                         // same name with a different count counts as a different declaration.
-                        Microsoft.FSharp.Core.FSharpOption<Typechecker.PredicateDeclaration> declaration = CollectionExtensions.TryGetOption(declarations, new Predicate(atom.ces, atom.cet.Length).bbp);
+                        Microsoft.FSharp.Core.FSharpOption<Typechecker.PredicateDeclaration> declaration = CollectionExtensions.TryGetOption(declarations, new Predicate(atom.ces, atom.cet.Length).Name);
                         if (declaration != null)
                         {
                             Typechecker.PredicateDeclaration predicateDeclaration = declaration.Value;
@@ -66,7 +66,7 @@ namespace Obbevo.Scripting
                                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string, int, int>>("The %s %s expects %d arguments but given %d"));
                                 // On an arity mismatch the terms are not checked and the atom
                                 // binds no variables.
-                                this.error(Typechecker.ErrorCode.ParamNumberMismatch, atom.cer.cel, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces, predicateDeclaration.cbe.Length, atom.cet.Length));
+                                this.error(Typechecker.ErrorCode.ArityMismatch, atom.cer.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces, predicateDeclaration.cbe.Length, atom.cet.Length));
                                 result = Microsoft.FSharp.Collections.SetModule.Empty<string>();
                             }
                             else
@@ -96,14 +96,14 @@ namespace Obbevo.Scripting
                             Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string>>("No such %s %s"));
                             // When no declaration is found, the error is reported and an empty set
                             // is returned so the caller can go on checking.
-                            this.error(Typechecker.ErrorCode.PredicateNotDeclared, atom.cer.cel, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces));
+                            this.error(Typechecker.ErrorCode.UnknownIdentifier, atom.cer.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces));
                             result = Microsoft.FSharp.Collections.SetModule.Empty<string>();
                         }
                     }
                 }
                 finally
                 {
-                    profiler.Dispose();
+                    ((System.IDisposable)profiler).Dispose();
                 }
                 return result;
             }
@@ -149,7 +149,7 @@ namespace Obbevo.Scripting
                             else
                             {
                                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string>>("Member %s in %s is not readable/writable"));
-                                result = this.errort(Typechecker.ErrorCode.TypecheckError, loc, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, name, container.Name));
+                                result = this.errort(Typechecker.ErrorCode.UnknownMember, loc, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, name, container.Name));
                             }
                         }
                         else if (members.Item2 != null)
@@ -160,7 +160,7 @@ namespace Obbevo.Scripting
                         else
                         {
                             Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string>>("No such member %s in %s"));
-                            result = this.errort(Typechecker.ErrorCode.TypecheckError, loc, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, name, container.Name));
+                            result = this.errort(Typechecker.ErrorCode.UnknownMember, loc, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, name, container.Name));
                         }
                     }
                     else
@@ -168,7 +168,7 @@ namespace Obbevo.Scripting
                 }
                 finally
                 {
-                    profiler.Dispose();
+                    ((System.IDisposable)profiler).Dispose();
                 }
                 return result;
             }
@@ -194,7 +194,7 @@ namespace Obbevo.Scripting
                 }
                 finally
                 {
-                    profiler.Dispose();
+                    ((System.IDisposable)profiler).Dispose();
                 }
                 return result;
             }
@@ -205,8 +205,8 @@ namespace Obbevo.Scripting
                 Microsoft.FSharp.Core.FSharpOption<System.Type> result;
                 try
                 {
-                    Obbevo.IO.TextLocation loc = expr.cez.cel;
-                    Ast.ExpressionT expression = expr.cey;
+                    Obbevo.IO.TextLocation loc = expr.meta.location;
+                    Ast.ExpressionT expression = expr.expr;
                     switch (expression.Tag)
                     {
                         case 0:
@@ -225,14 +225,14 @@ namespace Obbevo.Scripting
                         case 3:
                         {
                             Ast.ExpressionT.CallFunc call = (Ast.ExpressionT.CallFunc)expression;
-                            Ast.ExpressionT callee = call.item1.cey;
+                            Ast.ExpressionT callee = call.item1.expr;
                             Ast.Expression[] args = call.item2;
                             switch (callee.Tag)
                             {
                                 case 1:
                                 {
                                     Ast.ExpressionT.Ident calleeIdent = (Ast.ExpressionT.Ident)callee;
-                                    Obbevo.IO.TextLocation calleeLoc = call.item1.cez.cel;
+                                    Obbevo.IO.TextLocation calleeLoc = call.item1.meta.location;
                                     // A bare identifier call is resolved as a method on the
                                     // script's global type, never as a local.
                                     result = this.tcMethod(calleeLoc, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(config.cat), calleeIdent.item, args);
@@ -245,10 +245,10 @@ namespace Obbevo.Scripting
                                     // The form operator(logic atom, literal) is a counter
                                     // comparison. It is checked separately instead of going
                                     // through the normal operator typing.
-                                    if (args != null && args.Length == 2 && args[0].cey.Tag == 5 && args[1].cey.Tag == 0)
+                                    if (args != null && args.Length == 2 && args[0].expr.Tag == 5 && args[1].expr.Tag == 0)
                                     {
-                                        Ast.ExpressionT.LogicExpression logicExpression = (Ast.ExpressionT.LogicExpression)args[0].cey;
-                                        Ast.ExpressionT.Literal literal = (Ast.ExpressionT.Literal)args[1].cey;
+                                        Ast.ExpressionT.LogicExpression logicExpression = (Ast.ExpressionT.LogicExpression)args[0].expr;
+                                        Ast.ExpressionT.Literal literal = (Ast.ExpressionT.Literal)args[1].expr;
                                         Ast.Expression literalExpr = args[1];
                                         System.IComparable literalValue = literal.item;
                                         Ast.Atom atom = logicExpression.item2;
@@ -260,7 +260,7 @@ namespace Obbevo.Scripting
                                         // still continues so that more errors can be reported.
                                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(phase, postCompile))
                                         {
-                                            this.error(Typechecker.ErrorCode.InvalidExpression, expr.cez.cel, "Logic comparision expressions must be compiled to standard logic expressions.");
+                                            this.error(Typechecker.ErrorCode.InvalidExpression, expr.meta.location, "Logic comparision expressions must be compiled to standard logic expressions.");
                                         }
 
                                         // The atom is checked as a counter (Increment is a counter
@@ -269,10 +269,10 @@ namespace Obbevo.Scripting
                                         this.tcFolAtom(Microsoft.FSharp.Collections.MapModule.Empty<string, Microsoft.FSharp.Core.FSharpOption<string>>(), Microsoft.FSharp.Core.FSharpOption<Ast.LogicAction>.Some(Ast.LogicAction.Increment), atom);
                                         // The literal must have the integer type, because counters
                                         // are compared against integer values.
-                                        this.tcType(literalExpr.cez.cel, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(tint), Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(literalValue.GetType()));
+                                        this.tcType(literalExpr.meta.location, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(tint), Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(literalValue.GetType()));
                                         if (!(op.IsComparison))
                                         {
-                                            this.error(Typechecker.ErrorCode.InvalidOperator, atom.cer.cel, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Ast.Operator, string>, Microsoft.FSharp.Core.Unit, string, string, Ast.Operator>("Operator '%A' is not a comparision operator, must be in {=,!=,<,>,<=,>=}")).Invoke(op));
+                                            this.error(Typechecker.ErrorCode.InvalidOperator, atom.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Ast.Operator, string>, Microsoft.FSharp.Core.Unit, string, string, Ast.Operator>("Operator '%A' is not a comparision operator, must be in {=,!=,<,>,<=,>=}")).Invoke(op));
                                         }
 
                                         // A counter comparison is boolean even when errors were
@@ -322,7 +322,7 @@ namespace Obbevo.Scripting
                             Microsoft.FSharp.Core.FSharpFunc<GroundLiteral[], Microsoft.FSharp.Core.Unit> clauseChecker = new Typechecker.ConjunctionClauseChecker(this, expr);
                             // Each clause of the ground conjunction is checked by the closure,
                             // which also receives the expression for its locations.
-                            Microsoft.FSharp.Collections.ArrayModule.Iterate<GroundLiteral[]>(clauseChecker, conjunction.bbx);
+                            Microsoft.FSharp.Collections.ArrayModule.Iterate<GroundLiteral[]>(clauseChecker, conjunction.cnfCnj);
                             result = Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(tbool);
                             break;
                         }
@@ -333,7 +333,7 @@ namespace Obbevo.Scripting
                 }
                 finally
                 {
-                    profiler.Dispose();
+                    ((System.IDisposable)profiler).Dispose();
                 }
                 return result;
             }
@@ -366,9 +366,9 @@ namespace Obbevo.Scripting
                                 {
                                     System.Type parameterType = parameterTypes[index];
                                     Ast.Expression arg = args[index];
-                                    Obbevo.IO.TextLocation argLoc = arg.cez.cel;
+                                    Obbevo.IO.TextLocation argLoc = arg.meta.location;
                                     Microsoft.FSharp.Core.FSharpOption<System.Type> expectedType = Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(parameterType);
-                                    Ast.ExpressionT argExpression = arg.cey;
+                                    Ast.ExpressionT argExpression = arg.expr;
                                     Microsoft.FSharp.Core.FSharpOption<System.Type> argType;
                                     // Identifier arguments go straight to tcIdent, which gives the
                                     // same result tcExpression would give for an Ident.
@@ -394,7 +394,7 @@ namespace Obbevo.Scripting
                             else
                             {
                                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, int, int>>("Method %s expects %d arguments, got %d"));
-                                result = this.errort(Typechecker.ErrorCode.ParamNumberMismatch, loc, Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast(format, name, parameterTypes.Length, args.Length));
+                                result = this.errort(Typechecker.ErrorCode.ArityMismatch, loc, Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast(format, name, parameterTypes.Length, args.Length));
                             }
                         }
                         else
@@ -403,7 +403,7 @@ namespace Obbevo.Scripting
                             string message = Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, name, container.Name);
                             // The hint is added when the name is "call" in any letter case, which
                             // points the writer to the scene-call syntax.
-                            result = this.errort(Typechecker.ErrorCode.TypecheckError, loc, System.StringComparer.Ordinal.Equals(name.ToLower(), "call") ? System.String.Concat(message, " (did you mean \'call <scene>\'?)") : message);
+                            result = this.errort(Typechecker.ErrorCode.UnknownMember, loc, System.StringComparer.Ordinal.Equals(name.ToLower(), "call") ? System.String.Concat(message, " (did you mean \'call <scene>\'?)") : message);
                         }
                     }
                     else
@@ -411,7 +411,7 @@ namespace Obbevo.Scripting
                 }
                 finally
                 {
-                    profiler.Dispose();
+                    ((System.IDisposable)profiler).Dispose();
                 }
                 return result;
             }

@@ -1,4 +1,4 @@
-using static Obbevo;
+using Obbevo;
 
 namespace u.af.Game
 {
@@ -138,7 +138,7 @@ namespace u.af.Game
        internal static readonly Microsoft.FSharp.Collections.FSharpSet<string> TrackedCounterNames =
           new Microsoft.FSharp.Collections.FSharpSet<string>(Microsoft.FSharp.Collections.ListModule.OfArray<string>(new string[4]
           {
-             Elsinore.Game.Model.Counter.ERASED.bbp,
+             Elsinore.Game.Model.Counter.ERASED.Name,
              "warCount",
              "homeCount",
              "decidedHome"

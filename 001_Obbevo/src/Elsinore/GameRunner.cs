@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Obbevo;
+using Obbevo.IO;
+using Obbevo.Scripting;
+using Elsinore.Game;
+using static Obbevo.IO.Json;
+using H = Serialization.SerializationHelpers;
+using Preferences = Elsinore.Game.Preference.Preferences;
+using SystemConfig = Elsinore.Game.SystemConfig.SystemConfig;
+
+namespace Elsinore
+{
+  /// <summary>
+  /// Loads a game mode's content, compiles it, and builds, advances, saves and restores the game
+  /// state. The file lists and face expressions are the values held in u.af.GameRunner.
+  /// </summary>
+  [CompilationMapping(SourceConstructFlags.Module)]
+  public static partial class GameRunner
+  {
+    /// <summary>The script files of a mode, relative to its folder, in load order.</summary>
+    public static FSharpList<string> SceneFiles => u.af.GameRunner.SceneFiles;
+    /// <summary>The schedule files of a mode. The first also holds the mode's content tables.</summary>
+    public static FSharpList<string> ScheduleFiles => u.af.GameRunner.ScheduleFiles;
+    /// <summary>The emotions a dialogue line may name, each with its own portrait.</summary>
+    public static string[] PotentialDialogueEmotes => u.af.GameRunner.FaceExpressions;
+
+    static bool IsDemo(GameMode mode)
+      => mode == GameMode.Demo || mode == GameMode.DemoTitle || mode == GameMode.DemoCd || mode == GameMode.DemoNoUi;
+
+    /// <summary>
+    /// The modes loaded together at start-up and sharing one logic domain: the demo's variants are
+    /// one category (named by Demo); every other mode stands alone.
+    /// </summary>
+    public static GameMode GameModeCategory(GameMode mode) => IsDemo(mode) ? GameMode.Demo : mode;
+
+    /// <summary>Every mode of the mode's category, the mode included, in value order.</summary>
+    public static GameMode[] GroupForMode(GameMode mode)
+      => MyEnum.values<GameMode>().Where(m => GameModeCategory(m) == GameModeCategory(mode)).ToArray();
+
+    /// <summary>The folder holding a mode's content, relative to the working directory:
+    /// Content/MainGame. Files named "../x" are shared by all modes.</summary>
+    public static string DirectoryOfGameMode(GameMode mode) => "Content/" + mode;
+
+    /// <summary>Reads the scene and schedule files from dir (ending in "/"); each FileData is
+    /// named as listed, which is also the file name in error locations.</summary>
+    public static ElsinoreFileData LoadContent(Func<string, string> readFile, string dir)
+      => new ElsinoreFileData(SceneFiles.Concat(ScheduleFiles).Select(n => new FileData(n, readFile(dir + n))).ToArray());
+
+    /// <summary>
+    /// Parses the content: the scene files into one program, the schedule files' "events" and
+    /// "primitiveevents", and the tables of the first schedule file: "names" and "information"
+    /// (required), "namemap", "leads", "bios", "smalltalk", "musiccues", "animations", "animprops"
+    /// (animation state to prop), "endings", "closeups", "pets" and "textmapping". Syntax errors
+    /// throw ScriptingException.
+    /// </summary>
+    public static ElsinoreData ParseContent(ElsinoreFileData files, GameMode mode)
+    {
+      Func<string, string> text = n => files.AllFiles.First(f => f.Name == n).Contents;
+      Ast.Program[] programs = SceneFiles.Select(n => Parser.ParseProgram(text(n), n)).ToArray();
+      var program = new Ast.Program(programs.SelectMany(p => p.Scenes).ToArray(), programs.SelectMany(p => p.Types).ToArray());
+      ParseResult[] schedules = ScheduleFiles.Select(n => ParseWithMeta(text(n), n)).ToArray();
+      ParseResult main = schedules[0];
+      JsonValue root = main.cgq;
+      JsonValue Field(string key, JsonValue empty) => tryGetField(root, key)?.Value ?? empty;
+      JsonValue noArray = arrayOfSeq(new JsonValue[0]), noObject = objectOfDict(new Dictionary<string, JsonValue>());
+      var mm = new Dictionary<object, JsonValue>(HashIdentity.Reference<object>());
+      return new ElsinoreData(mode, program,
+        NameList.Parse(mm, FSharpOption<ParseResult>.Some(main), getField(root, "names")),
+        NameMap.Parse(Field("namemap", noObject)),
+        EventSchedule.Parse(mm, schedules),
+        InformationList.Parse(mm, main),
+        LeadList.Parse(mm, main, "leads"),
+        LeadList.Parse(mm, main, "bios"),
+        SmalltalkList.Parse(mm, main),
+        MusicCueList.Parse(mm, main),
+        JsonLoad.tryJLoadArrayEmpty(mm, root, "animations", new H.CharAnimListParser(mm)),
+        new AnimPropMap(asObject(Field("animprops", noObject)).item.ToDictionary(f => new AnimStateId(f.Item1), f => asString(f.Item2))),
+        DataLists.ParseEndings(mm, Field("endings", noArray)),
+        DataLists.ParseCloseups(mm, Field("closeups", noArray)),
+        DataLists.ParsePets(mm, Field("pets", noArray)),
+        TextMappingData.Parse(mm, new Parser.FastGroundLogicParser(), Field("textmapping", noObject)));
+    }
+
+    /// <summary>
+    /// Typechecks the scenes against their declarations, the data's names and the game's script
+    /// and stage APIs (Elsinore.Game.IScriptApi and IStageDirectionApi of the game assembly). The
+    /// first error throws ScriptingException; warnings are logged. Returns the checked data.
+    /// </summary>
+    public static ElsinoreData CompileContent(ElsinoreData data)
+    {
+      Type api(string name) => Type.GetType(name + ", Elsinore") ?? typeof(object);
+      var config = new Typechecker.TypecheckConfig(Typechecker.CompilationPhase.PreCompile,
+        api("Elsinore.Game.IScriptApi"), api("Elsinore.Game.IStageDirectionApi"), new ElsinoreDataEx(data, new[] { data }, null, null).domain);
+      ScriptingError[] found = Typechecker.typecheckProgram(config, Model.builtInVariables(data), null, data.Scenes);
+      foreach (ScriptingError w in found.Where(e => e.severity != Severity.Error))
+        DebugPrinter.logAction(DebugPrinter.LogLevel.Warning, w.FullMessage);
+      ScriptingError error = found.FirstOrDefault(e => e.severity == Severity.Error);
+      if (error != null) throw new ScriptingException(error);
+      return data;
+    }
+
+    static GameState NewState(ElsinoreDataEx ex, int loop, FSharpList<Logic.LogicState> logic, Preferences prefs, SystemConfig sys)
+      => new GameState(ex.data, Scheduler.initialize(ex.scheddata, loop), logic, ex.data.TextMapping, ex.mapping, prefs, sys);
+
+    /// <summary>The state before the first loop (loop 0): nothing holds, default settings.</summary>
+    public static GameState CreateInitialState(ElsinoreDataEx gameData)
+      => NewState(gameData, 0, FSharpList<Logic.LogicState>.Cons(new Logic.LogicState(gameData.domain), FSharpList<Logic.LogicState>.Empty), Preferences.Default, SystemConfig.Default);
+
+    /// <summary>
+    /// The state at the start of the next loop, in gameData's mode: a fresh schedule and a new
+    /// logic state, pushed onto the earlier ones, that keeps what the player knows (the tracked
+    /// predicates and counters, with their origins). Settings carry over.
+    /// </summary>
+    public static GameState ResetGameStateForNextLoop(ElsinoreDataEx gameData, GameState state)
+    {
+      Logic.LogicState old = state.Logic, next = new Logic.LogicState(gameData.domain);
+      var origin = new Logic.Origin("", 0, state.Time.Loop + 1);
+      foreach (GroundAtom c in next.domain.data.counters.Where(c => u.af.Game.Model.TrackedCounterNames.Contains(c.Name) && old.domain.counter2index.ContainsKey(c)))
+        for (int i = old.CounterValue(c); i > 0; i--) next.Increment(c, origin);
+      foreach (GroundAtom a in u.af.Game.Model.TrackedPredicates.SelectMany(old.FactsOf).Where(next.domain.IsInDomain))
+        next.Assert(a, old.ProvenanceOf(a));
+      return NewState(gameData, state.Time.Loop + 1, FSharpList<Logic.LogicState>.Cons(next, state.blf), state.Preferences, state.SystemConfig);
+    }
+
+    /// <summary>Run once a loop has started or been restored: lead lines whose conditions
+    /// already hold become active.</summary>
+    public static void DoOneTimeStateInitialization(GameState state)
+      => new LeadUpdater(state).UpdateLeads(Model.EmptyOrigin(state));
+  }
+}
