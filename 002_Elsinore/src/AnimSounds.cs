@@ -1,7 +1,7 @@
 using UnityEngine;
 
 using Elsinore.Game;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Model;
 
 /**
  * Allows animation events to play sound.

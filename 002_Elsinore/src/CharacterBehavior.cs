@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using Obbevo;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Elsinore.Game;
-using Elsinore.Game.Scheduler;
+using static Elsinore.Game.Scheduler;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using Elsinore.Unity;
 using Microsoft.FSharp.Core;
 using UnityEngine;
@@ -360,7 +360,7 @@ public class CharacterBehavior : MonoBehaviour, IIdentifiable<CharacterId>, ISce
     private void Update() {
         if (!ObjectTracker.Instance.Boss.IsGameInitialized) return;
         var movement = GetComponent<CharacterMovement>();
-        if (system.Info.TimeMode == TimeMode.Playing) setGoalToCurrentEventDestination(movement, true);
+        if (system.Info.TimeMode == UiTimeMode.Running) setGoalToCurrentEventDestination(movement, true);
         updateAssemblingIcon();
     }
 

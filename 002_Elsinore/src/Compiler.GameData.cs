@@ -1,17 +1,12 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_25;
-    private FSharpOption<string> allocated_102;
     private FSharpOption<string> allocated_148;
     private FSharpOption<string> allocated_237;
     private FSharpOption<string> allocated_288;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Elsinore;
 using Elsinore.Game;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using UnityEngine;
 using UnityEngine.Serialization;
 

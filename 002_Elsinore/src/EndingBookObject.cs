@@ -1,8 +1,8 @@
 using System.Linq;
 using Elsinore.Game;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Model;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using UnityEngine;
 
 public class EndingBookObject : MonoBehaviour, ISceneInteractable {

@@ -1,14 +1,5 @@
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
 
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_277;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_477;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1260;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1455;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1507;

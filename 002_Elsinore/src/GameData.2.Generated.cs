@@ -1,6 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -11,21 +11,11 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// allocated_48 and allocated_0, so changing a field changes every line that uses it.
     /// </summary>
     private FSharpOption<string>
-        allocated_0,
-        allocated_1,
-        allocated_12,
-        allocated_47,
-        allocated_48,
-        allocated_57,
-        allocated_85,
-        allocated_89,
         allocated_105,
         allocated_109,
         allocated_216,
         allocated_217,
-        allocated_230,
-        allocated_277,
-        allocated_429;
+        allocated_230;
 
     /// <summary>
     /// Builds the Gertrude scene as one ordered list of stage and dialogue steps, so the order of
@@ -52,8 +42,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 _stageApi.MoveToCharTalk(new CharacterId("ophelia"), new CharacterId("gertrude")), null, null);
             // This check follows the setup and comes before the first line of dialogue.
             assertLogic(1009);
-            // Dialogue whose last option argument is null has no extra data attached. Fields such
-            // as allocated_277 are only declared here.
+            // Dialogue whose last option argument is null has no extra data attached.
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", null, allocated_277, "My lady, you're close to Brit. Do you know what's got her so doom and gloom?")), null, null);
             addStage(StageDirectionBlockType.No,
                 _stageApi.Play(new CharacterId("gertrude"), new AnimParamId("am_rub_brow")), null, null);

@@ -1,21 +1,12 @@
 using System.Linq;
 using Obbevo;
-using Obbevo.CSF_DSL;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.IntegTest;
-using Obbevo.Scripting.Reified;
-using Obbevo.Scripting.Ssa;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using Elsinore.Game.Sloth;
-using Elsinore.Resource;
 using JetBrains.Annotations;
 using Microsoft.FSharp.Core;
 using Rewired;
-using Render;
-using RuntimeInternal;
-using Sloth.Fsharp;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Timeline;
@@ -29,19 +20,13 @@ using SMI = Elsinore.Game.StageMarkerId;
 /// Each public Invoke_ method plays one scene. It queues dialogue and stage directions through
 /// addDialogue and addStage, and only the queueing order decides the order on screen.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
     /// These fields are shared by the scene methods and passed as the second and third
     /// DialogueAction arguments. A null field, or a literal null, leaves that slot empty for the
     /// line.
     /// </summary>
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_56;
-    private FSharpOption<string> allocated_85;
     private FSharpOption<string> allocated_106;
     private FSharpOption<string> allocated_107;
     /// <summary>

@@ -1,22 +1,16 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_15;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_107;
-    private FSharpOption<string> allocated_126;
     private FSharpOption<string> allocated_195;
     private FSharpOption<string> allocated_391;
     private FSharpOption<string> allocated_414;
     private FSharpOption<string> allocated_416;
     private FSharpOption<string> allocated_447;
-    private FSharpOption<string> allocated_477;
     private FSharpOption<string> allocated_530;
     private FSharpOption<string> allocated_1539;
     private FSharpOption<string> allocated_1540;
@@ -26,7 +20,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     private FSharpOption<string> allocated_1544;
     private CompiledCnf allocated_1545;
     private FSharpOption<string> allocated_1546;
-    private FSharpOption<string> allocated_1547;
     private FSharpOption<string> allocated_1548;
     private FSharpOption<string> allocated_1549;
     private FSharpOption<string> allocated_1550;

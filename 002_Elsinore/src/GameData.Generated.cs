@@ -3,13 +3,9 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.ScriptingApi;
-using static Obbevo.Type;
-using static Obbevo.Console.Console;
-using static Elsinore.Game.GameManager;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   /// <summary>

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -9,20 +9,9 @@ using System.Linq;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-	private FSharpOption<string> allocated_0;
-	private FSharpOption<string> allocated_2;
-	private FSharpOption<string> allocated_12;
-	private FSharpOption<string> allocated_28;
-	private FSharpOption<string> allocated_41;
-	private FSharpOption<string> allocated_46;
-	private FSharpOption<string> allocated_48;
 	private FSharpOption<string> allocated_78;
-	private FSharpOption<string> allocated_85;
 	private CompiledCnf allocated_172;
-	private FSharpOption<string> allocated_195;
 	private FSharpOption<string> allocated_213;
-	private FSharpOption<string> allocated_233;
-	private FSharpOption<string> allocated_391;
 	private FSharpOption<string> allocated_552;
 	private CompiledCnf allocated_553;
 	private CompiledCnf allocated_554;

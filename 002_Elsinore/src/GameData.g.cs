@@ -1,24 +1,14 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using T = Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_17;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_105;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_136;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_189;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_388;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_477;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_597;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_739;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_740;

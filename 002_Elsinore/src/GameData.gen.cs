@@ -1,18 +1,10 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-private FSharpOption<string> allocated_0;
-private FSharpOption<string> allocated_12;
-private FSharpOption<string> allocated_22;
-private FSharpOption<string> allocated_47;
-private FSharpOption<string> allocated_48;
-private FSharpOption<string> allocated_55;
-private FSharpOption<string> allocated_56;
-private FSharpOption<string> allocated_58;
 private FSharpOption<string> allocated_117;
 private CompiledCnf allocated_118;
 private CompiledCnf allocated_119;

@@ -1,9 +1,8 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
-using RuntimeStageBlock = Obbevo.Scripting.BasicModel.Stage.StageBlock;
 using static Microsoft.FSharp.Core.ExtraTopLevelOperators;
 
 public partial class GameDataGenerated
@@ -12,16 +11,6 @@ public partial class GameDataGenerated
     /// Option and condition fields shared by the scenes below. Several are passed into more than
     /// one dialogue line, so changing one affects every line that uses it.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_106;
-    private FSharpOption<string> allocated_109;
-    private CompiledCnf allocated_110;
     private CompiledCnf allocated_129;
     private CompiledCnf allocated_146;
     private FSharpOption<string> allocated_191;

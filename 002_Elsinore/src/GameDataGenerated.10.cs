@@ -1,8 +1,8 @@
 using System.Linq;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -11,23 +11,13 @@ using Microsoft.FSharp.Core;
 /// lines for one conversation, choosing branches from the conditions and game state it checks as it
 /// goes.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
-{FSharpOption<string> allocated_0;
-FSharpOption<string> allocated_1;
-FSharpOption<string> allocated_2;
-FSharpOption<string> allocated_12;
-FSharpOption<string> allocated_13;
-FSharpOption<string> allocated_22;
-FSharpOption<string> allocated_41;
-FSharpOption<string> allocated_48;
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+{
 /// <summary>
 /// CompiledCnf fields are conditions tested with holds(); each one is read when its branch is
 /// reached, so facts asserted or retracted earlier in the same method are already in effect.
 /// </summary>
-CompiledCnf allocated_52;
-FSharpOption<string> allocated_85;
 FSharpOption<string> allocated_97;
-FSharpOption<string> allocated_106;
 FSharpOption<string> allocated_137;
 FSharpOption<string> allocated_138;
 FSharpOption<string> allocated_139;
@@ -37,7 +27,6 @@ FSharpOption<string> allocated_142;
 FSharpOption<string> allocated_143;
 FSharpOption<string> allocated_144;
 CompiledCnf allocated_145;
-CompiledCnf allocated_146;
 
     /// <summary>
     /// Conversation between Ophelia and Polonius about Hamlet's visit and the ghost; lines depend

@@ -1,25 +1,12 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Ast.SceneOp;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_104;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_256;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_439;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_616;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_627;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1591;

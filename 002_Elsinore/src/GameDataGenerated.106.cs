@@ -1,7 +1,7 @@
 using System;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.RuntimeAction;
@@ -12,24 +12,9 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 	/// FSharpOption is None, so passing null in a DialogueAction slot means "no value", the same as
 	/// leaving one of these fields unset.
 	/// </summary>
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_0 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_1 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_13 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_22 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_41 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_47 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_48 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_89 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_98 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_108 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_109 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_189 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_216 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_271 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_326 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_416 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_615 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_616 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_708 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_726 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_728 = null;

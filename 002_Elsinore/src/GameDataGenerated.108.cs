@@ -1,10 +1,10 @@
 using System.Linq;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 using Elsinore.Game;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {

@@ -1,8 +1,7 @@
 using System.Linq;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.VM;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 

@@ -6,17 +6,9 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// read through holds() to pick a dialogue branch. None is assigned here, so every one must be
     /// set before any Invoke_ method runs.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_49;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_50;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_70;
     private Obbevo.CompiledCnf allocated_74;
-    private Obbevo.CompiledCnf allocated_129;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_147;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_148;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_149;
     private Obbevo.CompiledCnf allocated_150;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_151;

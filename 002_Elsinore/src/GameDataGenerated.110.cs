@@ -3,7 +3,7 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
@@ -12,11 +12,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// Each option is passed as the second or third DialogueAction argument. Many lines pass null
     /// in those places instead. The CompiledCnf fields are the conditions tested with holds().
     /// </summary>
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_12;
-    FSharpOption<string> allocated_28;
     Obbevo.CompiledCnf allocated_72;
     FSharpOption<string> allocated_113;
     FSharpOption<string> allocated_262;
@@ -24,7 +19,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     FSharpOption<string> allocated_754;
     Obbevo.CompiledCnf allocated_1340;
     Obbevo.CompiledCnf allocated_1501;
-    FSharpOption<string> allocated_1539;
     Obbevo.CompiledCnf allocated_1667;
     FSharpOption<string> allocated_1668;
     FSharpOption<string> allocated_1669;

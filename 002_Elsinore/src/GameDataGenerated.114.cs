@@ -1,14 +1,10 @@
 using System;
 using Elsinore.Game;
-using Obbevo.CodeGeneratedInterpreter;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using C5 = Obbevo.C5;
-using Obbevo.Ext;
-using Elsinore.Game.Production;
+using static Obbevo.Scripting.Ast;
 using System.Numerics;
 using System.Linq;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -17,19 +13,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// Optional string fields passed as the second and third DialogueAction arguments. None is
     /// assigned in this file, so those arguments are whatever the fields hold when the scene runs.
     /// </summary>
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_2 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_15 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_17 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_105 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_163 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_217 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_253 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_291 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_395 = null;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_503 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1231 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1693 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1694 = null;

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -11,11 +11,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// Optional per-line values passed in the second and third slots of DialogueAction; a null slot
 	/// there means the line has none.
 	/// </summary>
-	private FSharpOption<string> allocated_0;
-	private FSharpOption<string> allocated_22;
-	private FSharpOption<string> allocated_49;
 	private FSharpOption<string> allocated_210;
-	private FSharpOption<string> allocated_416;
 	private FSharpOption<string> allocated_730;
 	private FSharpOption<string> allocated_1700;
 	private FSharpOption<string> allocated_1701;

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -19,9 +19,9 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
             // uses the No block type, unlike the fade to black before it, so it is queued
             // differently from the Default entries around it.
             addStage(StageDirectionBlockType.Default, _stageApi.Stop(new CharacterId("ophelia")));
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor._black, 0.5f));
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 0.5f));
             addStage(StageDirectionBlockType.Default, _stageApi.Delay(1f));
-            addStage(StageDirectionBlockType.No, _stageApi.FadeFrom(FadeColor._black, 0.5f));
+            addStage(StageDirectionBlockType.No, _stageApi.FadeFrom(FadeColor.Black, 0.5f));
             addStage(StageDirectionBlockType.Default, _stageApi.EnterAndFadeOthers1(new CharacterId("laertes")));
             addStage(StageDirectionBlockType.No, _stageApi.CameraFocusOneOnOne(new CharacterId("ophelia")));
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("laertes", null, allocated_288, "Ophelia! There you are. There's something important we need to discuss with Father.")));
@@ -29,7 +29,7 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
             // each other while the screen is black, so the repositioning is never seen.
             // ReappearCharacters follows the teleports, so the characters show again only once
             // they stand at their new places.
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor._black, 0.5f));
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 0.5f));
             addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("ophelia"),new StageMarkerId("pol_default4")));
             addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("polonius"),new StageMarkerId("pol_desk")));
             addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("laertes"),new StageMarkerId("pol_default3")));
@@ -39,7 +39,7 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
             addStage(StageDirectionBlockType.Default, _stageApi.LookAt(new CharacterId("laertes"),new CharacterId("ophelia")));
             // Fading back in only after all LookAt calls means the scene opens with the gazes
             // already set.
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor._black, 0.5f));
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 0.5f));
             // The two Brit branches are exclusive: the second is tested only when the first fails.
             // If neither condition holds, no Brit lines play and the scene goes straight to
             // Laertes standing.
@@ -184,27 +184,12 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
         /// Optional string fields passed as the second and third DialogueAction arguments; null in
         /// a call means none.
         /// </summary>
-        private FSharpOption<string> allocated_0;
-        private FSharpOption<string> allocated_2;
-        private FSharpOption<string> allocated_15;
-        private FSharpOption<string> allocated_22;
-        private FSharpOption<string> allocated_50;
         private FSharpOption<string> allocated_160;
         private FSharpOption<string> allocated_161;
-        private FSharpOption<string> allocated_208;
-        private FSharpOption<string> allocated_217;
-        private FSharpOption<string> allocated_253;
-        private FSharpOption<string> allocated_288;
-        private FSharpOption<string> allocated_291;
-        private FSharpOption<string> allocated_1231;
         private FSharpOption<string> allocated_1682;
-        private FSharpOption<string> allocated_1693;
         /// <summary>
         /// CompiledCnf fields are the conditions tested by holds to choose the branches.
         /// </summary>
-        private CompiledCnf allocated_1695;
-        private CompiledCnf allocated_1698;
-        private CompiledCnf allocated_1699;
         private FSharpOption<string> allocated_1704;
         private CompiledCnf allocated_1705;
         private CompiledCnf allocated_1706;

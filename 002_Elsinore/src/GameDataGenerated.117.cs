@@ -34,7 +34,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         }
         else
         {
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(FadeColor.Grey, 2.5f), null /*location*/);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(FadeColor.Black, 2.5f), null /*location*/);
         }
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.LookAt(new CharacterId("polonius"), new CharacterId("ophelia")), null /*location*/);
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.MoveToCharTalk(new CharacterId("ophelia"), new CharacterId("polonius")), null /*location*/);
@@ -85,7 +85,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlaySound2D(new SoundEventId("Fates_Scene_Fade")), null /*location*/);
             // The fade to grey covers the move to the great-hall stage, so none of the teleports
             // below are visible.
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Grey, 1.5f), null /*location*/);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 1.5f), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.CameraFocusClear(), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlaySound2D(new SoundEventId("Quince_Pause_World")), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.EnableEnvironment(new EnvironmentId("great_hall_stage")), null /*location*/);
@@ -160,7 +160,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             }
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(3), null /*location*/);
             // The scene fades in from grey over 3 s and then fades to white over 5 s.
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Grey, 3), null /*location*/);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 3), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeTo(FadeColor.White, 5), null /*location*/);
             if (_scriptApi.IsCharacterObserving(new CharacterId("guildenstern")))
             {
@@ -861,7 +861,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         else if (holds(allocated_484))
         {
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Nothing")), null /*location*/);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Grey, 3), null /*location*/);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 3), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Stop(new CharacterId("ophelia")), null /*location*/);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlaySound2D(new SoundEventId("Quince_Pause_World")), null /*location*/);
             addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("ophelia", allocated_0, null, "I could use the <b>Book of Fates</b> to keep this world forever, and see what lies beyond Elsinore's walls.")), null /*location*/);

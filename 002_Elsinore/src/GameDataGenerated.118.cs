@@ -3,7 +3,7 @@ using Microsoft.FSharp.Core;
 using RTSA = Obbevo.Scripting.RuntimeAction;
 
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 using Elsinore.Game;
 
@@ -13,21 +13,12 @@ using Elsinore.Game;
 /// addDialogue calls only queue actions. The logic updates after them take effect as soon as the
 /// method runs.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
   /// <summary>
   /// These option fields are shared by many dialogue lines across every scene in this class.
   /// Changing which value one of them holds changes every line that passes it, not just one.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_22;
-  FSharpOption<string> allocated_40;
-  FSharpOption<string> allocated_42;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_49;
-  FSharpOption<string> allocated_217;
   /// <summary>
   /// The CompiledCnf fields are conditions tested with base.holds to pick between two dialogue
   /// branches. Both branches must queue their own lines, because the text after them does not

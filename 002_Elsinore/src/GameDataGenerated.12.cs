@@ -1,16 +1,14 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using TextId = System.String;
 using DialogueId = Microsoft.FSharp.Core.FSharpOption<System.String>;
-using NpcsMap = System.Collections.Generic.Dictionary<System.String, Obbevo.Npc>;
-using Gelatinous = System.Action<Microsoft.FSharp.Core.FSharpOption<System.String>, Microsoft.FSharp.Core.FSharpOption<System.String>, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Collections.FSharpMap<System.String, Obbevo.Scripting.Ast.Value>>, Obbevo.Scripting.EndInteraction>;
 using _ = Elsinore.Game.CharacterId;
 using __ = Obbevo.Scripting.RuntimeAction;
 
@@ -21,28 +19,13 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// them. They must be set before any Invoke_ method runs, since the CompiledCnf ones are passed
     /// to holds and the options are passed into dialogue actions.
     /// </summary>
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_12;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_41;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_49;
     CompiledCnf allocated_88;
-    FSharpOption<string> allocated_108;
-    FSharpOption<string> allocated_160;
-    FSharpOption<string> allocated_163;
     FSharpOption<string> allocated_177;
     FSharpOption<string> allocated_209;
-    FSharpOption<string> allocated_210;
     CompiledCnf allocated_211;
     FSharpOption<string> allocated_212;
-    FSharpOption<string> allocated_213;
     FSharpOption<string> allocated_214;
     FSharpOption<string> allocated_215;
-    FSharpOption<string> allocated_216;
-    FSharpOption<string> allocated_217;
     FSharpOption<string> allocated_218;
     FSharpOption<string> allocated_219;
     FSharpOption<string> allocated_220;

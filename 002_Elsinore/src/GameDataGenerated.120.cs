@@ -2,12 +2,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>;
 using static Obbevo.Scripting.RuntimeAction;
-using static Obbevo.Scripting.Ast.BoolExpr;
-using static Obbevo.Scripting.Ast.IntExpr;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
 using Elsinore.Game;
 using UnityEngine;
@@ -15,7 +13,7 @@ using UnityEngine;
 /// Every step of the epilogue is queued in one method through addStage, addDialogue and addNop.
 /// Queue order is play order, so moving a line moves it in the scene.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
         /// <summary>
         /// The first flag check picks the opening fade, and the second picks the farewell
@@ -174,7 +172,7 @@ addStage(Default, _stageApi.FadeFrom(FadeColor.White,3.0f));
 #line 1 "project/SP.ink"
 // The fade-from-white takes 3.0 seconds and the red fade-to takes 5.0. The red fade uses No where
 // the white fade uses Default.
-addStage(No, _stageApi.FadeTo(FadeColor.Red,5.0f));
+addStage(No, _stageApi.FadeTo(FadeColor.Pain,5.0f));
 #line 1 "project/SP.ink"
 if(_scriptApi.IsCharacterObserving(new CharacterId("guildenstern"))) { addStage(No, _stageApi.LookAt(new CharacterId("guildenstern"),new CharacterId("ophelia"))); } else { addNop(); }
 #line 1 "project/SP.ink"
@@ -590,13 +588,13 @@ addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")
 #line 1 "project/SP.ink"
 // The red flash is 0.2 seconds in and 0.6 out, done twice, 1.6 seconds in all. The same pattern is
 // repeated in each of the branches below.
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
 addStage(Default, _stageApi.PlayMusic(new MusicStateId("M_Nothing")));
 #line 1 "project/SP.ink"
@@ -632,13 +630,13 @@ addStage(No, _stageApi.Play(new CharacterId("ophelia"),new AnimParamId("am_rub_b
 #line 1 "project/SP.ink"
 addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
 addDialogue(NewDialogue(new DialogueAction("ophelia", default, default, "(No. Something feels off. Wrong. It's as if...)")));
 #line 1 "project/SP.ink"
@@ -655,13 +653,13 @@ addStage(No, _stageApi.Play(new CharacterId("ophelia"),new AnimParamId("am_rub_b
 #line 1 "project/SP.ink"
 addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
 addDialogue(NewDialogue(new DialogueAction("ophelia", default, default, "I can feel the pull already.")));
 #line 1 "project/SP.ink"
@@ -678,13 +676,13 @@ else if(holds(allocated_1766))
 #line 1 "project/SP.ink"
 addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
 addDialogue(NewDialogue(new DialogueAction("ophelia", default, default, "...")));
 #line 1 "project/SP.ink"
@@ -703,13 +701,13 @@ else
 #line 1 "project/SP.ink"
 addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeTo(FadeColor.Red,0.2f));
+addStage(Default, _stageApi.FadeTo(FadeColor.Pain,0.2f));
 #line 1 "project/SP.ink"
-addStage(Default, _stageApi.FadeFrom(FadeColor.Red,0.6f));
+addStage(Default, _stageApi.FadeFrom(FadeColor.Pain,0.6f));
 #line 1 "project/SP.ink"
 addDialogue(NewDialogue(new DialogueAction("ophelia", default, default, "...")));
 #line 1 "project/SP.ink"

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Reflection;
 using System.Linq.Expressions;
 using Elsinore.Game;
 using Obbevo;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {

@@ -25,11 +25,11 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         // follows is the same either way.
         if (holds(allocated_1707))
         {
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(Elsinore.Game.FadeColor._clear, ((FSharpOption<float>)2.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Black, 2.0f), FSharpOption<string>.None, null);
         }
         else
         {
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(Elsinore.Game.FadeColor._white, ((FSharpOption<float>)2.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeFrom(Elsinore.Game.FadeColor.White, 2.0f), FSharpOption<string>.None, null);
         }
         // Hamlet walks to talking distance only after the fade has been queued. The approach is
         // therefore visible to the player.
@@ -38,7 +38,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("hamlet"), FSharpOption<string>.None, allocated_256, "It's the strangest thing.")), FSharpOption<string>.None, null);
         // The camera focuses on Ophelia's marker (CourtyardSouth_default3), not on Hamlet. The 1.5
         // and 1.0 values are passed through as given.
-        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.CameraFocusMarker((Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("CourtyardSouth_default3"),((FSharpOption<float>)1.5f),((FSharpOption<float>)1.0f)), FSharpOption<string>.None, null);
+        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.CameraFocusMarker((Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("CourtyardSouth_default3"),1.5f,1.0f), FSharpOption<string>.None, null);
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.Play(new Elsinore.Game.CharacterId("hamlet"), new Elsinore.Game.AnimParamId("am_think")), FSharpOption<string>.None, null);
         addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("hamlet"), FSharpOption<string>.None, FSharpOption<string>.None, "Ever since my uncle died, I've been in a blind panic, my mind racing.")), FSharpOption<string>.None, null);
         addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("hamlet"), FSharpOption<string>.None, FSharpOption<string>.None, "All these ways I might fail as King—all these pressures and fears were closing in on me.")), FSharpOption<string>.None, null);
@@ -60,10 +60,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.PlaySound2D(new Elsinore.Game.SoundEventId("Scripted_Ophelia_Headache")), FSharpOption<string>.None, null);
         // Two black flickers of 0.2 s out and 0.6 s back, 1.6 s in total, follow the headache
         // sound. Removing one pair shortens the effect to 0.8 s.
-        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor._black, ((FSharpOption<float>)0.2f)), FSharpOption<string>.None, null);
-        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor._black, ((FSharpOption<float>)0.6f)), FSharpOption<string>.None, null);
-        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor._black, ((FSharpOption<float>)0.2f)), FSharpOption<string>.None, null);
-        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor._black, ((FSharpOption<float>)0.6f)), FSharpOption<string>.None, null);
+        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.Black, 0.2f), FSharpOption<string>.None, null);
+        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Black, 0.6f), FSharpOption<string>.None, null);
+        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.Black, 0.2f), FSharpOption<string>.None, null);
+        addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Black, 0.6f), FSharpOption<string>.None, null);
         addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("hamlet"), FSharpOption<string>.None, FSharpOption<string>.None, "Today, I want to begin something new. Fortinbras will return soon to make the word official.")), FSharpOption<string>.None, null);
         // This is the first of three endings, chosen by allocated_1293, then allocated_484, then
         // neither. Every arm ends with assertLogic(1047), assertLogic(3968) and an EndingGameOver
@@ -74,7 +74,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             // then changes location under full white, hiding the teleports that follow.
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlaySound2D(new Elsinore.Game.SoundEventId("Fates_Scene_Fade")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor._white, ((FSharpOption<float>)1.5f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.White, 1.5f), FSharpOption<string>.None, null);
             // The courtyard camera focus is cleared before the great hall stage is enabled.
             // Otherwise the old focus marker would still apply in the new setting.
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.CameraFocusClear(), FSharpOption<string>.None, null);
@@ -84,7 +84,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             // cast member is placed only if they are observing. Later lines that name an optional
             // character are wrapped in the same observing check.
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Teleport(new Elsinore.Game.CharacterId("ophelia"), (Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_onstage")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.CameraFocusMarker((Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_cccamera"),((FSharpOption<float>)1.15f),((FSharpOption<float>)0.25f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.CameraFocusMarker((Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_cccamera"),1.15f,0.25f), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Teleport(new Elsinore.Game.CharacterId("ghost"), (Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_onstage_3f")), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Teleport(new Elsinore.Game.CharacterId("hamlet"), (Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_rugupright2")), FSharpOption<string>.None, null);
@@ -185,9 +185,9 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             // M_Nothing is set twice with 0.1 s between. A 4.0 s silent hold follows, then 3.0 s
             // more before the 3.0 s fade from white, so at least 10 s pass before the hall becomes
             // visible.
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)0.1f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(0.1f), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)4.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(4.0f), FSharpOption<string>.None, null);
             // Ophelia's disoriented line plays only when allocated_1285 holds, which is the same
             // flag that chooses the long dialogue further on.
             if (holds(allocated_1285))
@@ -195,11 +195,11 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
                 addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("ophelia"), allocated_48, allocated_1276, "Where... am I?")), FSharpOption<string>.None, null);
             }
 
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)3.0f)), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor._white, ((FSharpOption<float>)3.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(3.0f), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.White, 3.0f), FSharpOption<string>.None, null);
             // Queued right after the fade from white: a slow 5.0 s fade to black. These two fades
             // are the only consecutive pair in the hall scene marked No.
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeTo(Elsinore.Game.FadeColor._black, ((FSharpOption<float>)5.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.FadeTo(Elsinore.Game.FadeColor.Black, 5.0f), FSharpOption<string>.None, null);
             // Observers turn toward Ophelia before either dialogue branch starts. The same turns
             // are repeated at the top of the else arm, so both arms open with the same staging.
             if (_scriptApi.IsCharacterObserving(new Elsinore.Game.CharacterId("guildenstern")))
@@ -1069,7 +1069,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 
             // A 4.0 s pause after Claudius's speech. It also plays when Claudius is absent,
             // leaving a silent gap before Gertrude.
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)4.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(4.0f), FSharpOption<string>.None, null);
             if (_scriptApi.IsCharacterObserving(new Elsinore.Game.CharacterId("gertrude")))
             {
                 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.Play(new Elsinore.Game.CharacterId("gertrude"), new Elsinore.Game.AnimParamId("am_nod")), FSharpOption<string>.None, null);
@@ -1429,13 +1429,13 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             // Ophelia's silence and her move. That adds at least 4 s of quiet before the closing
             // looks.
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.Play(new Elsinore.Game.CharacterId("ghost"), new Elsinore.Game.AnimParamId("am_gh_fade_out_slow")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)1.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(1.0f), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)1.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(1.0f), FSharpOption<string>.None, null);
             addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("ophelia"), FSharpOption<string>.None, FSharpOption<string>.None, "...")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)1.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(1.0f), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Move(new Elsinore.Game.CharacterId("ophelia"), (Elsinore.Game.MarkerId) new Elsinore.Game.StageMarkerId("gh_onstage")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(((FSharpOption<float>)1.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Delay(1.0f), FSharpOption<string>.None, null);
             // Every remaining observer turns with their body toward Ophelia. Hamlet and Horatio
             // turn unconditionally because they are always on stage.
             if (_scriptApi.IsCharacterObserving(new Elsinore.Game.CharacterId("polonius")))
@@ -1529,7 +1529,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         {
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
             addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("ophelia"), allocated_0, FSharpOption<string>.None, "(I sense this world is ending.)")), FSharpOption<string>.None, null);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor._white, ((FSharpOption<float>)2.0f)), FSharpOption<string>.None, null);
+            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.White, 2.0f), FSharpOption<string>.None, null);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.PlaySound2D(new Elsinore.Game.SoundEventId("Quince_Pause_World")), FSharpOption<string>.None, null);
             addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("ophelia"), FSharpOption<string>.None, FSharpOption<string>.None, "(I could use the <b>Book of Fates</b> to keep this world forever, if I wanted to.)")), FSharpOption<string>.None, null);
             assertLogic(1047);

@@ -2,8 +2,8 @@ using System;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Object = UnityEngine.Object;
 
@@ -12,10 +12,8 @@ using Object = UnityEngine.Object;
 // This C# file was auto-generated.
 // -----------------------------------------------------------------------------
 
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     #region Cache
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_126;
     private CompiledCnf allocated_303;
     private CompiledCnf allocated_1770;
     private CompiledCnf allocated_1771;

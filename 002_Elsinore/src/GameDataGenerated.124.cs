@@ -1,8 +1,8 @@
 using Microsoft.FSharp.Core;
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 /// <summary>
@@ -10,7 +10,7 @@ using Elsinore.Game;
 /// evaluated while the Invoke method runs. Each branch decides which addStage, addDialogue or
 /// addNop calls are made, so the sequence added depends on flags and observers at that moment.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
 
 /// <summary>

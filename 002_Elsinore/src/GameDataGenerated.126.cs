@@ -7,9 +7,6 @@ using StageDirection = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_191;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1819;
     Obbevo.CompiledCnf allocated_1820;
 

@@ -8,17 +8,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
    Elsinore.Game.IStageDirectionApi
 >
 {
-   FSharpOption<string> allocated_0;
-   FSharpOption<string> allocated_1;
-   FSharpOption<string> allocated_13;
-   FSharpOption<string> allocated_22;
    Obbevo.CompiledCnf allocated_77;
-   FSharpOption<string> allocated_85;
-   FSharpOption<string> allocated_89;
-   FSharpOption<string> allocated_136;
-   FSharpOption<string> allocated_216;
    FSharpOption<string> allocated_324;
-   FSharpOption<string> allocated_728;
    FSharpOption<string> allocated_1846;
    FSharpOption<string> allocated_1847;
    FSharpOption<string> allocated_1848;

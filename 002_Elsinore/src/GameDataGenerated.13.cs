@@ -8,28 +8,11 @@ using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_25;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_42;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_124;
-    Obbevo.CompiledCnf allocated_129;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_161;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_230;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_231;
     Obbevo.CompiledCnf allocated_232;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_233;
     Obbevo.CompiledCnf allocated_234;
     Obbevo.CompiledCnf allocated_235;
     Obbevo.CompiledCnf allocated_236;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_237;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_238;
     Obbevo.CompiledCnf allocated_239;
     Obbevo.CompiledCnf allocated_240;

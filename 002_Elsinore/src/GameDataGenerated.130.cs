@@ -1,17 +1,9 @@
-using Luna;
 
 using Obbevo;
 using Obbevo.Scripting;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.RuntimeAction;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
-using static Elsinore.Game.__Internal.Queries;
-using static Elsinore.Game.__Internal.Facts;
-using static Elsinore.Game.__Internal.DialogueActions;
-using static Elsinore.Game.__Internal.StageDirectionActions;
-using static Elsinore.Game.__Internal.ObjectiveActions;
-using static Elsinore.Game.__Internal.OtherActions;
-using static Elsinore.Game.__Internal.TacticsActions;
 
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
@@ -19,22 +11,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// Dialogue option fields shared by several lines. The same field is reused wherever a line needs
   /// the same value, for example allocated_0 across many of Brit's and Laertes' lines.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_15;
-  FSharpOption<string> allocated_22;
-  FSharpOption<string> allocated_27;
-  FSharpOption<string> allocated_28;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_50;
-  FSharpOption<string> allocated_57;
-  FSharpOption<string> allocated_89;
   FSharpOption<string> allocated_294;
   FSharpOption<string> allocated_384;
   FSharpOption<string> allocated_428;
   FSharpOption<string> allocated_434;
-  FSharpOption<string> allocated_439;
   FSharpOption<string> allocated_520;
   /// <summary>
   /// Compiled conditions tested by holds() to choose branches: allocated_625, allocated_1864 and
@@ -42,7 +22,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// compiled condition.
   /// </summary>
   Obbevo.CompiledCnf allocated_625;
-  FSharpOption<string> allocated_728;
   FSharpOption<string> allocated_743;
   Obbevo.CompiledCnf allocated_1676;
   Obbevo.CompiledCnf allocated_1864;

@@ -1,36 +1,21 @@
 using System.Linq;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated :
 GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi,global::Elsinore.Game.IStageDirectionApi>
 {
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_49;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_160;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_178;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_206;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_243;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_430;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_477;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_503;
     private global::Obbevo.CompiledCnf allocated_525;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1704;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1804;
     private global::Obbevo.CompiledCnf allocated_1863;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1882;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1883;
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1884;
     /// <summary>
     /// Opening section of the jail visit; it plays the first exchange and then resets the state of
     /// the two later sections.

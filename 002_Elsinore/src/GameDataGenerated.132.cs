@@ -1,25 +1,14 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.RuntimeAction;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_78;
-    FSharpOption<string> allocated_85;
-    FSharpOption<string> allocated_89;
-    FSharpOption<string> allocated_216;
-    FSharpOption<string> allocated_262;
-    FSharpOption<string> allocated_348;
-    CompiledCnf allocated_625;
     CompiledCnf allocated_1249;
-    CompiledCnf allocated_1340;
     CompiledCnf allocated_1500;
     CompiledCnf allocated_1564;
     CompiledCnf allocated_1637;

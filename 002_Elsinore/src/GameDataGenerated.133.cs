@@ -2,33 +2,16 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_15;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_28;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_89;
-    FSharpOption<string> allocated_178;
-    FSharpOption<string> allocated_208;
-    FSharpOption<string> allocated_217;
-    FSharpOption<string> allocated_297;
-    FSharpOption<string> allocated_439;
-    FSharpOption<string> allocated_503;
-    CompiledCnf allocated_1249;
     FSharpOption<string> allocated_1333;
     FSharpOption<string> allocated_1639;
     FSharpOption<string> allocated_1772;
-    CompiledCnf allocated_1864;
     CompiledCnf allocated_1866;
-    FSharpOption<string> allocated_1883;
     FSharpOption<string> allocated_1911;
     FSharpOption<string> allocated_1912;
 

@@ -1,10 +1,9 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 using System.Linq;
 
 using static Obbevo.Scripting.RuntimeAction;
-using static Obbevo.Scripting.RuntimeStage;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {

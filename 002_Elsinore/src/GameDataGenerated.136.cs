@@ -5,7 +5,7 @@ using Elsinore.Game;
 /// Scene script class: each Invoke_ method only queues actions through addDialogue, addStage,
 /// addNop and assertLogic; this method does not run them itself.
 /// </summary>
-public class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi,IStageDirectionApi>
+public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi,IStageDirectionApi>
 {
 	/// <summary>
 	/// Three outcomes: if allocated_1938 holds, the guards die and the game ends; otherwise, if

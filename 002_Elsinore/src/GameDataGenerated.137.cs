@@ -1,8 +1,8 @@
 using System.Linq;
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 using Elsinore.Game;
 

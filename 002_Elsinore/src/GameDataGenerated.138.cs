@@ -1,7 +1,5 @@
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.RunTime;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using static Obbevo.Scripting.RunTime.BuiltInConstants;
 
 #pragma warning disable 162 // Unreachable code warning
 #pragma warning disable 219 // Const is declared but never used

@@ -1,19 +1,12 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
-        FSharpOption<string> allocated_0;
-        FSharpOption<string> allocated_13;
-        FSharpOption<string> allocated_15;
-        FSharpOption<string> allocated_17;
-        FSharpOption<string> allocated_22;
-        FSharpOption<string> allocated_160;
         FSharpOption<string> allocated_1364;
         FSharpOption<string> allocated_1576;
-        FSharpOption<string> allocated_1682;
         FSharpOption<string> allocated_1935;
         FSharpOption<string> allocated_1963;
         /// <summary>
@@ -63,10 +56,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
             addStage(StageDirectionBlockType.No, _stageApi.PlaySound2D(((SoundEventId)new SoundEventId("Scripted_Ophelia_Headache"))), null, null);
             // Two short red pulses, each 0.2s in and 0.6s out, about 1.6s in total. They follow
             // the headache sound so the flash lands with it.
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Red, ((float)0.2f)), null, null);
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Red, ((float)0.6f)), null, null);
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Red, ((float)0.2f)), null, null);
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Red, ((float)0.6f)), null, null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Pain, ((float)0.2f)), null, null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Pain, ((float)0.6f)), null, null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Pain, ((float)0.2f)), null, null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Pain, ((float)0.6f)), null, null);
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, allocated_1364, "My head won\'t stop <i>throbbing.</i>")), null, null);
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_15, allocated_1576, "It feels as if something\'s—")), null, null);
             addStage(StageDirectionBlockType.Default, _stageApi.Delay(((float)3f)), null, null);

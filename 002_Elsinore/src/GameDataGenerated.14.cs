@@ -2,36 +2,22 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
-using Elsinore.Game.Method;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    private FSharpOption<string> allocated_0;
     private FSharpOption<string> allocated_11;
-    private FSharpOption<string> allocated_15;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_27;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_39;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_126;
-    private FSharpOption<string> allocated_136;
-    private FSharpOption<string> allocated_207;
     private CompiledCnf allocated_226;
     private FSharpOption<string> allocated_268;
     private FSharpOption<string> allocated_269;
     private FSharpOption<string> allocated_270;
-    private FSharpOption<string> allocated_271;
     private CompiledCnf allocated_272;
     private CompiledCnf allocated_273;
     private CompiledCnf allocated_274;
     private CompiledCnf allocated_275;
     private CompiledCnf allocated_276;
-    private FSharpOption<string> allocated_277;
     private FSharpOption<string> allocated_278;
 
     /// <summary>

@@ -2,17 +2,11 @@ using Obbevo;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_142;
-    private FSharpOption<string> allocated_752;
     private FSharpOption<string> allocated_1409;
     private FSharpOption<string> allocated_1934;
     private FSharpOption<string> allocated_1964;

@@ -1,6 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 
@@ -10,13 +10,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// second and third slots of DialogueAction. Each field is shared by every line that names it,
     /// so one change reaches all those lines in both scenes.
     /// </summary>
-    private FSharpOption<string> allocated_2 = null;
-    private FSharpOption<string> allocated_85 = null;
-    private FSharpOption<string> allocated_203 = null;
-    private FSharpOption<string> allocated_1409 = null;
-    private FSharpOption<string> allocated_1743 = null;
-    private FSharpOption<string> allocated_1762 = null;
-    private FSharpOption<string> allocated_1970 = null;
     /// <summary>
     /// Queues the early town-ransacking scene, which ends the run with MundaneGameOver. Steps play
     /// in the order they are added, so moving a line moves when it happens on stage.

@@ -6,8 +6,8 @@ using Microsoft.FSharp.Core;
 using UnityEngine;
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 using Elsinore.Game;
 
@@ -517,7 +517,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
             // The fade from white takes 3 seconds. The fade to red takes 5 seconds and is queued
             // right after it.
             base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.White, 3f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.No, this._stageApi.FadeTo(FadeColor.Red, 5f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.No, this._stageApi.FadeTo(FadeColor.Pain, 5f), FSharpOption<string>.None, null);
             if (this._scriptApi.IsCharacterObserving(new CharacterId("guildenstern")))
             {
                 base.addStage(StageDirectionBlockType.No, this._stageApi.LookAt(new CharacterId("guildenstern"), new CharacterId("ophelia")), FSharpOption<string>.None, null);
@@ -1876,10 +1876,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
             // The headache sound plays together with two red pulses. Each pulse fades in over 0.2
             // seconds and out over 0.6 seconds, so the two pulses take 1.6 seconds in total.
             base.addStage(StageDirectionBlockType.No, this._stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
             base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, FSharpOption<string>.None, "(This world is collapsing now. I feel it.)")), FSharpOption<string>.None, null);
             base.addStage(StageDirectionBlockType.Default, this._stageApi.PlayMusic(new MusicStateId("M_Nothing")), FSharpOption<string>.None, null);
             // Fades to white over 2 seconds before the world-pause sound and the ending screen.
@@ -1892,10 +1892,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         else
         {
             base.addStage(StageDirectionBlockType.No, this._stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+            base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
             base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, FSharpOption<string>.None, "(...I still don't know <b>what keeps me trapped here.</b>)")), FSharpOption<string>.None, null);
             base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, FSharpOption<string>.None, "(Until then, I can never see what lies beyond the horizon of this world.)")), FSharpOption<string>.None, null);
             base.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Black, 2f), FSharpOption<string>.None, null);

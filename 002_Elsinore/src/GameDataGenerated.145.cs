@@ -3,11 +3,10 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.RuntimeAction;
-using Obbevo.Scripting.EvaluateExpression;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.RuntimeAction;
+using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 // ReSharper disable Unity.DynamicProblem
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -17,18 +16,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// The same field is reused across lines and scenes, so changing one changes every line that
 	/// shares it.
 	/// </summary>
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_0;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_1;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_2;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_12;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_13;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_42;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_48;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_55;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_89;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_97;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_108;
-	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_216;
 	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_361;
 	/// <summary>
 	/// These CompiledCnf fields are only read through holds() to pick which dialogue branch runs.
@@ -64,7 +51,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		addStage(Default, _stageApi.LookAt(new CharacterId("ophelia"), new CharacterId("soldier")));
 		// This passes null for the label argument and "opheliahide" in the next position,
 		// referring back to Ophelia's run above rather than creating a new label.
-		addStage(No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_crouch")), null, "opheliahide");
+		addStage(No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_crouch")), null, new[] { "opheliahide" });
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("soldier", null, null, "In the name of Norway, submit!")));
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("soldier2", null, null, "If you flee, you'll be killed!")));
 		// The guards are placed in the bar room first and then run out to the soldiers' opponent
@@ -103,16 +90,16 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		// The arrival flags are always asserted, so story progress moves on even if the scene
 		// plays unwatched.
 		if (_scriptApi.IsPlayerAttending) {
-			assertLogic(Logic.Event_9_9_Town_Soldier_Fortinbras);
+			assertLogic(FactIndex("Event_9_9_Town_Soldier_Fortinbras"));
 		}
 		// The main flag and its backup flag are asserted together. Both are always set by this
 		// scene.
-		assertLogic(Logic.arrived_fort1);
-		assertLogic(Logic.arrived_fort1_backup);
+		assertLogic(FactIndex("arrived_fort1"));
+		assertLogic(FactIndex("arrived_fort1_backup"));
 		if (_scriptApi.IsPlayerAttending) {
 			// This is an increment, not an assert, so each attended run adds one to the count.
-			incrementLogic(Logic.Character_OPHELIA_VisitedLocation_Town);
-			assertLogic(Logic.Level_8_9_Town_Visited_AfterSongAndDance);
+			incrementLogic(CounterIndex("Character_OPHELIA_VisitedLocation_Town"));
+			assertLogic(FactIndex("Level_8_9_Town_Visited_AfterSongAndDance"));
 		}
 	}
 
@@ -125,16 +112,16 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		// walk replay from its first section on a later visit. Every section added to the scene
 		// needs a matching reset and retract pair here.
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio01$section1"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_First_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_First_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio01$section2"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Second_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Second_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio01$section3"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Third_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Third_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio01$section4"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Fourth_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Fourth_SectionPlayed"));
 		// InProgress is asserted only after all the section flags are cleared. The scene is marked
 		// active once its sections are back in their unplayed state.
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_InProgress);
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_InProgress"));
 	}
 
 	public void Invoke_GARDENWALKS_GertrudeAndHoratio01__SC_GARDENWALKS_GertrudeAndHoratio01__1()
@@ -165,16 +152,16 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_1, null, "Heh. You flatter me.")));
 		// The played flag is set regardless of attendance. This matches the retract in section 0,
 		// so a reset always clears it.
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_First_SectionPlayed);
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_First_SectionPlayed"));
 		if (_scriptApi.IsPlayerAttending) {
 			// The same increment appears in sections 1 and 2. Attending both sections of one walk
 			// raises the count by two.
-			incrementLogic(Logic.Character_GERTRUDE_Met_GertrudeAndHoratioAfterDeath);
-			assertLogic(Logic.Room_GARDENWALKS_Visited_Gertrude_And_Horatio_1);
+			incrementLogic(CounterIndex("Character_GERTRUDE_Met_GertrudeAndHoratioAfterDeath"));
+			assertLogic(FactIndex("Room_GARDENWALKS_Visited_Gertrude_And_Horatio_1"));
 		}
 		if (_scriptApi.IsPlayerAttending) {
-			assertLogic(Logic.Level_9_9_Gardenwalks_FirstSessionVisited);
-			assertLogic(Logic.Level_9_9_Gardenwalks_SummaryAdded);
+			assertLogic(FactIndex("Level_9_9_Gardenwalks_FirstSessionVisited"));
+			assertLogic(FactIndex("Level_9_9_Gardenwalks_SummaryAdded"));
 		}
 	}
 
@@ -211,17 +198,17 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_13, null, "I'm sorry to hear that. Well, regardless, I'm glad you're here.")));
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", null, null, "As am I.")));
 		if (_scriptApi.IsPlayerAttending) {
-			assertLogic(Logic.Character_HORATIO_Knows_FI_Some);
-			assertLogic(Logic.Character_HORATIO_Knows_FI_None);
+			assertLogic(FactIndex("Character_HORATIO_Knows_FI_Some"));
+			assertLogic(FactIndex("Character_HORATIO_Knows_FI_None"));
 		}
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Second_SectionPlayed);
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Second_SectionPlayed"));
 		if (_scriptApi.IsPlayerAttending) {
-			incrementLogic(Logic.Character_GERTRUDE_Met_GertrudeAndHoratioAfterDeath);
-			assertLogic(Logic.Room_GARDENWALKS_Visited_Gertrude_And_Horatio_1);
+			incrementLogic(CounterIndex("Character_GERTRUDE_Met_GertrudeAndHoratioAfterDeath"));
+			assertLogic(FactIndex("Room_GARDENWALKS_Visited_Gertrude_And_Horatio_1"));
 		}
 		if (_scriptApi.IsPlayerAttending) {
-			assertLogic(Logic.Level_9_9_Gardenwalks_FirstSessionVisited);
-			assertLogic(Logic.Level_9_9_Gardenwalks_SummaryAdded);
+			assertLogic(FactIndex("Level_9_9_Gardenwalks_FirstSessionVisited"));
+			assertLogic(FactIndex("Level_9_9_Gardenwalks_SummaryAdded"));
 		}
 	}
 
@@ -230,7 +217,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", null, allocated_97, "I must go. Same time tomorrow?")));
 		// This section plays only the farewell line and records its played flag, with no staging
 		// and no attendance checks.
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Third_SectionPlayed);
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Third_SectionPlayed"));
 	}
 
 	public void Invoke_GARDENWALKS_GertrudeAndHoratio01__SC_GARDENWALKS_GertrudeAndHoratio01__4()
@@ -239,8 +226,8 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", null, allocated_216, "Of course, Your Highness.")));
 		// Final_StateRestored is asserted before Fourth_SectionPlayed, and neither depends on
 		// attendance. The fourth section always ends the walk with both flags set.
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Final_StateRestored);
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio01_Fourth_SectionPlayed);
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Final_StateRestored"));
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio01_Fourth_SectionPlayed"));
 	}
 
 	public void Invoke_GARDENWALKS_GertrudeAndHoratio02__SC_GARDENWALKS_GertrudeAndHoratio02__0()
@@ -250,17 +237,17 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		// This is the same reset pattern as the first walk, here covering six sections. The flag
 		// names must match the ones each section asserts, or a section stays marked as played.
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section1"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_First_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_First_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section2"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_Secnd_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_Secnd_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section3"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_Third_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_Third_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section4"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_Fourth_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_Fourth_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section5"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_Fifth_SectionPlayed);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_Fifth_SectionPlayed"));
 		_scriptApi.ResetEventToScheduledP(new PEventId("SC_GARDENWALKS_GertrudeAndHoratio02$section6"));
-		retractLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_Sixth_SectionPlayed);
-		assertLogic(Logic.GARDENWALKS_GertrudeAndHoratio02_InProgress);
+		retractLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_Sixth_SectionPlayed"));
+		assertLogic(FactIndex("GARDENWALKS_GertrudeAndHoratio02_InProgress"));
 	}
 }

@@ -1,8 +1,8 @@
 #nullable enable
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -12,21 +12,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// FSharpOption is F#'s None, so lines that pass null where others pass a field get no value in
     /// that slot.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_47;
-    private FSharpOption<string> allocated_48;
     private FSharpOption<string> allocated_67;
-    private FSharpOption<string> allocated_126;
-    private FSharpOption<string> allocated_207;
-    private FSharpOption<string> allocated_210;
-    private FSharpOption<string> allocated_215;
-    private FSharpOption<string> allocated_277;
-    private FSharpOption<string> allocated_297;
-    private FSharpOption<string> allocated_1539;
-    private FSharpOption<string> allocated_1540;
     private FSharpOption<string> allocated_1558;
     private FSharpOption<string> allocated_1573;
     private FSharpOption<string> allocated_1722;

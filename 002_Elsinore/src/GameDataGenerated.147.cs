@@ -1,8 +1,8 @@
 using Elsinore.Game;
 using Obbevo;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -10,22 +10,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
   /// Optional string fields passed as the second and third DialogueAction arguments; a default
   /// (None) value is passed where a line supplies neither.
   /// </summary>
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_214;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_218;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_331;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_354;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_387;
-  private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_505;
   private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1361;
   private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1987;
   /// <summary>

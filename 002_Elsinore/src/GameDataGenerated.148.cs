@@ -1,23 +1,13 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-private FSharpOption<string> allocated_0;
-private FSharpOption<string> allocated_2;
 private FSharpOption<string> allocated_14;
-private FSharpOption<string> allocated_15;
-private FSharpOption<string> allocated_22;
-private FSharpOption<string> allocated_28;
-private FSharpOption<string> allocated_148;
-private FSharpOption<string> allocated_277;
 private FSharpOption<string> allocated_423;
-private FSharpOption<string> allocated_439;
-private FSharpOption<string> allocated_477;
-private FSharpOption<string> allocated_505;
 private FSharpOption<string> allocated_1473;
 private CompiledCnf allocated_1497;
 private FSharpOption<string> allocated_1822;

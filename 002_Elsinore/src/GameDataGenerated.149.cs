@@ -1,10 +1,9 @@
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
-using Elsinore.Game.ScriptEditor;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {

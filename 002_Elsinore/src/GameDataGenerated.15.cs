@@ -1,6 +1,6 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 
@@ -15,24 +15,7 @@ public partial class GameDataGenerated
     /// fields are the conditions passed to holds; nothing shown here assigns them. A null in those
     /// dialogue slots is how F# represents None, so nothing is attached there.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_15;
     private CompiledCnf allocated_24;
-    private FSharpOption<string> allocated_25;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
-    private FSharpOption<string> allocated_78;
-    private FSharpOption<string> allocated_106;
-    private FSharpOption<string> allocated_107;
-    private CompiledCnf allocated_110;
-    private FSharpOption<string> allocated_144;
-    private CompiledCnf allocated_235;
-    private CompiledCnf allocated_241;
-    private FSharpOption<string> allocated_271;
     private FSharpOption<string> allocated_279;
     private FSharpOption<string> allocated_280;
     private FSharpOption<string> allocated_281;
@@ -42,7 +25,6 @@ public partial class GameDataGenerated
     private FSharpOption<string> allocated_285;
     private FSharpOption<string> allocated_286;
     private FSharpOption<string> allocated_287;
-    private FSharpOption<string> allocated_288;
     private CompiledCnf allocated_289;
     private CompiledCnf allocated_290;
 

@@ -1,33 +1,19 @@
 using System.Linq;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
-using Obbevo.Scripting.Interpreter;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Interpreter;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
 using Obbevo;
-using Obbevo.Scripting.Intermediate;
 
 public partial class GameDataGenerated :
     Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-	FSharpOption<string> allocated_0 = null;
-	FSharpOption<string> allocated_2 = null;
-	FSharpOption<string> allocated_22 = null;
-	FSharpOption<string> allocated_48 = null;
-	FSharpOption<string> allocated_56 = null;
 	FSharpOption<string> allocated_95 = null;
-	CompiledCnf allocated_141 = null;
 	FSharpOption<string> allocated_183 = null;
-	FSharpOption<string> allocated_218 = null;
-	FSharpOption<string> allocated_233 = null;
-	FSharpOption<string> allocated_243 = null;
-	FSharpOption<string> allocated_244 = null;
 	FSharpOption<string> allocated_321 = null;
-	FSharpOption<string> allocated_388 = null;
-	FSharpOption<string> allocated_505 = null;
 	FSharpOption<string> allocated_651 = null;
 	FSharpOption<string> allocated_733 = null;
-	FSharpOption<string> allocated_1964 = null;
 	FSharpOption<string> allocated_1975 = null;
 	CompiledCnf allocated_1997 = null;
 	CompiledCnf allocated_1998 = null;

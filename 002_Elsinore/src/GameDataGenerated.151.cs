@@ -1,7 +1,7 @@
 using JetBrains.Annotations;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Rewired;
 
@@ -9,30 +9,16 @@ using Rewired;
 // generated code
 public partial class GameDataGenerated : global::Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi, global::Elsinore.Game.IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
     private global::Obbevo.CompiledCnf allocated_101;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_151;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_216;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_306;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_324;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_382;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_391;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_597;
     private global::Obbevo.CompiledCnf allocated_622;
     private global::Obbevo.CompiledCnf allocated_624;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_740;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_750;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_752;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1328;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1396;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1423;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1434;
-    private global::Obbevo.CompiledCnf allocated_1998;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1999;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_2000;
     private global::Obbevo.CompiledCnf allocated_2001;

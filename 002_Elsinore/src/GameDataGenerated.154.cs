@@ -1,5 +1,5 @@
 using Obbevo;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -7,30 +7,9 @@ using UnityEngine;
 
 public partial class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_56;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_89;
-    private FSharpOption<string> allocated_136;
-    private Obbevo.CompiledCnf allocated_141;
     private FSharpOption<string> allocated_166;
     private FSharpOption<string> allocated_173;
-    private FSharpOption<string> allocated_243;
-    private FSharpOption<string> allocated_306;
-    private FSharpOption<string> allocated_344;
-    private FSharpOption<string> allocated_391;
-    private FSharpOption<string> allocated_556;
-    private FSharpOption<string> allocated_752;
-    private FSharpOption<string> allocated_1409;
-    private FSharpOption<string> allocated_1682;
     private FSharpOption<string> allocated_1803;
-    private Obbevo.CompiledCnf allocated_1998;
     private Obbevo.CompiledCnf allocated_2008;
     private Obbevo.CompiledCnf allocated_2009;
     private Obbevo.CompiledCnf allocated_2010;

@@ -1,8 +1,8 @@
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
 using Elsinore.Game;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -10,12 +10,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// These option fields are passed as extra dialogue arguments and shared between lines. For
     /// example, both of Horatio's first two lines use allocated_1.
     /// </summary>
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_56;
     private FSharpOption<string> allocated_770;
-    private FSharpOption<string> allocated_1975;
 
     public void Invoke_FLAVOR_BernardoHoratioMeet__SC_FLAVOR_BernardoHoratioMeet__0 ()
     {

@@ -1,8 +1,8 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
@@ -11,26 +11,11 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
   /// arguments of a DialogueAction or tested with holds, so their values must be in place before
   /// either Invoke method runs.
   /// </summary>
-  private FSharpOption<string> allocated_0;
-  private FSharpOption<string> allocated_1;
-  private FSharpOption<string> allocated_22;
-  private FSharpOption<string> allocated_48;
-  private FSharpOption<string> allocated_49;
-  private FSharpOption<string> allocated_89;
-  private FSharpOption<string> allocated_104;
-  private FSharpOption<string> allocated_108;
-  private FSharpOption<string> allocated_243;
   /// <summary>
   /// This is the only non-string field. Both scenes branch on holds(allocated_315), so the same
   /// condition picks the tense of Horatio's lines and whether the goodbye exchange plays.
   /// </summary>
   private CompiledCnf allocated_315;
-  private FSharpOption<string> allocated_348;
-  private FSharpOption<string> allocated_428;
-  private FSharpOption<string> allocated_439;
-  private FSharpOption<string> allocated_498;
-  private FSharpOption<string> allocated_1900;
-  private FSharpOption<string> allocated_1964;
   private FSharpOption<string> allocated_1969;
   private FSharpOption<string> allocated_2033;
   private FSharpOption<string> allocated_2034;

@@ -1,13 +1,11 @@
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Elsinore.Utilities;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore;
 using Elsinore.Game;
-using Elsinore.Scripting;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {

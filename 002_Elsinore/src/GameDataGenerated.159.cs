@@ -1,9 +1,9 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 
-public class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
+public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
     /// <summary>
     /// The whole scene is one straight sequence of addStage and addDialogue calls, with holds()
     /// checks choosing between alternative runs of lines. Calls are made in playing order, so

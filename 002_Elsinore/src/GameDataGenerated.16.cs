@@ -1,33 +1,18 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using Elsinore.Game.Types;
-using Elsinore.Game.Types.Zone;
 using Microsoft.FSharp.Core;
 using UnityEngine.Scripting;
 
 public partial class GameDataGenerated
     : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_12;
-  FSharpOption<string> allocated_28;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_49;
-  Obbevo.CompiledCnf allocated_74;
-  FSharpOption<string> allocated_89;
-  FSharpOption<string> allocated_136;
-  FSharpOption<string> allocated_238;
   Obbevo.CompiledCnf allocated_254;
-  FSharpOption<string> allocated_277;
-  FSharpOption<string> allocated_291;
   FSharpOption<string> allocated_292;
   FSharpOption<string> allocated_293;
-  FSharpOption<string> allocated_294;
   Obbevo.CompiledCnf allocated_295;
   Obbevo.CompiledCnf allocated_296;
   /// <summary>

@@ -3,24 +3,13 @@ using Obbevo;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
-using Rooms=Elsinore.Game.Rooms;
-using Npcs=Elsinore.Game.Npcs;
-using Items=Elsinore.Game.Items;
-using Scripts=Scripts;
 using System.Linq;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_85;
-  FSharpOption<string> allocated_108;
   CompiledCnf allocated_643;
-  FSharpOption<string> allocated_1846;
   FSharpOption<string> allocated_2051;
   FSharpOption<string> allocated_2052;
   FSharpOption<string> allocated_2053;

@@ -1,13 +1,11 @@
 using System;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Util;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using SDG;
 using UnityEngine;
 using UnityEngine.Video;
 using Diag = System.Diagnostics.Debug;
@@ -20,19 +18,10 @@ public partial class GameDataGenerated
 
 
 
-   private FSharpOption<string> allocated_0;
-   private FSharpOption<string> allocated_1;
-   private FSharpOption<string> allocated_41;
-   private FSharpOption<string> allocated_48;
-   private FSharpOption<string> allocated_56;
-   private FSharpOption<string> allocated_89;
-   private FSharpOption<string> allocated_113;
    private CompiledCnf allocated_309;
    private CompiledCnf allocated_310;
    private CompiledCnf allocated_311;
-   private FSharpOption<string> allocated_348;
    private FSharpOption<string> allocated_502;
-   private FSharpOption<string> allocated_505;
    private FSharpOption<string> allocated_637;
    private FSharpOption<string> allocated_2055;
    private FSharpOption<string> allocated_2056;

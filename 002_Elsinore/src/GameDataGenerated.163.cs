@@ -1,7 +1,7 @@
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using FSharpOption = Microsoft.FSharp.Core.FSharpOption<string>;
 
@@ -12,9 +12,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
 	/// A null FSharpOption is F#'s None, so lines that pass null get the same value as an unset
 	/// field.
 	/// </summary>
-	FSharpOption allocated_1;
-	FSharpOption allocated_2;
-	FSharpOption allocated_48;
 	/// <summary>
 	/// Round in which Horatio's lie is the guard-duty story. It queues the dialogue, a drink
 	/// sequence, Othello's offer of a second round, and then the story flags.

@@ -1,4 +1,4 @@
-public class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
+public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
     public void Invoke_OTH_OthelloStorytimePrivate1__SC_OTH_OthelloStorytimePrivate1__0() {
         // The whole scene forks on this one fact. When it holds, only the short postponement
         // plays. Otherwise the full meeting, story and kiss prompt play. Both paths then fall

@@ -1,24 +1,17 @@
-using Assets.Elsinore.Plugins.Scripting;
-using Assets.Scripts;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Eval;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Rewired.Utils;
+using static Obbevo.Scripting.CodeGenerator;
 using UnityEngine;
 using static Obbevo.Scripting.Ast;
-using static Obbevo.Scripting.Eval;
-using static Elsinore.Game.ConversationUpdateEntryHandling;
-using static Assets.Scripts.ObbevoScripting;
 
 /// <summary>
 /// Scene runner for the late-night storytelling conversation; each Invoke_ method queues dialogue,
 /// stage directions and story-fact changes for one scene in the order the calls appear.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
 
     #region Constants
@@ -27,14 +20,7 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
     /// Optional strings passed as the second and third DialogueAction arguments; allocated_0 is
     /// default, so it is the empty FSharpOption.
     /// </summary>
-    private FSharpOption<string> allocated_0 = default;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_48;
     private FSharpOption<string> allocated_69;
-    private FSharpOption<string> allocated_439;
-    private FSharpOption<string> allocated_492;
-    private FSharpOption<string> allocated_651;
     private FSharpOption<string> allocated_781;
     private FSharpOption<string> allocated_1302;
     /// <summary>
@@ -78,13 +64,13 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
                 // since 701 is asserted whether or not the player is present.
                 if (_scriptApi.IsPlayerAttending)
                 {
-                    assertLogic(1506u);
-                    assertLogic(106u);
+                    assertLogic(1506);
+                    assertLogic(106);
                 }
-                assertLogic(701u);
+                assertLogic(701);
                 if (_scriptApi.IsPlayerAttending)
                 {
-                    assertLogic(678u);
+                    assertLogic(678);
                 }
                 // Fade out for 1 second, move both characters while the screen is black, then fade
                 // back in over 1.5 seconds; the teleports must sit between the two fades or the
@@ -109,29 +95,29 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
                 // The refusal path clears 672 and 678 before asserting 700, so 678 can end up
                 // false here while the kiss path may set it true; reordering these calls changes
                 // which facts hold when the scene ends.
-                retractLogic(672u);
-                retractLogic(678u);
-                assertLogic(700u);
+                retractLogic(672);
+                retractLogic(678);
+                assertLogic(700);
                 if (_scriptApi.IsPlayerAttending)
                 {
-                    assertLogic(677u);
+                    assertLogic(677);
                 }
             }
         }
         // These facts are asserted on every path through the scene, whichever branch was taken
         // above; only the counter bump and the later facts wait on the player being present.
-        assertLogic(2993u);
-        assertLogic(2995u);
+        assertLogic(2993);
+        assertLogic(2995);
         if (_scriptApi.IsPlayerAttending)
         {
             // Counter 595 is incremented rather than asserted, so each attended run of this scene
             // adds one more.
-            incrementLogic(595u);
-            assertLogic(3774u);
+            incrementLogic(595);
+            assertLogic(3774);
         }
         if (_scriptApi.IsPlayerAttending)
         {
-            assertLogic(1018u);
+            assertLogic(1018);
         }
     }
     #endregion

@@ -3,8 +3,8 @@ using System.Linq;
 using Microsoft.FSharp.Collections;
 using Obbevo.Scripting;
 using Elsinore.Game;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 using R = Obbevo.Scripting.RuntimeAction;
 

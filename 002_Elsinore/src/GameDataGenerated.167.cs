@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>

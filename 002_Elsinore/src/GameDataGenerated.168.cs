@@ -1,5 +1,4 @@
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
-    private Obbevo.CompiledCnf allocated_1707;
     public void Invoke_OTH_Ending__SC_OTH_Ending__0() {
         base.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.Stop(new Elsinore.Game.CharacterId("ophelia")), (Microsoft.FSharp.Core.FSharpOption<string>)null, (string[])null);
         // The fade and delay are queued only when the condition in allocated_1707 holds; otherwise

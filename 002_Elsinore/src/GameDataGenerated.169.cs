@@ -1,6 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -11,25 +11,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// passes it. A null FSharpOption is F#'s None, which is how the calls below leave an option
     /// slot empty.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_36;
-    private FSharpOption<string> allocated_38;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_85;
     private FSharpOption<string> allocated_99;
     private FSharpOption<string> allocated_100;
-    private FSharpOption<string> allocated_108;
     private FSharpOption<string> allocated_176;
-    private FSharpOption<string> allocated_208;
-    private FSharpOption<string> allocated_221;
-    private FSharpOption<string> allocated_243;
-    private FSharpOption<string> allocated_324;
     private FSharpOption<string> allocated_407;
-    private FSharpOption<string> allocated_1254;
     private FSharpOption<string> allocated_2097;
     private FSharpOption<string> allocated_2098;
     private FSharpOption<string> allocated_2099;

@@ -3,47 +3,33 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using static Obbevo.Scripting.RuntimeAction;
 using DirectionBlock = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<String> allocated_0;
 
-    FSharpOption<String> allocated_1;
 
-    FSharpOption<String> allocated_2;
 
-    FSharpOption<String> allocated_22;
 
-    FSharpOption<String> allocated_41;
 
-    FSharpOption<String> allocated_48;
 
-    FSharpOption<String> allocated_85;
 
     FSharpOption<String> allocated_91;
 
-    FSharpOption<String> allocated_187;
 
-    FSharpOption<String> allocated_304;
 
     FSharpOption<String> allocated_305;
 
-    FSharpOption<String> allocated_306;
 
     CompiledCnf allocated_307;
 
-    CompiledCnf allocated_308;
 
-    CompiledCnf allocated_309;
 
-    CompiledCnf allocated_310;
 
-    CompiledCnf allocated_311;
 
     public void Invoke_bernardo_murder()
     {

@@ -1,32 +1,15 @@
 using Microsoft.FSharp.Core;
-using Elsinore.Declarative.Runtime;
-using DFun = Elsinore.Declarative.Runtime.DirectorFun;
 using CId = Elsinore.Game.CharacterId;
-using LId = Elsinore.Game.LocationId;
-using DId = Elsinore.Game.DialogId;
 using MId = Elsinore.Game.MarkerId;
-using CT = Elsinore.Game.CameraTarget;
-using LITag = Elsinore.Game.LogicItemTag;
-using Transition = Elsinore.Game.CharacterState<Elsinore.Game.AnimParamId>.Transition;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Validation;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using Elsinore.Game.Scripts;
 using Act = Obbevo.Scripting.RuntimeAction;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_12;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_49;
-  FSharpOption<string> allocated_85;
-  FSharpOption<string> allocated_109;
   FSharpOption<string> allocated_322;
-  FSharpOption<string> allocated_388;
   FSharpOption<string> allocated_1313;
   FSharpOption<string> allocated_1330;
   FSharpOption<string> allocated_2102;

@@ -4,8 +4,8 @@ using Microsoft.FSharp.Core;
 using Elsinore.Game;
  
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
  
  
 /// <summary>
@@ -13,19 +13,13 @@ using Obbevo.Scripting.CodeGenerator;
 /// order, and the flag and event calls at the end run right after queuing. Moving a call changes
 /// where it lands in the scene.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
  
 /// <summary>
 /// These option fields are passed as the second and third DialogueAction arguments. FSharp.Core
 /// stores None as null, so any field still at its initial value acts as None.
 /// </summary>
-FSharpOption<string> allocated_0 = null;
-FSharpOption<string> allocated_1 = null;
-FSharpOption<string> allocated_22 = null;
-FSharpOption<string> allocated_108 = null;
-FSharpOption<string> allocated_322 = null;
 FSharpOption<string> allocated_600 = null;
-FSharpOption<string> allocated_651 = null;
 FSharpOption<string> allocated_1832 = null;
 FSharpOption<string> allocated_2103 = null;
 FSharpOption<string> allocated_2104 = null;

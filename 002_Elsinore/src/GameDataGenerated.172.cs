@@ -1,37 +1,23 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 
 /// <summary>
 /// Scenes of the Horatio/Othello and Laertes/Othello lute flavor events. Each method queues stage
 /// directions and dialogue in call order, then updates story facts by number.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 
     /// <summary>
     /// Optional per-line values passed as the second and third DialogueAction arguments. They start
     /// as null, which here means the option is None, so a line that uses one has no value unless
     /// the field is set elsewhere.
     /// </summary>
-    FSharpOption<string> allocated_0 = null;
-    FSharpOption<string> allocated_1 = null;
-    FSharpOption<string> allocated_12 = null;
-    FSharpOption<string> allocated_48 = null;
-    FSharpOption<string> allocated_50 = null;
-    FSharpOption<string> allocated_56 = null;
-    FSharpOption<string> allocated_108 = null;
-    FSharpOption<string> allocated_113 = null;
-    FSharpOption<string> allocated_391 = null;
-    FSharpOption<string> allocated_498 = null;
-    FSharpOption<string> allocated_503 = null;
     FSharpOption<string> allocated_641 = null;
     FSharpOption<string> allocated_769 = null;
-    FSharpOption<string> allocated_770 = null;
-    FSharpOption<string> allocated_781 = null;
     FSharpOption<string> allocated_782 = null;
-    FSharpOption<string> allocated_1254 = null;
     FSharpOption<string> allocated_1974 = null;
     FSharpOption<string> allocated_2067 = null;
     FSharpOption<string> allocated_2105 = null;

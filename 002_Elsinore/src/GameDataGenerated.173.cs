@@ -1,7 +1,7 @@
 using UnityEngine;
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using D = Obbevo.Scripting.RuntimeAction;
 using Obbevo.Scripting;
@@ -13,20 +13,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// start as null here, and several lines share the same field, so setting one field changes
 	/// every line that uses it.
 	/// </summary>
-	FSharpOption<string> allocated_0 = null;
-	FSharpOption<string> allocated_1 = null;
-	FSharpOption<string> allocated_2 = null;
-	FSharpOption<string> allocated_12 = null;
-	FSharpOption<string> allocated_22 = null;
-	FSharpOption<string> allocated_48 = null;
-	FSharpOption<string> allocated_49 = null;
-	FSharpOption<string> allocated_56 = null;
-	FSharpOption<string> allocated_85 = null;
-	FSharpOption<string> allocated_98 = null;
-	FSharpOption<string> allocated_108 = null;
-	FSharpOption<string> allocated_354 = null;
 	FSharpOption<string> allocated_1329 = null;
-	FSharpOption<string> allocated_1396 = null;
 	FSharpOption<string> allocated_2107 = null;
 	FSharpOption<string> allocated_2108 = null;
 	FSharpOption<string> allocated_2109 = null;

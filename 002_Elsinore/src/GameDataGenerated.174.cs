@@ -1,6 +1,6 @@
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -118,14 +118,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// Option-typed fields handed to DialogueAction alongside the speaker and text; they are read
     /// here but never assigned in this class.
     /// </summary>
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_56;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_107;
-    private FSharpOption<string> allocated_108;
-    private FSharpOption<string> allocated_397;
     private FSharpOption<string> allocated_469;
     private FSharpOption<string> allocated_514;
     private FSharpOption<string> allocated_582;

@@ -2,8 +2,8 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -12,13 +12,6 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
     /// the speaker or in the second. When a field is unset, it reaches that line the same way as
     /// the literal nulls used elsewhere.
     /// </summary>
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_13;
-    FSharpOption<string> allocated_42;
-    FSharpOption<string> allocated_106;
-    FSharpOption<string> allocated_177;
-    FSharpOption<string> allocated_397;
-    FSharpOption<string> allocated_498;
     FSharpOption<string> allocated_2111;
     FSharpOption<string> allocated_2112;
     FSharpOption<string> allocated_2113;

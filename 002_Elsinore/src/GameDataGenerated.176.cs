@@ -4,27 +4,12 @@ using UnityEngine.Assertions;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_15;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_47;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_89;
-    private FSharpOption<string> allocated_108;
-    private FSharpOption<string> allocated_377;
     private FSharpOption<string> allocated_454;
-    private FSharpOption<string> allocated_477;
     private FSharpOption<string> allocated_523;
-    private FSharpOption<string> allocated_1515;
-    private Obbevo.CompiledCnf allocated_1545;
     private FSharpOption<string> allocated_2093;
     private FSharpOption<string> allocated_2094;
     private FSharpOption<string> allocated_2095;

@@ -1,30 +1,18 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 
 /// <summary>
 /// Interpreter for scripted scenes; each Invoke_ method queues one scene's stage directions and
 /// dialogue, in the order they must play, through the inherited addStage and addDialogue.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   /// <summary>
   /// The allocated_ fields are never assigned here, so each stays null and the dialogue lines that
   /// pass them get no value in those slots.
   /// </summary>
-  FSharpOption<string> allocated_0 = null;
-  FSharpOption<string> allocated_1 = null;
-  FSharpOption<string> allocated_2 = null;
-  FSharpOption<string> allocated_15 = null;
-  FSharpOption<string> allocated_17 = null;
-  FSharpOption<string> allocated_22 = null;
-  FSharpOption<string> allocated_48 = null;
-  FSharpOption<string> allocated_160 = null;
-  FSharpOption<string> allocated_163 = null;
-  FSharpOption<string> allocated_166 = null;
-  FSharpOption<string> allocated_416 = null;
-  FSharpOption<string> allocated_1682 = null;
   FSharpOption<string> allocated_1923 = null;
   public void Invoke_FLAVOR_PoloniusUseless__SC_FLAVOR_PoloniusUseless__1() { 
     // Blocks marked No and Default differ only in their StageDirectionBlockType; which of them

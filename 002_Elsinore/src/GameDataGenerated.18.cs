@@ -4,35 +4,21 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using System.Runtime.CompilerServices;
 using Debug = UnityEngine.Debug;
-using Obbevo.CodeGen;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.RuntimeAction;
 using Elsinore.Game;
 
 public partial class GameDataGenerated
    : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_28;
     CompiledCnf allocated_32;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_49;
-    FSharpOption<string> allocated_57;
-    FSharpOption<string> allocated_85;
-    FSharpOption<string> allocated_173;
-    FSharpOption<string> allocated_271;
-    FSharpOption<string> allocated_304;
     FSharpOption<string> allocated_338;
-    FSharpOption<string> allocated_344;
     FSharpOption<string> allocated_345;
     CompiledCnf allocated_346;
     FSharpOption<string> allocated_347;
-    FSharpOption<string> allocated_348;
     CompiledCnf allocated_349;
     CompiledCnf allocated_350;
 

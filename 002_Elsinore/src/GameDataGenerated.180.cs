@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using static Obbevo.Scripting.RuntimeAction;
 
@@ -10,7 +10,7 @@ using static Obbevo.Scripting.RuntimeAction;
 /// through addStage and addDialogue, then changes facts by number. Queue order is playback order,
 /// so moving a call moves the moment on screen.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     public void Invoke_HAMROM_Results__SC_HAMROM_Night1__1() {
         // The two outcomes are exclusive here. If both allocated_2184 and allocated_2185 hold,
         // only the first branch runs because it is checked first.

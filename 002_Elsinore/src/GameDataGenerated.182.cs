@@ -1,8 +1,8 @@
 using System;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using UnityEngine;
 
@@ -10,28 +10,15 @@ using UnityEngine;
 /// Each scene method queues its stage directions and dialogue in the order the calls are made, then
 /// records story flags; reordering calls changes what plays first.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
     /// These optional strings are passed as the second and third arguments of DialogueAction; a
     /// null field and a FSharpOption None both stand for an absent value.
     /// </summary>
-    private FSharpOption<String> allocated_0;
-    private FSharpOption<String> allocated_13;
-    private FSharpOption<String> allocated_48;
-    private FSharpOption<String> allocated_85;
-    private FSharpOption<String> allocated_89;
-    private FSharpOption<String> allocated_108;
-    private FSharpOption<String> allocated_148;
-    private FSharpOption<String> allocated_157;
-    private FSharpOption<String> allocated_244;
-    private FSharpOption<String> allocated_391;
-    private FSharpOption<String> allocated_752;
     private FSharpOption<String> allocated_1363;
     private FSharpOption<String> allocated_1412;
     private FSharpOption<String> allocated_1714;
-    private FSharpOption<String> allocated_1803;
-    private FSharpOption<String> allocated_1969;
     private FSharpOption<String> allocated_2192;
     private FSharpOption<String> allocated_2200;
 

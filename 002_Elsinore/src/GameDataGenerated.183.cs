@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
@@ -15,19 +15,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// The same field is reused across many lines, for example allocated_0 and allocated_15, so
     /// changing one field's value changes every line that uses it.
     /// </summary>
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_14;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_36;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_148;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_158;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_377;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_439;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_728;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1526;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1814;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_2201;

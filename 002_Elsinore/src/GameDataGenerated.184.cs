@@ -1,4 +1,4 @@
-using static Elsinore.Game;
+using Elsinore.Game;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using System.Linq;
@@ -812,7 +812,7 @@ addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.Dial
 }
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.Delay(3f), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.White, 3f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.FadeTo(FadeColor.Red, 5f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.FadeTo(FadeColor.Pain, 5f), null, null);
 if((_scriptApi.IsCharacterObserving(new CharacterId("guildenstern"))==true)){
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.LookAt(new CharacterId("guildenstern"), new CharacterId("ophelia")), null, null);
 } else {
@@ -1518,10 +1518,10 @@ addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.Play(new Char
 addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("claudius", allocated_1, allocated_1650, "Shall we plan a grand celebration?")), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_rub_brow")), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Red, 0.2f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Red, 0.6f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Red, 0.2f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Red, 0.6f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Pain, 0.2f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Pain, 0.6f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Pain, 0.2f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Pain, 0.6f), null, null);
 addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("ophelia", null, allocated_297, "(...No. I can already feel myself slipping away.)")), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.PlayMusic(new MusicStateId("M_Nothing")), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.White, 2f), null, null);
@@ -1533,10 +1533,10 @@ addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.EndingGa
 } else {
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_rub_brow")), null, null);
 addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No,_stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Red, 0.2f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Red, 0.6f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Red, 0.2f), null, null);
-addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Red, 0.6f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Pain, 0.2f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Pain, 0.6f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeTo(FadeColor.Pain, 0.2f), null, null);
+addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.FadeFrom(FadeColor.Pain, 0.6f), null, null);
 addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("ophelia", allocated_0, allocated_22, "(No, there won't be. At least, not yet.)")), null, null);
 addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("ophelia", allocated_0, null, "(I must first uncover what keeps me here.)")), null, null);
 assertLogic(1047);

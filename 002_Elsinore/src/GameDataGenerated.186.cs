@@ -1,10 +1,10 @@
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 /// <summary>
 /// Builds one scene by queuing its stage directions and dialogue lines in order; queue order is
 /// playback order, so reordering calls reorders the scene.

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
@@ -12,31 +12,16 @@ using Microsoft.FSharp.Core;
 /// allocated_ fields are shared between scenes, for example allocated_12 and allocated_85 are each
 /// used more than once, so changing one of them affects every line that passes it.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
  {
  /// <summary>
  /// These optional strings go into the second and third arguments of DialogueAction. Where a line
  /// passes null, that argument is left unset.
  /// </summary>
- private FSharpOption<string> allocated_0;
- private FSharpOption<string> allocated_1;
- private FSharpOption<string> allocated_2;
- private FSharpOption<string> allocated_12;
- private FSharpOption<string> allocated_13;
- private FSharpOption<string> allocated_22;
- private FSharpOption<string> allocated_48;
- private FSharpOption<string> allocated_85;
- private FSharpOption<string> allocated_98;
- private FSharpOption<string> allocated_117;
- private FSharpOption<string> allocated_292;
- private FSharpOption<string> allocated_322;
  private FSharpOption<string> allocated_521;
  private FSharpOption<string> allocated_547;
  private FSharpOption<string> allocated_591;
  private FSharpOption<string> allocated_635;
- private FSharpOption<string> allocated_651;
- private FSharpOption<string> allocated_1313;
- private FSharpOption<string> allocated_1364;
  private FSharpOption<string> allocated_1600;
  private FSharpOption<string> allocated_2229;
  private FSharpOption<string> allocated_2230;

@@ -2,8 +2,8 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using CharacterId = Elsinore.Game.CharacterId;
 using RoomId = Elsinore.Game.RoomId;
@@ -13,13 +13,8 @@ using StageMarkerId = Elsinore.Game.StageMarkerId;
 /// Each Invoke_ method plays one scene by queueing stage directions and dialogue in order; the
 /// allocated_ fields are read here but only set elsewhere.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_108;
-  FSharpOption<string> allocated_177;
-  FSharpOption<string> allocated_1313;
-  CompiledCnf allocated_1707;
   CompiledCnf allocated_2233;
   public void Invoke_GRACE_PostMutinyNoDeath__SC_GRACE_PostMutinyNoDeath__1()
   {

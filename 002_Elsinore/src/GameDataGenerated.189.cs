@@ -1,15 +1,9 @@
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
-using static Obbevo.Scripting.Runtime;
 using static Obbevo.Scripting.RuntimeAction;
-using static Obbevo.Scripting.RuntimeEndings;
 using Obbevo.Scripting;
-using static Obbevo.Scripting.ScriptExtensions;
 using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
-using static Obbevo.Scripting.Operators;
-using static Obbevo.Scripting.Prettify;
-using static Elsinore.Game.Runtime;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -72,10 +66,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 		addStage(No, _stageApi.PlaySound2D(new SoundEventId("Scripted_Ophelia_Headache")));
 		// Two red pulses, each 0.2 s to red and 0.6 s back, last 1.6 s in total before her next
 		// line appears.
-		addStage(Default, _stageApi.FadeTo(FadeColor.DarkRed, 0.2f));
-		addStage(Default, _stageApi.FadeFrom(FadeColor.DarkRed, 0.6f));
-		addStage(Default, _stageApi.FadeTo(FadeColor.DarkRed, 0.2f));
-		addStage(Default, _stageApi.FadeFrom(FadeColor.DarkRed, 0.6f));
+		addStage(Default, _stageApi.FadeTo(FadeColor.Pain, 0.2f));
+		addStage(Default, _stageApi.FadeFrom(FadeColor.Pain, 0.6f));
+		addStage(Default, _stageApi.FadeTo(FadeColor.Pain, 0.2f));
+		addStage(Default, _stageApi.FadeFrom(FadeColor.Pain, 0.6f));
 		addDialogue(NewDialogue(new DialogueAction("ophelia", allocated_48, null, "...Ah...")));
 		addStage(No, _stageApi.Play(new CharacterId("grace"), new AnimParamId("am_fold_arms")));
 		// This is the last shared line. After it the scene splits three ways: the gathering, the
@@ -228,7 +222,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 			// The fade from white takes 3 s. The red fade-to starts with the No type and lasts 5
 			// s, so it overlaps the fade-in instead of coming after it.
 			addStage(Default, _stageApi.FadeFrom(FadeColor.White, 3.0f));
-			addStage(No, _stageApi.FadeTo(FadeColor.DarkRed, 5.0f));
+			addStage(No, _stageApi.FadeTo(FadeColor.Pain, 5.0f));
 			// Only Guildenstern and Rosencrantz use No here. Laertes uses Default, and his step
 			// comes last.
 			if (_scriptApi.IsCharacterObserving(new CharacterId("guildenstern")))

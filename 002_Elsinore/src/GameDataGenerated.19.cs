@@ -1,18 +1,14 @@
 using System.Linq;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Parser;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Parser;
 using CharacterId = Elsinore.Game.CharacterId;
-using RulesData = Obbevo.Scripting.RuntimeData<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>;
 using AnimParamId = Elsinore.Game.AnimParamId;
-using CodeGenActionType = Obbevo.Scripting.RuntimeAction.ActionType;
-using EventDefinition = Obbevo.Scripting.RuntimeEventDefinition;
 using GeneratedInterpreterBase = Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>;
 using IStageDirectionApi = Elsinore.Game.IStageDirectionApi;
 using IScriptApi = Elsinore.Game.IScriptApi;
 using RuntimeAction = Obbevo.Scripting.RuntimeAction;
-using RuntimeEventDefinition = Obbevo.Scripting.RuntimeEventDefinition;
 using FSharpOption = Microsoft.FSharp.Core.FSharpOption<string>;
 using CompiledCnf = Obbevo.CompiledCnf;
 using StageBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
@@ -23,34 +19,20 @@ using StageBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 /// characters. The assertLogic and retractLogic calls change the story's facts that later scenes
 /// test.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase {
+public partial class GameDataGenerated : GeneratedInterpreterBase {
 
 	/// <summary>
 	/// The two values passed before each line's text in DialogueAction are option fields, shared by
 	/// every line that uses them, and null when a line has none. Each allocated_ field is meant to
 	/// be set once by the base before any Invoke_ method runs.
 	/// </summary>
-	FSharpOption allocated_0;
-	FSharpOption allocated_1;
-	FSharpOption allocated_12;
-	FSharpOption allocated_15;
-	FSharpOption allocated_17;
-	FSharpOption allocated_22;
-	FSharpOption allocated_48;
-	FSharpOption allocated_49;
 	/// <summary>
 	/// CompiledCnf fields are the conditions passed to holds(); each one picks a branch of a scene
 	/// from facts already asserted.
 	/// </summary>
-	CompiledCnf allocated_74;
-	FSharpOption allocated_108;
-	CompiledCnf allocated_110;
-	CompiledCnf allocated_146;
-	FSharpOption allocated_271;
 	FSharpOption allocated_351;
 	CompiledCnf allocated_352;
 	FSharpOption allocated_353;
-	FSharpOption allocated_354;
 	CompiledCnf allocated_355;
 	FSharpOption allocated_356;
 	FSharpOption allocated_357;

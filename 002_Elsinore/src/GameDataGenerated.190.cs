@@ -5,35 +5,22 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// arguments; a field left as None reaches the line the same as passing default, so a line
     /// given one of these behaves like a line with no value unless the field has been assigned.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_55;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
 
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_90;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_217;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_416;
 
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_444;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_651;
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1516;
 
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1574;
 

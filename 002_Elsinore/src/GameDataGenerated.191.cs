@@ -5,14 +5,14 @@ using TextAnchor = UnityEngine.TextAnchor;
 using Color = UnityEngine.Color;
 using Quaternion = UnityEngine.Quaternion;
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 /// <summary>
 /// Scene script class: each Invoke_ method queues one scene's stage directions and dialogue in the
 /// order they are added, then updates story facts by numeric id.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
 
   /// <summary>
@@ -20,10 +20,6 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
   /// DialogueAction; a null field there takes the same slot as the literal null used on other
   /// lines.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_48;
   /// <summary>
   /// CompiledCnf fields are the branch conditions tested through holds(); each scene branch depends
   /// on the value one of them has when the method runs.

@@ -6,8 +6,6 @@ using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Yarn;
-using Char = Elsinore.Game.Char;
 using File = System.IO.File;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
@@ -16,19 +14,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 /// The numeric suffixes on these fields are identifiers as they stand and carry no order or count;
 /// this method only reads them.
 /// </summary>
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_39;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_78;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_102;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_262;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_263;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_287;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_291;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_416;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_477;
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_755;
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_1470;
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_1655;

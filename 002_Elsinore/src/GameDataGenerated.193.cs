@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -20,7 +20,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("claudius"), new StageMarkerId("claud_3")));
         addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("ophelia"), new StageMarkerId("claud_1")));
         addStage(StageDirectionBlockType.Default, _stageApi.LookAt(new CharacterId("ophelia"), new CharacterId("claudius")));
-        addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.BlackFade, 2.0f));
+        addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 2.0f));
         // A stage direction with StageDirectionBlockType.No sits right before the dialogue line it
         // accompanies. This pattern repeats through the script; keep each pair together when
         // reordering lines.
@@ -84,14 +84,14 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         // The room change is bracketed by fades: 0.5 s out to black here, then 1.0 s back in after
         // the teleports. The switch therefore costs 1.5 s of fading. Keep the teleports and
         // seating between the two fades so the move is hidden.
-        addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.BlackFade, 0.5f));
+        addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 0.5f));
         addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("claudius"), new StageMarkerId("gert_chair2")));
         addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("ophelia"), new StageMarkerId("gert_chair1")));
         // Both characters are set sitting before the FadeFrom. This way they are already seated at
         // the gert_chair markers when the screen returns.
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("claudius"), new AnimParamId("am_sit_stiff")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_sit_stiff")));
-        addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.BlackFade, 1.0f));
+        addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 1.0f));
         addDialogue(RuntimeAction.NewDialogue(new DialogueAction("claudius", allocated_13, allocated_113, "Certainly warmer.")));
         // Facing is set again after the move to the chairs. The LookAt calls at the start were
         // issued while the characters stood at the claud markers.

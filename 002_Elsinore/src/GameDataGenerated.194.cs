@@ -2,19 +2,12 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_108;
-    FSharpOption<string> allocated_237;
-    FSharpOption<string> allocated_2247;
     FSharpOption<string> allocated_2258;
     FSharpOption<string> allocated_2259;
     CompiledCnf allocated_2260;

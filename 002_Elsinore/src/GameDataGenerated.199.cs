@@ -2,20 +2,13 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using MusicDirectionOption = Obbevo.Scripting.Ast.MusicDirectionOption;
 
 public partial class GameDataGenerated :
     GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_15;
-    FSharpOption<string> allocated_28;
-    FSharpOption<string> allocated_48;
     Obbevo.CompiledCnf allocated_1218;
     public void Invoke_POISON_BernardoCheck__SC_POISON_BernardoCheck__0() {
         retractLogic(3909);
@@ -23,7 +16,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );
@@ -64,7 +57,7 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_BernardoCheck__SC_POISON_BernardoCheck__4() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("bernardo")), (MarkerId)(new StageMarkerId("claud_vase"))),
+            _stageApi.Move((new CharacterId("bernardo")), (MarkerId)(new StageMarkerId("claud_vase"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -74,13 +67,13 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_BernardoCheck__SC_POISON_BernardoCheck__5() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Play((ICharacterId)(new CharacterId("ophelia")), (IAnimParamId)(new AnimParamId("am_crouch"))),
+            _stageApi.Play((new CharacterId("ophelia")), (new AnimParamId("am_crouch"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -101,13 +94,13 @@ public partial class GameDataGenerated :
         }
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("bernardo")), (MarkerId)(new StageMarkerId("platform2"))),
+            _stageApi.Move((new CharacterId("bernardo")), (MarkerId)(new StageMarkerId("platform2"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -129,7 +122,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );
@@ -147,7 +140,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );
@@ -188,7 +181,7 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_IrmaCheck__SC_POISON_IrmaCheck__4() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_vase"))),
+            _stageApi.Move((new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_vase"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -198,13 +191,13 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_IrmaCheck__SC_POISON_IrmaCheck__5() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Play((ICharacterId)(new CharacterId("ophelia")), (IAnimParamId)(new AnimParamId("am_crouch"))),
+            _stageApi.Play((new CharacterId("ophelia")), (new AnimParamId("am_crouch"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -213,7 +206,7 @@ public partial class GameDataGenerated :
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("irma", allocated_2, FSharpOption<string>.None, "And of course. Here it is. The fool <i>would</i> keep it in his chambers.")), null, null);
             addStage(
                 StageDirectionBlockType.Default,
-                _stageApi.Move((ICharacterId)(new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_5"))),
+                _stageApi.Move((new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_5"))),
                 (FSharpOption<string>)null,
                 (string[])null
             );
@@ -227,7 +220,7 @@ public partial class GameDataGenerated :
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("irma", allocated_2, FSharpOption<string>.None, "But this vase is empty. There's nothing here. And nothing in these drawers, either.")), null, null);
             addStage(
                 StageDirectionBlockType.Default,
-                _stageApi.Move((ICharacterId)(new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_5"))),
+                _stageApi.Move((new CharacterId("irma")), (MarkerId)(new StageMarkerId("claud_5"))),
                 (FSharpOption<string>)null,
                 (string[])null
             );
@@ -235,13 +228,13 @@ public partial class GameDataGenerated :
         }
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("irma")), (MarkerId)(new StageMarkerId("platform2"))),
+            _stageApi.Move((new CharacterId("irma")), (MarkerId)(new StageMarkerId("platform2"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -263,7 +256,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );
@@ -281,7 +274,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("limbo"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );
@@ -315,7 +308,7 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_GertrudeCheck__SC_POISON_GertrudeCheck__3() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("gertrude")), (MarkerId)(new StageMarkerId("claud_vase"))),
+            _stageApi.Move((new CharacterId("gertrude")), (MarkerId)(new StageMarkerId("claud_vase"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -325,13 +318,13 @@ public partial class GameDataGenerated :
     public void Invoke_POISON_GertrudeCheck__SC_POISON_GertrudeCheck__4() {
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("claud_hide"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Play((ICharacterId)(new CharacterId("ophelia")), (IAnimParamId)(new AnimParamId("am_crouch"))),
+            _stageApi.Play((new CharacterId("ophelia")), (new AnimParamId("am_crouch"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -365,13 +358,13 @@ public partial class GameDataGenerated :
         }
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("gertrude")), (MarkerId)(new RoomId("bedroom_gertrude"))),
+            _stageApi.Move((new CharacterId("gertrude")), (MarkerId)(new RoomId("bedroom_gertrude"))),
             (FSharpOption<string>)null,
             (string[])null
         );
         addStage(
             StageDirectionBlockType.Default,
-            _stageApi.Move((ICharacterId)(new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
+            _stageApi.Move((new CharacterId("ophelia")), (MarkerId)(new StageMarkerId("small_garden4"))),
             (FSharpOption<string>)null,
             (string[])null
         );
@@ -393,7 +386,7 @@ public partial class GameDataGenerated :
             if(_scriptApi.IsCharacterObserving(new CharacterId("claudius")) == true) {
                 addStage(
                     StageDirectionBlockType.Default,
-                    _stageApi.Teleport((ICharacterId)(new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
+                    _stageApi.Teleport((new CharacterId("claudius")), (MarkerId)(new RoomId("bedroom_claudius"))),
                     (FSharpOption<string>)null,
                     (string[])null
                 );

@@ -1,6 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -11,7 +11,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// assign it. Each line therefore gets whatever value the field holds when the method runs. For
     /// an FSharpOption, a null reference is how F# represents None.
     /// </summary>
-    private FSharpOption<string> allocated_0;
 
     /// <summary>
     /// Ophelia's reaction to a devastated Grace. Every method in this file has the same shape and

@@ -5,22 +5,12 @@ using Microsoft.FSharp.Reflection;
 using Elsinore.Game;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 using static Elsinore.Game.CharacterId;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
 
-	private FSharpOption<string> allocated_0;
-	private FSharpOption<string> allocated_1;
-	private FSharpOption<string> allocated_12;
-	private FSharpOption<string> allocated_27;
-	private FSharpOption<string> allocated_48;
-	private FSharpOption<string> allocated_69;
-	private FSharpOption<string> allocated_89;
-	private FSharpOption<string> allocated_106;
-	private FSharpOption<string> allocated_108;
-	private CompiledCnf allocated_110;
 	private FSharpOption<string> allocated_359;
 	private FSharpOption<string> allocated_360;
 

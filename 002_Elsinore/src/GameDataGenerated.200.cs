@@ -5,20 +5,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// value in that slot. The same field can be reused across scenes, as allocated_0 and
     /// allocated_2 are.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_17;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_126;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_331;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_439;
     /// <summary>
     /// Condition tested with holds() at the branching section of both search scenes. It decides
     /// whether the vial is found there.
     /// </summary>
-    private Obbevo.CompiledCnf allocated_1218;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1230;
     
     /// <summary>

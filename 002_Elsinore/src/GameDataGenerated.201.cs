@@ -5,9 +5,8 @@ using Microsoft.FSharp.Collections;
 
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Transformations;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 
 using Elsinore.Game;
 
@@ -18,17 +17,13 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// passes it, so editing one string changes all of those lines. Where a line passes null
 	/// instead, F# reads that as None, because None is represented as null in .NET.
 	/// </summary>
-	FSharpOption<string> allocated_0 = FSharpOption<string>.Some("1.1.1.1");
 
-	FSharpOption<string> allocated_2 = FSharpOption<string>.Some("1.1.1.3");
 
 	FSharpOption<string> allocated_15 = FSharpOption<string>.Some("1.1.1.1.2");
 
 	FSharpOption<string> allocated_17 = FSharpOption<string>.Some("1.1.1.2");
 
-	FSharpOption<string> allocated_22 = FSharpOption<string>.Some("1.1.2.2");
 
-	FSharpOption<string> allocated_49 = FSharpOption<string>.Some("1.1.1.4");
 
 	FSharpOption<string> allocated_126 = FSharpOption<string>.Some("2.1.1");
 
@@ -60,7 +55,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// 3048 to 3046. The Bernardo scene asserts 3046 and 3047, so running that scene first changes
 	/// how this test comes out.
 	/// </summary>
-	CompiledCnf allocated_2311 = ((CompiledCnf)(new CompiledCnf.Implies(((CompiledCnfInfo)(new CompiledCnfInfo(FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(3047))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(3046))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Empty))))), ((CompiledCnf)(new CompiledCnf.Implies(((CompiledCnfInfo)(new CompiledCnfInfo(FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(3048))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Empty)))), ((CompiledCnf)(new CompiledCnf.Prop(3046)))))))));
+	CompiledCnf allocated_2311;
 
 	FSharpOption<string> allocated_2312 = FSharpOption<string>.Some("POISON_GertrudeFound_3.1.6.0");
 
@@ -73,7 +68,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// true branch asserts 4069, retracts 439 and asserts 436, so the facts it tests are rewritten
 	/// as soon as it has held once.
 	/// </summary>
-	CompiledCnf allocated_2315 = ((CompiledCnf)(new CompiledCnf.Implies(((CompiledCnfInfo)(new CompiledCnfInfo(FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(436))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(439))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Empty))))), ((CompiledCnf)(new CompiledCnf.Implies(((CompiledCnfInfo)(new CompiledCnfInfo(FSharpList<CompiledCnfClause>.Cons(((CompiledCnfClause)(new CompiledCnfClause(FSharpList<CompiledCnfProposition>.Cons(((CompiledCnfProposition)(new CompiledCnfProposition.Prop(440))), FSharpList<CompiledCnfProposition>.Empty)))), FSharpList<CompiledCnfClause>.Empty)))), ((CompiledCnf)(new CompiledCnf.Prop(4069)))))))));
+	CompiledCnf allocated_2315;
 
 	/// <summary>
 	/// Bernardo scene. Stage directions and lines are queued in the order they are added, so

@@ -4,33 +4,14 @@ using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using RuntimeAction = Obbevo.Scripting.RuntimeAction;
 using DialogueAction = Obbevo.Scripting.DialogueAction;
-using SLot = Obbevo.Esl.SLot<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>;
-using P = Obbevo.Scripting.CodeGenerator.Patterns;
 using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 using CompiledCnf = Obbevo.CompiledCnf;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<String> allocated_0;
-    FSharpOption<String> allocated_2;
-    FSharpOption<String> allocated_17;
-    FSharpOption<String> allocated_22;
-    FSharpOption<String> allocated_28;
-    FSharpOption<String> allocated_36;
-    FSharpOption<String> allocated_47;
-    FSharpOption<String> allocated_48;
-    FSharpOption<String> allocated_126;
-    FSharpOption<String> allocated_148;
-    FSharpOption<String> allocated_220;
-    FSharpOption<String> allocated_287;
-    FSharpOption<String> allocated_416;
     FSharpOption<String> allocated_613;
-    FSharpOption<String> allocated_637;
-    FSharpOption<String> allocated_752;
     FSharpOption<String> allocated_1410;
     FSharpOption<String> allocated_1437;
-    FSharpOption<String> allocated_1516;
-    FSharpOption<String> allocated_1540;
     CompiledCnf allocated_2271;
     FSharpOption<String> allocated_2316;
     FSharpOption<String> allocated_2317;

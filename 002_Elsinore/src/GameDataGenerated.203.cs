@@ -1,12 +1,12 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Interpreter;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Interpreter;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using System;
 using System.Runtime.CompilerServices;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>
@@ -14,30 +14,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// FSharpOption&lt;string&gt; is F#'s None, so a scene line that passes a null field goes out
     /// with no tag.
     /// </summary>
-    FSharpOption<string> allocated_0 = null;
-    FSharpOption<string> allocated_2 = null;
-    FSharpOption<string> allocated_15 = null;
-    FSharpOption<string> allocated_22 = null;
-    FSharpOption<string> allocated_28 = null;
-    FSharpOption<string> allocated_29 = null;
-    FSharpOption<string> allocated_48 = null;
-    FSharpOption<string> allocated_56 = null;
-    FSharpOption<string> allocated_85 = null;
-    FSharpOption<string> allocated_163 = null;
-    FSharpOption<string> allocated_429 = null;
-    FSharpOption<string> allocated_503 = null;
     /// <summary>
     /// CompiledCnf fields are conditions that base.holds tests. A null field reaches holds
     /// unchanged, so whatever fills these must do so before a scene that tests it runs.
     /// </summary>
-    CompiledCnf allocated_625 = null;
-    CompiledCnf allocated_1340 = null;
-    CompiledCnf allocated_1500 = null;
-    CompiledCnf allocated_1637 = null;
-    CompiledCnf allocated_1638 = null;
-    CompiledCnf allocated_1760 = null;
-    FSharpOption<string> allocated_1803 = null;
-    CompiledCnf allocated_1904 = null;
     FSharpOption<string> allocated_2323 = null;
     FSharpOption<string> allocated_2324 = null;
     /// <summary>

@@ -1,11 +1,8 @@
 using System.Linq;
-using Obbevo.Scripting.CodeGenerator;
-using Elsinore.Data;
-using Elsinore.Utility;
+using static Obbevo.Scripting.CodeGenerator;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
-using Elsinore.Game.StageDirections;
 using Microsoft.FSharp.Core;
 using UnityEngine;
 

@@ -5,19 +5,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// null instead of one of them means that line gets no value in that slot. The same field is
   /// reused across many lines, so changing what one holds affects every line that passes it.
   /// </summary>
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_148;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_338;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_361;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_362;
   /// <summary>
   /// The CompiledCnf fields are only ever read through holds() and pick which branch plays. A

@@ -1,6 +1,6 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -9,28 +9,13 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// These option fields fill the second and third slots of DialogueAction. Where a slot passes
     /// null instead, that is the F# representation of None, so no option is attached to that line.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_47;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_117;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_262;
     /// <summary>
     /// The CompiledCnf fields are only read through holds(...) to choose a branch. They never reach
     /// a dialogue line.
     /// </summary>
-    private CompiledCnf allocated_266;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_344;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_373;
     private CompiledCnf allocated_374;
     private CompiledCnf allocated_375;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_376;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_377;
     private CompiledCnf allocated_378;
     private CompiledCnf allocated_379;
     private CompiledCnf allocated_380;

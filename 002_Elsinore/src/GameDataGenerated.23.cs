@@ -2,9 +2,8 @@ using System;
 using Obbevo;
 using Obbevo.Scripting;
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.RuntimeAction;
-using Obbevo.Iterator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.RuntimeAction;
 using Elsinore.Game;
 using UnityEngine;
 using UnityEngine.UI;
@@ -13,44 +12,19 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using TMPro;
 using Rewired;
-using Elsinore.Scripting;
-using AnimVars = Elsinore.Game.AnimVars;
-using CharConvo = Elsinore.Game.CharConvo;
-using CharPos = Elsinore.Game.CharPos;
 using FadeColor = Elsinore.Game.FadeColor;
-using FadeOutAndInMsg = Elsinore.Game.FadeOutAndInMsg;
-using GlobalMsg = Elsinore.Game.GlobalMsg;
-using MscMsg = Elsinore.Game.MscMsg;
-using StageDirectionActionMsg = Elsinore.Game.StageDirectionActionMsg;
 using Convert = System.Convert;
 /// <summary>
 /// Each Invoke_ method queues one scene's stage directions and dialogue lines in the order they are
 /// added. Branches are decided by holds() while the queue is built, so the scene that is queued
 /// depends on the story state at that moment.
 /// </summary>
-public class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi,Elsinore.Game.IStageDirectionApi> {
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_15;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_50;
-  private Obbevo.CompiledCnf allocated_74;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_109;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_147;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_191;
+public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi,Elsinore.Game.IStageDirectionApi> {
   private Obbevo.CompiledCnf allocated_199;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_216;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_253;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_291;
   private Microsoft.FSharp.Core.FSharpOption<string> allocated_381;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_382;
   private Obbevo.CompiledCnf allocated_383;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_384;
   private Obbevo.CompiledCnf allocated_385;
   private Microsoft.FSharp.Core.FSharpOption<string> allocated_386;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_387;
 
   public void Invoke_guil_spy() {
     // This fact is asserted before any stage direction is queued, so it holds even though nothing

@@ -1,14 +1,9 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.CnfCompiler;
-using Obbevo.Compiling;
 using Obbevo.Scripting;
-using Obbevo.Scripting.TopExprGen;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Expr;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-using Elsinore.Game.Real;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
@@ -16,28 +11,15 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
     /// Optional strings handed to DialogueAction as its second and third arguments. A field left
     /// unassigned is null, which F# treats as None.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_38;
-    private FSharpOption<string> allocated_41;
-    private FSharpOption<string> allocated_48;
     /// <summary>
     /// Condition tested by holds() to choose which Polonius lines play. allocated_410 and
     /// allocated_412 serve the same role in the Polonius and Horatio scenes.
     /// </summary>
-    private CompiledCnf allocated_52;
-    private FSharpOption<string> allocated_98;
-    private FSharpOption<string> allocated_104;
-    private FSharpOption<string> allocated_158;
     private FSharpOption<string> allocated_409;
     private CompiledCnf allocated_410;
     private FSharpOption<string> allocated_411;
     private CompiledCnf allocated_412;
     private FSharpOption<string> allocated_413;
-    private FSharpOption<string> allocated_414;
-    private FSharpOption<string> allocated_415;
 
     /// <summary>
     /// Builds the Gertrude scene by appending stage and dialogue entries in call order, so their

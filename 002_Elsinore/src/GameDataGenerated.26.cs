@@ -1,25 +1,12 @@
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_27;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_35;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_46;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_49;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_97;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_163;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_184;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_195;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_203;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_452;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_496;
     /// <summary>

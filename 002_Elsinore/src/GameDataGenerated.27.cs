@@ -1,7 +1,7 @@
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
@@ -10,19 +10,8 @@ using static Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_56;
-    private FSharpOption<string> allocated_97;
-    private FSharpOption<string> allocated_107;
-    private FSharpOption<string> allocated_108;
-    private Obbevo.CompiledCnf allocated_110;
-    private FSharpOption<string> allocated_279;
     private FSharpOption<string> allocated_479;
     private FSharpOption<string> allocated_497;
-    private FSharpOption<string> allocated_498;
 
     // From 'quince_simonalives'
     public void Invoke_quince_simonalives()

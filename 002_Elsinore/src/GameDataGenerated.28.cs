@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
@@ -12,35 +12,17 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// an option field reads as null, which FSharpOption uses for None, and a CompiledCnf field
     /// reads as null when passed to holds.
     /// </summary>
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_12;
     /// <summary>
     /// CompiledCnf fields are the conditions given to holds() to pick a dialogue branch.
     /// FSharpOption&lt;string&gt; fields go into the second or third DialogueAction argument,
     /// beside null in the other slots.
     /// </summary>
     CompiledCnf allocated_20;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_41;
-    CompiledCnf allocated_65;
-    CompiledCnf allocated_72;
-    FSharpOption<string> allocated_85;
     CompiledCnf allocated_87;
-    FSharpOption<string> allocated_148;
-    FSharpOption<string> allocated_195;
-    CompiledCnf allocated_309;
-    CompiledCnf allocated_310;
-    CompiledCnf allocated_311;
     FSharpOption<string> allocated_313;
     CompiledCnf allocated_317;
-    FSharpOption<string> allocated_331;
     FSharpOption<string> allocated_501;
-    FSharpOption<string> allocated_502;
-    FSharpOption<string> allocated_503;
     CompiledCnf allocated_504;
-    FSharpOption<string> allocated_505;
 
     /// <summary>
     /// Scene order is save pre-scene state, then camera and poses, then dialogue, then restore.

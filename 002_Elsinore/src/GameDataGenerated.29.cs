@@ -1,9 +1,8 @@
 using System.Linq;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.RuntimeAction;
-using Obbevo.Util;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Obbevo;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
@@ -13,26 +12,13 @@ using Microsoft.FSharp.Core;
     /// Each Invoke_ method builds one scene by queuing stage directions and dialogue in call order,
     /// so reordering calls reorders what plays on screen.
     /// </summary>
-    public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+    public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
         /// <summary>
         /// These option fields are passed as the second and third DialogueAction arguments. Null
         /// there and an unset field both leave that slot empty, so lines that share a field share
         /// its value.
         /// </summary>
-        private FSharpOption<string> allocated_0;
-        private FSharpOption<string> allocated_1;
-        private FSharpOption<string> allocated_2;
-        private FSharpOption<string> allocated_12;
-        private FSharpOption<string> allocated_22;
-        private FSharpOption<string> allocated_35;
-        private FSharpOption<string> allocated_48;
-        private FSharpOption<string> allocated_97;
-        private FSharpOption<string> allocated_173;
-        private FSharpOption<string> allocated_213;
-        private FSharpOption<string> allocated_292;
-        private FSharpOption<string> allocated_377;
-        private FSharpOption<string> allocated_452;
         private FSharpOption<string> allocated_506;
         /// <summary>
         /// Conditions tested with holds() in the gertrude scene: the first picks the full reply,

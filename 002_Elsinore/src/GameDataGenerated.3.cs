@@ -2,9 +2,8 @@ using System;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
-using Elsinore.Game.Orders;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
         /// <summary>
@@ -12,7 +11,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         /// background remarks pass null there instead, so changing this field changes only the
         /// staged scripts.
         /// </summary>
-        private FSharpOption<String> allocated_0;
 public void Invoke_ST_Laertes_Upset()
     {
     // Both characters' state is saved before any camera or movement step, so the two

@@ -1,24 +1,7 @@
 #nullable enable
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_27;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_35;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_91;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_109;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_112;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_184;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_218;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_361;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_364;
     private Obbevo.CompiledCnf allocated_513;
 
     /// <summary>

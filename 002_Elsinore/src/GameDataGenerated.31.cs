@@ -1,28 +1,16 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0 = null;
-    FSharpOption<string> allocated_2 = null;
-    FSharpOption<string> allocated_22 = null;
-    FSharpOption<string> allocated_28 = null;
-    FSharpOption<string> allocated_42 = null;
-    FSharpOption<string> allocated_48 = null;
-    CompiledCnf allocated_74 = null;
-    FSharpOption<string> allocated_148 = null;
-    FSharpOption<string> allocated_158 = null;
-    FSharpOption<string> allocated_233 = null;
     FSharpOption<string> allocated_252 = null;
-    FSharpOption<string> allocated_503 = null;
     CompiledCnf allocated_526 = null;
     FSharpOption<string> allocated_527 = null;
     FSharpOption<string> allocated_528 = null;
-    FSharpOption<string> allocated_529 = null;
     /// <summary>
     /// Stages the queen's scene about the mother's death. Each step is queued through addStage or
     /// addDialogue and plays in call order, so moving a call changes what the player sees and when.

@@ -2,36 +2,15 @@ using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 /// <summary>
 /// Fields read as extra arguments by the dialogue calls and as conditions by holds(). The same
 /// field is reused across scenes and branches, so changing one affects every line that passes it.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_27;
-    private FSharpOption<string> allocated_41;
-    private FSharpOption<string> allocated_42;
-    private FSharpOption<string> allocated_46;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
-    private FSharpOption<string> allocated_106;
-    private FSharpOption<string> allocated_107;
-    private FSharpOption<string> allocated_108;
-    private CompiledCnf allocated_110;
-    private CompiledCnf allocated_146;
-    private FSharpOption<string> allocated_216;
-    private FSharpOption<string> allocated_279;
-    private FSharpOption<string> allocated_357;
-    private FSharpOption<string> allocated_361;
-    private FSharpOption<string> allocated_498;
     private FSharpOption<string> allocated_538;
     private CompiledCnf allocated_539;
     private CompiledCnf allocated_540;

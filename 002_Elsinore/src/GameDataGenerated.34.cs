@@ -1,27 +1,10 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_12;
-  FSharpOption<string> allocated_15;
-  FSharpOption<string> allocated_25;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_49;
-  FSharpOption<string> allocated_69;
-  FSharpOption<string> allocated_85;
-  FSharpOption<string> allocated_109;
-  FSharpOption<string> allocated_163;
-  FSharpOption<string> allocated_195;
-  FSharpOption<string> allocated_262;
-  CompiledCnf allocated_283;
-  FSharpOption<string> allocated_330;
-  FSharpOption<string> allocated_344;
-  FSharpOption<string> allocated_439;
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   FSharpOption<string> allocated_560;
   FSharpOption<string> allocated_561;
   CompiledCnf allocated_562;

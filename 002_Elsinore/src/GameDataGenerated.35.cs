@@ -1,9 +1,9 @@
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.RuntimeAction;
 
 /// <summary>
@@ -13,38 +13,20 @@ using static Obbevo.Scripting.RuntimeAction;
 /// speaker and with different flags. Every branch falls through to those restores, so a new branch
 /// that returns early would leave both characters unrestored.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
     /// The FSharpOption&lt;string&gt; fields are passed as the second and third arguments of
     /// DialogueAction. Lines with nothing there pass null instead. One field is reused across many
     /// lines and both scenes, so changing one field changes every line that passes it.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_41;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
     /// <summary>
     /// The CompiledCnf fields are only read through holds(), and each one chooses a branch in a
     /// scene.
     /// </summary>
-    private CompiledCnf allocated_101;
-    private FSharpOption<string> allocated_108;
-    private FSharpOption<string> allocated_109;
-    private FSharpOption<string> allocated_163;
-    private FSharpOption<string> allocated_189;
-    private FSharpOption<string> allocated_190;
-    private FSharpOption<string> allocated_191;
     private CompiledCnf allocated_192;
     private CompiledCnf allocated_193;
     private CompiledCnf allocated_194;
-    private FSharpOption<string> allocated_203;
-    private CompiledCnf allocated_283;
-    private CompiledCnf allocated_566;
-    private FSharpOption<string> allocated_568;
     private FSharpOption<string> allocated_569;
 
     /// <summary>

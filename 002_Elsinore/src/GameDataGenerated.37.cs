@@ -1,6 +1,6 @@
 using static Obbevo.Scripting.RuntimeAction;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Elsinore.Game;
@@ -12,20 +12,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// Every option field starts as null, which is how F# represents None. A field that is never
   /// assigned leaves its mood or voice cue empty, the same as the explicit null casts passed below.
   /// </summary>
-  private FSharpOption<string> allocated_0 = null;
-  private FSharpOption<string> allocated_1 = null;
-  private FSharpOption<string> allocated_2 = null;
-  private FSharpOption<string> allocated_28 = null;
-  private FSharpOption<string> allocated_41 = null;
-  private FSharpOption<string> allocated_48 = null;
-  private FSharpOption<string> allocated_49 = null;
-  private FSharpOption<string> allocated_89 = null;
-  private FSharpOption<string> allocated_160 = null;
-  private FSharpOption<string> allocated_203 = null;
-  private FSharpOption<string> allocated_206 = null;
-  private FSharpOption<string> allocated_277 = null;
-  private FSharpOption<string> allocated_411 = null;
-  private FSharpOption<string> allocated_416 = null;
   /// <summary>
   /// CompiledCnf fields are passed to holds() to choose branches. Like the option fields, they
   /// start as null here.
@@ -33,7 +19,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   private Obbevo.CompiledCnf allocated_548 = null;
   private FSharpOption<string> allocated_574 = null;
   private FSharpOption<string> allocated_575 = null;
-  private Obbevo.CompiledCnf allocated_576 = null;
   private FSharpOption<string> allocated_577 = null;
   private Obbevo.CompiledCnf allocated_578 = null;
 
@@ -76,8 +61,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     assertLogic(754);
     // Ophelia is restored first with forceInstant false. Her partner is then restored with
     // forceInstant true. Both use forceSnap, so neither stays mid-move after the scene.
-    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), forceSnap: true, forceInstant: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
-    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("polonius"), forceSnap: true, forceInstant: true)); //RestorePreSceneState (CharacterID "polonius") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
+    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
+    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("polonius"), restoreAnim: true, restoreTransform: true)); //RestorePreSceneState (CharacterID "polonius") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
   }
 
   /// <summary>
@@ -118,8 +103,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     // The check runs between the last dialogue and the restores, so it sees the scene's full
     // queued content.
     assertLogic(322);
-    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), forceSnap: true, forceInstant: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
-    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("gertrude"), forceSnap: true, forceInstant: true)); //RestorePreSceneState (CharacterID "gertrude") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
+    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
+    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("gertrude"), restoreAnim: true, restoreTransform: true)); //RestorePreSceneState (CharacterID "gertrude") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
   }
 
   /// <summary>
@@ -173,7 +158,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     addDialogue(NewDialogue(new DialogueAction("laertes", allocated_0, (FSharpOption<string>)null, "Goodness, you gave me an honest fright. What a strange joke.")));//DialogueAction "laertes" (Some "Concerned") (None )
     // Unlike the other two scenes, no assertLogic call comes before the restores here. The restore
     // order and flags match the other scenes.
-    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), forceSnap: true, forceInstant: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
-    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("laertes"), forceSnap: true, forceInstant: true)); //RestorePreSceneState (CharacterID "laertes") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
+    addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false)); //RestorePreSceneState (CharacterID "ophelia") FORCE_SNAP_TRUE FORCE_INSTANT_FALSE
+    addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("laertes"), restoreAnim: true, restoreTransform: true)); //RestorePreSceneState (CharacterID "laertes") FORCE_SNAP_TRUE FORCE_INSTANT_TRUE
   }
 }

@@ -1,6 +1,6 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
@@ -9,24 +9,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// Each allocated_ field is an F# option, so a null here or a null argument to DialogueAction
     /// is the F# None, the same as passing no value.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_17;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_25;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_139;
-    private FSharpOption<string> allocated_151;
     private FSharpOption<string> allocated_174;
-    private FSharpOption<string> allocated_213;
-    private FSharpOption<string> allocated_221;
-    private FSharpOption<string> allocated_344;
-    private FSharpOption<string> allocated_387;
-    private FSharpOption<string> allocated_411;
-    private FSharpOption<string> allocated_502;
     private FSharpOption<string> allocated_584;
     private FSharpOption<string> allocated_585;
     private FSharpOption<string> allocated_586;

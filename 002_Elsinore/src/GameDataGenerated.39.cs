@@ -7,34 +7,13 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// passed where a line has none. One field may serve several lines and scenes, so changing one
     /// changes every line that uses it.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_25;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_41;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_56;
     /// <summary>
     /// Condition tested by holds in the Laertes scene; its result picks which closing lines Laertes
     /// speaks.
     /// </summary>
-    private Obbevo.CompiledCnf @allocated_74;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_78;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_104;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_108;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_113;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_195;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_203;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_252;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_324;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_439;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_441;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_612;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_613;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_614;
-    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_615;
     /// <summary>
     /// Scene: Ophelia tells Hamlet about Bernardo's stage role. Staging follows a fixed frame: save
     /// both characters, focus and face, move Ophelia in, play the talk, then restore both in
@@ -139,7 +118,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
       this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("laertes", @allocated_0, null, "How did he never... how did I never know?")));
       // Only the dialogue differs between the branches; both paths reach the same checks and the
       // same restores, so staging stays balanced either way.
-      if (this.holds<Obbevo.CompiledCnf>(@allocated_74)) {
+      if (this.holds(@allocated_74)) {
         this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("laertes", @allocated_0, null, "I wish I had time to discuss this with him, but my ship is about to depart.")));
         this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("laertes", @allocated_0, null, "Still, sister, I urge you to be silent on this matter.")));
       } else {

@@ -1,12 +1,12 @@
 using System;
 using System.Linq;
 using Elsinore.Game;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<
@@ -18,9 +18,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// so each must be set before any script runs; holds() is given these CompiledCnf values
     /// directly.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
     private CompiledCnf allocated_3;
     private CompiledCnf allocated_4;
     private CompiledCnf allocated_5;
@@ -29,16 +26,9 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     private CompiledCnf allocated_8;
     private CompiledCnf allocated_9;
     private CompiledCnf allocated_10;
-    private FSharpOption<string> allocated_11;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_14;
-    private FSharpOption<string> allocated_15;
     private FSharpOption<string> allocated_16;
-    private FSharpOption<string> allocated_17;
     private FSharpOption<string> allocated_18;
     private CompiledCnf allocated_19;
-    private CompiledCnf allocated_20;
     private CompiledCnf allocated_21;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.RuntimeAction;
 using Elsinore.Game;
 using Microsoft.FSharp.Collections;
@@ -9,36 +9,11 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using UnityEngine;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_13;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_27;
-    FSharpOption<string> allocated_35;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_56;
-    FSharpOption<string> allocated_67;
-    FSharpOption<string> allocated_85;
-    FSharpOption<string> allocated_104;
-    FSharpOption<string> allocated_108;
-    FSharpOption<string> allocated_109;
-    FSharpOption<string> allocated_183;
-    FSharpOption<string> allocated_184;
-    FSharpOption<string> allocated_191;
-    FSharpOption<string> allocated_213;
-    FSharpOption<string> allocated_216;
-    FSharpOption<string> allocated_364;
-    FSharpOption<string> allocated_365;
     CompiledCnf allocated_418;
-    FSharpOption<string> allocated_505;
     CompiledCnf allocated_619;
     CompiledCnf allocated_620;
     FSharpOption<string> allocated_621;
-    CompiledCnf allocated_622;
     CompiledCnf allocated_623;
-    CompiledCnf allocated_624;
-    CompiledCnf allocated_625;
     public void Invoke_irma_spyinelsinore() {
         assertLogic(1253);
         // Both participants' state is saved before any camera, look or move direction is queued.

@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using static Obbevo.Scripting.RuntimeAction;
 
@@ -12,14 +12,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// passed in those positions too, so a line may carry none. allocated_649 differs in type: it
     /// is the condition tested by holds() in the Marcellus scene.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
-    private FSharpOption<string> allocated_191;
-    private FSharpOption<string> allocated_381;
     private FSharpOption<string> allocated_599;
     private FSharpOption<string> allocated_645;
     private FSharpOption<string> allocated_646;

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using UnityEngine;
@@ -12,29 +12,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// The option and CompiledCnf fields are shared across the scene methods. Many are reused by
     /// several scenes, so changing one affects every line that passes it.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_25;
-    private FSharpOption<string> allocated_41;
-    private FSharpOption<string> allocated_42;
-    private FSharpOption<string> allocated_48;
     private FSharpOption<string> allocated_92;
-    private FSharpOption<string> allocated_97;
-    private FSharpOption<string> allocated_136;
-    private FSharpOption<string> allocated_187;
-    private FSharpOption<string> allocated_271;
     private CompiledCnf allocated_424;
     private FSharpOption<string> allocated_457;
-    private FSharpOption<string> allocated_498;
-    private FSharpOption<string> allocated_556;
-    private FSharpOption<string> allocated_591;
-    private CompiledCnf allocated_649;
     private FSharpOption<string> allocated_650;
-    private FSharpOption<string> allocated_651;
     private CompiledCnf allocated_652;
     private CompiledCnf allocated_653;
     private FSharpOption<string> allocated_654;

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.RuntimeAction;
@@ -9,23 +9,10 @@ using static Obbevo.Scripting.RuntimeAction;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     #region Variables
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_12;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_27;
-    FSharpOption<string> allocated_28;
-    FSharpOption<string> allocated_36;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_89;
-    FSharpOption<string> allocated_126;
     CompiledCnf allocated_134;
-    FSharpOption<string> allocated_136;
-    CompiledCnf allocated_153;
-    FSharpOption<string> allocated_160;
     FSharpOption<string> allocated_162;
     FSharpOption<string> allocated_299;
     CompiledCnf allocated_323;
-    FSharpOption<string> allocated_613;
     FSharpOption<string> allocated_656;
     CompiledCnf allocated_657;
     CompiledCnf allocated_658;

@@ -1,7 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Engine;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 using Elsinore;
 using Elsinore.Game;
@@ -9,8 +8,6 @@ using Microsoft.FSharp.Core;
 using Rewired;
 using UnityEngine;
 
-using static Obbevo.Scripting.Engine.Prelude;
-using static Elsinore.Game.Prelude;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 

@@ -10,20 +10,15 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 /// instance instead of building a new one per call. Null in the same argument slot means no
 /// animation for that slot.
 /// </summary>
-private readonly FSharpOption<string> allocated_0 = FSharpOption<string>.Some("am_question");
 private readonly FSharpOption<string> allocated_1 = FSharpOption<string>.Some("am_furrow");
-private readonly FSharpOption<string> allocated_2 = FSharpOption<string>.Some("am_close_eyes");
 private readonly FSharpOption<string> allocated_12 = FSharpOption<string>.Some("am_writhe");
 private readonly FSharpOption<string> allocated_13 = FSharpOption<string>.Some("am_give");
-private readonly FSharpOption<string> allocated_15 = FSharpOption<string>.Some("am_deny");
-private readonly FSharpOption<string> allocated_22 = FSharpOption<string>.Some("am_smile");
 /// <summary>
 /// Each CompiledCnf here is a list of clauses holding one literal each: one clause with one stat.
 /// It therefore holds exactly when that stat holds. Adding literals to the inner list widens the
 /// test with OR; adding inner lists narrows it with AND.
 /// </summary>
-private readonly Obbevo.CompiledCnf allocated_23 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(318u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_24 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(272u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
+private readonly Obbevo.CompiledCnf allocated_23;
 /// <summary>
 /// Several fields hold the same name as another field. Lines refer to fields, not names, so
 /// renaming one copy affects only the lines that use that field.
@@ -33,11 +28,10 @@ private readonly FSharpOption<string> allocated_26 = FSharpOption<string>.Some("
 private readonly FSharpOption<string> allocated_27 = FSharpOption<string>.Some("am_wait");
 private readonly FSharpOption<string> allocated_28 = FSharpOption<string>.Some("am_give");
 private readonly FSharpOption<string> allocated_29 = FSharpOption<string>.Some("am_confident3");
-private readonly Obbevo.CompiledCnf allocated_30 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(320u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_31 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(349u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_32 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(32u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_33 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(310u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_34 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(38u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
+private readonly Obbevo.CompiledCnf allocated_30;
+private readonly Obbevo.CompiledCnf allocated_31;
+private readonly Obbevo.CompiledCnf allocated_33;
+private readonly Obbevo.CompiledCnf allocated_34;
 private readonly FSharpOption<string> allocated_35 = FSharpOption<string>.Some("am_think");
 private readonly FSharpOption<string> allocated_36 = FSharpOption<string>.Some("am_discuss");
 private readonly FSharpOption<string> allocated_37 = FSharpOption<string>.Some("am_deny");
@@ -47,8 +41,8 @@ private readonly FSharpOption<string> allocated_40 = FSharpOption<string>.Some("
 private readonly FSharpOption<string> allocated_41 = FSharpOption<string>.Some("am_serious2");
 private readonly FSharpOption<string> allocated_42 = FSharpOption<string>.Some("am_stress2");
 private readonly FSharpOption<string> allocated_43 = FSharpOption<string>.Some("am_agree");
-private readonly Obbevo.CompiledCnf allocated_44 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(343u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
-private readonly Obbevo.CompiledCnf allocated_45 = new Obbevo.CompiledCnf(new FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>(FSharpList<Elsinore.Game.INaturalNumber>.Cons(new Elsinore.Game.NumericValue<Elsinore.Game.Stat>(356u), FSharpList<Elsinore.Game.INaturalNumber>.Empty), FSharpList<FSharpList<Elsinore.Game.INaturalNumber>>.Empty));
+private readonly Obbevo.CompiledCnf allocated_44;
+private readonly Obbevo.CompiledCnf allocated_45;
 public void Invoke_quince_FoulMood()
 {
 	// Each method asserts its own logic id on entry, before any staging, so the story state

@@ -1,7 +1,7 @@
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>

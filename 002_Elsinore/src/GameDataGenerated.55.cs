@@ -7,19 +7,6 @@ using Atom = Obbevo.GroundAtom;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Game.IScriptApi, Game.IStageDirectionApi>
 {
 	// Cached sub-formulas.
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_0;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_1;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_2;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_13;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_15;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_28;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_41;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_48;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_85;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_89;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_108;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_178;
-	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_377;
 	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_661;
 	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_662;
 	private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_663;

@@ -5,26 +5,7 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : global::Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi, global::Elsinore.Game.IStageDirectionApi>
     {
-        FSharpOption<string> allocated_0;
-        FSharpOption<string> allocated_1;
-        FSharpOption<string> allocated_2;
-        FSharpOption<string> allocated_13;
-        FSharpOption<string> allocated_22;
-        FSharpOption<string> allocated_27;
-        FSharpOption<string> allocated_35;
-        FSharpOption<string> allocated_41;
-        FSharpOption<string> allocated_48;
-        FSharpOption<string> allocated_55;
-        FSharpOption<string> allocated_56;
-        FSharpOption<string> allocated_97;
-        FSharpOption<string> allocated_108;
-        FSharpOption<string> allocated_216;
-        FSharpOption<string> allocated_271;
-        FSharpOption<string> allocated_468;
-        FSharpOption<string> allocated_599;
-        FSharpOption<string> allocated_614;
         FSharpOption<string> allocated_639;
-        FSharpOption<string> allocated_733;
         FSharpOption<string> allocated_734;
         FSharpOption<string> allocated_735;
         

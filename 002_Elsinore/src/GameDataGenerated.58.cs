@@ -2,13 +2,9 @@ using Elsinore.Game;
 
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
-using Obbevo.Scripting.JsonSerialization;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Codegen;
-using Obbevo.Scripting.RawJson;
-using Obbevo.Util;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.RuntimeAction;
 using static Microsoft.FSharp.Core.ExtraTopLevelOperators;
 
@@ -17,26 +13,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 {
 
 
-	FSharpOption<string> allocated_0;
-	FSharpOption<string> allocated_1;
-	FSharpOption<string> allocated_2;
-	FSharpOption<string> allocated_12;
-	FSharpOption<string> allocated_13;
-	FSharpOption<string> allocated_15;
-	FSharpOption<string> allocated_22;
-	FSharpOption<string> allocated_28;
-	FSharpOption<string> allocated_36;
-	FSharpOption<string> allocated_41;
-	FSharpOption<string> allocated_48;
-	FSharpOption<string> allocated_85;
-	FSharpOption<string> allocated_92;
-	FSharpOption<string> allocated_136;
-	FSharpOption<string> allocated_189;
-	FSharpOption<string> allocated_191;
-	FSharpOption<string> allocated_364;
-	FSharpOption<string> allocated_411;
 	FSharpOption<string> allocated_598;
-	FSharpOption<string> allocated_613;
 	FSharpOption<string> allocated_736;
 	FSharpOption<string> allocated_737;
 	Obbevo.CompiledCnf allocated_738;

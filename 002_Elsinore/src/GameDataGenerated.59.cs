@@ -1,11 +1,8 @@
 using Elsinore.Game;
-using Elsinore.Game.Lib;
-using Elsinore.Game.Dialogue;
 using UnityEngine;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Injections;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -15,19 +12,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
             /// scenes, and allocated_89 feeds a Claudius line and an Ophelia line. Assigning one
             /// changes every line that reads it.
             /// </summary>
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_160;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_217;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_262;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_277;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_344;
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_743;
 
     /// <summary>
     /// Every scene follows the same order. It saves both actors' state, frames the listener, turns

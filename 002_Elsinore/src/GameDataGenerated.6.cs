@@ -1,5 +1,5 @@
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -9,34 +9,17 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// without any check. Nothing in this file assigns them, so they must be set before either
 	/// Invoke method runs.
 	/// </summary>
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_42;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_57;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_67;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_68;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_69;
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_70;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_71;
-	private CompiledCnf allocated_72;
 
 	private CompiledCnf allocated_73;
 
-	private CompiledCnf allocated_74;
 
 	private CompiledCnf allocated_75;
 
 	private CompiledCnf allocated_76;
 
-	private CompiledCnf allocated_77;
 
-	private Microsoft.FSharp.Core.FSharpOption<string> allocated_78;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_79;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_80;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_81;

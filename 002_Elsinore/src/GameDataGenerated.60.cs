@@ -3,36 +3,13 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 
 using Obbevo;
-using Obbevo.Journal;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Symbology;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore;
-using Elsinore.FSharp;
 using Elsinore.Game;
-using Elsinore.Game.Rendering;
-using Elsinore.Game.Stage;
-using Elsinore.Scenes;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    FSharpOption<string> allocated_0 = null;
-    FSharpOption<string> allocated_2 = null;
-    FSharpOption<string> allocated_12 = null;
-    FSharpOption<string> allocated_22 = null;
-    FSharpOption<string> allocated_48 = null;
-    CompiledCnf allocated_74 = null;
-    FSharpOption<string> allocated_89 = null;
-    FSharpOption<string> allocated_105 = null;
-    FSharpOption<string> allocated_139 = null;
-    FSharpOption<string> allocated_184 = null;
-    FSharpOption<string> allocated_213 = null;
-    FSharpOption<string> allocated_244 = null;
-    FSharpOption<string> allocated_253 = null;
-    CompiledCnf allocated_254 = null;
-    FSharpOption<string> allocated_294 = null;
-    FSharpOption<string> allocated_413 = null;
-    FSharpOption<string> allocated_505 = null;
     FSharpOption<string> allocated_744 = null;
     CompiledCnf allocated_745 = null;
     CompiledCnf allocated_746 = null;

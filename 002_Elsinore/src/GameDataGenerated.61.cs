@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using static Microsoft.FSharp.Core.FSharpOption<string>;
 
@@ -9,32 +9,14 @@ using static Microsoft.FSharp.Core.FSharpOption<string>;
 /// Each Invoke_ method builds one conversation scene as an ordered list of stage steps and dialogue
 /// lines. The order of the addStage and addDialogue calls is the order of the scene.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
     /// <summary>
     /// These option fields are shared across scenes, so changing one affects every line that passes
     /// it. allocated_377, for example, is used for the same opening line in both poison scenes.
     /// </summary>
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_13;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_25;
-    FSharpOption<string> allocated_42;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_55;
-    FSharpOption<string> allocated_69;
-    FSharpOption<string> allocated_85;
-    FSharpOption<string> allocated_108;
-    FSharpOption<string> allocated_117;
-    FSharpOption<string> allocated_177;
-    FSharpOption<string> allocated_292;
-    FSharpOption<string> allocated_344;
-    FSharpOption<string> allocated_377;
     FSharpOption<string> allocated_433;
-    FSharpOption<string> allocated_750;
     FSharpOption<string> allocated_751;
-    FSharpOption<string> allocated_752;
 
     /// <summary>
     /// Ophelia asks Horatio about the guards. The scene follows the common pattern: save both

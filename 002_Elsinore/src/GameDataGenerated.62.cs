@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Rewired;
 using Microsoft.FSharp.Core;
@@ -10,28 +10,13 @@ using Microsoft.FSharp.Core;
 /// through base.addStage and base.addDialogue. Reordering calls changes what the player sees and
 /// hears, because each call is queued in the order written.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
     /// Option values shared by the dialogue lines below. Several lines reuse the same field, for
     /// example allocated_0 and allocated_2, so changing one field affects every line that refers to
     /// it.
     /// </summary>
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_50;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_70;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_105;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_117;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_160;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_166;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_292;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_428;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_756;
     /// <summary>
     /// allocated_757 and allocated_760 are passed to base.holds to choose a dialogue branch. They

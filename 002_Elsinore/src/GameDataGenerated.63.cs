@@ -3,26 +3,16 @@ using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated
     : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_12;
-    FSharpOption<string> allocated_102;
-    FSharpOption<string> allocated_184;
-    FSharpOption<string> allocated_214;
-    FSharpOption<string> allocated_401;
-    FSharpOption<string> allocated_411;
     FSharpOption<string> allocated_617;
-    FSharpOption<string> allocated_728;
     Obbevo.CompiledCnf allocated_761;
     FSharpOption<string> allocated_762;
     FSharpOption<string> allocated_763;
-    FSharpOption<string> allocated_764;
     /// <summary>
     /// Scene in which ophelia asks bernardo about Othello. Calls only queue stage and dialogue
     /// actions, and they play in the order queued, so every save is queued before any camera or

@@ -4,12 +4,9 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Valid;
-using Obbevo.Scripting.Linker;
+using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.RuntimeAction;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Lazy;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi>

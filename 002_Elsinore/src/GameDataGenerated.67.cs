@@ -1,8 +1,7 @@
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.SharpExt;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
 
@@ -13,12 +12,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// here, so any per-line value must be assigned before the Invoke_ methods that read them run.
     /// Fields from the same allocator can be shared by many lines.
     /// </summary>
-    FSharpOption<string> allocated_0 = null;
-    FSharpOption<string> allocated_1 = null;
-    FSharpOption<string> allocated_2 = null;
-    FSharpOption<string> allocated_13 = null;
-    FSharpOption<string> allocated_41 = null;
-    FSharpOption<string> allocated_48 = null;
     /// <summary>
     /// These compiled conditions are only ever handed to base.holds. They start null, so they must
     /// be set before Invoke_Enviro_ElisePortrait or Invoke_Enviro_BackerBook4 runs.

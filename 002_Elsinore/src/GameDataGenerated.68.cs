@@ -1,30 +1,22 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
-public class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
   /// <summary>
   /// These option fields go in DialogueAction's second argument, or its third for allocated_237,
   /// where other lines pass null.
   /// </summary>
-  private FSharpOption<string> allocated_0;
-  private FSharpOption<string> allocated_1;
-  private FSharpOption<string> allocated_2;
-  private FSharpOption<string> allocated_15;
-  private FSharpOption<string> allocated_41;
-  private FSharpOption<string> allocated_48;
-  private FSharpOption<string> allocated_237;
   /// <summary>
   /// Each CompiledCnf is evaluated through holds at the moment its branch is reached, not when the
   /// scene starts.
   /// </summary>
   private CompiledCnf allocated_1201;
   private CompiledCnf allocated_1202;
-  private CompiledCnf allocated_1218;
   private CompiledCnf allocated_1219;
   private CompiledCnf allocated_1220;
   private CompiledCnf allocated_1221;

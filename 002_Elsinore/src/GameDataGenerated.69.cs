@@ -2,7 +2,7 @@
 /// Generated interpreter for a story scene. Each method queues stage directions and dialogue
 /// through addStage and addDialogue, and the queue order is the order the scene plays in.
 /// </summary>
-public class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
+public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
     /// <summary>
     /// Queues the storyteller scene in one pass. The only branching is the closing reflection,
     /// picked by holds() on the clue facts, and the closing bookkeeping, which is gated on

@@ -1,41 +1,17 @@
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using UnityEngine;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_27;
-    private FSharpOption<string> allocated_36;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_49;
-    private FSharpOption<string> allocated_57;
-    private CompiledCnf allocated_73;
-    private FSharpOption<string> allocated_85;
     private FSharpOption<string> allocated_86;
-    private CompiledCnf allocated_87;
-    private CompiledCnf allocated_88;
-    private FSharpOption<string> allocated_89;
-    private FSharpOption<string> allocated_90;
-    private FSharpOption<string> allocated_91;
-    private FSharpOption<string> allocated_92;
     private CompiledCnf allocated_93;
     private FSharpOption<string> allocated_94;
-    private FSharpOption<string> allocated_95;
     private FSharpOption<string> allocated_96;
-    private FSharpOption<string> allocated_97;
-    private FSharpOption<string> allocated_98;
-    private FSharpOption<string> allocated_99;
-    private FSharpOption<string> allocated_100;
-    private CompiledCnf allocated_101;
 
     /// <summary>
     /// Stages one conversation in a fixed shape: save both characters' pre-scene state, frame and

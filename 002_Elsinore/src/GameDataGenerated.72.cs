@@ -1,9 +1,9 @@
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.RuntimeAction;
 
-public class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
+public partial class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
     /// <summary>
     /// Builds the whole END_Delusion ending as one queued sequence. Every addStage and addDialogue
@@ -378,7 +378,7 @@ public class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpre
             // This 0.5-second fade to Transparent and the matching FadeFrom Transparent further
             // down bracket the switch to great_hall_default and the teleports in between.
             // Everything between these two fades has to stay between them.
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.Transparent, 0.5F), null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.Black, 0.5F), null);
             addDialogue(NewDialogue(new Obbevo.Scripting.DialogueAction("ghost", null, expr.FS1263, "<i>This version of Elsinore... is merely a fantasy.</i>")), null);
             addStage(StageDirectionBlockType.No, _stageApi.Play(new Elsinore.Game.CharacterId("ophelia"), new Elsinore.Game.AnimParamId("am_neutral")), null);
             // The default great-hall environment replaces the stage version, and every character
@@ -402,7 +402,7 @@ public class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpre
             addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new Elsinore.Game.CharacterId("ophelia"), new Elsinore.Game.StageMarkerId("HoratioPart2")), null);
             addStage(StageDirectionBlockType.Default, _stageApi.LookAt(new Elsinore.Game.CharacterId("ophelia"), new Elsinore.Game.CharacterId("ghost")), null);
             addStage(StageDirectionBlockType.Default, _stageApi.LookAt(new Elsinore.Game.CharacterId("ghost"), new Elsinore.Game.CharacterId("ophelia")), null);
-            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Transparent, 0.5F), null);
+            addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Black, 0.5F), null);
             // The new cue starts with the ghost's shrug. Both are marked No and go together with
             // the line that follows.
             addStage(StageDirectionBlockType.No, _stageApi.PlayMusic(new Elsinore.Game.MusicStateId("M_Twisted_Turning_Part_1")), null);

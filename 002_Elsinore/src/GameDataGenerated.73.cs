@@ -2,7 +2,7 @@ using System;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -15,13 +15,13 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 	{
 		// The fade to black comes first so the following move and the teleport of quince happen
 		// out of view. FadeFrom then reveals the new layout.
-		addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.BLACK, 0.5f),null,null);
+		addStage(StageDirectionBlockType.Default, _stageApi.FadeTo(FadeColor.Black, 0.5f),null,null);
 		// This is marked StageDirectionBlockType.No, unlike the Default fades around it. Changing
 		// the block type of a stage changes how it relates to the steps after it, so keep each one
 		// as it is when reordering.
 		addStage(StageDirectionBlockType.No, _stageApi.Move(new CharacterId("ophelia"),new StageMarkerId("opheliajudged")),null,null);
 		addStage(StageDirectionBlockType.Default, _stageApi.Teleport(new CharacterId("quince"),new RoomId("hallway2f")),null,null);
-		addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.BLACK, 1f),null,null);
+		addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 1f),null,null);
 		// The arguments after the speaker are either null or one of the allocated_ fields. Lines
 		// that pass null there take nothing from those fields.
 		addDialogue(RuntimeAction.NewDialogue(new DialogueAction("quince",null,allocated_498,"...Lady Ophelia.")),null,null);

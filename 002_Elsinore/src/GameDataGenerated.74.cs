@@ -1,14 +1,14 @@
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 /// <summary>
 /// Generated scene interpreter: each Invoke_ method queues one scene as an ordered list of stage
 /// directions and dialogue, with branches chosen by holds() on story facts.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>
     /// The order of add calls is the playback order, and the branches and logic updates are
     /// resolved when this method runs.

@@ -1,7 +1,7 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -30,17 +30,17 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         // Both camera arguments are decimal literals cast to float, 1.2 and 1.0. The same pair is
         // used when the camera turns to Guildenstern later on.
         addStage(StageDirectionBlockType.Default, _stageApi.CameraFocusCharacter(new CharacterId("rosencrantz"), (float)1.2M, (float)1.0M));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "...")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: allocated_22, textArg4: "This can't truly be happening, can it?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "...")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: allocated_22, text: "This can't truly be happening, can it?")));
         addStage(StageDirectionBlockType.Default, _stageApi.MoveSneak(new CharacterId("guildenstern"), new StageMarkerId("guilda_hide")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_crouch")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I can hardly believe it.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "I can hardly believe it.")));
         // Sad music starts here and is set to M_Nothing before Guildenstern appears, so the
         // reveal's music change starts from silence.
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_No_Love_Lonely")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "What do I do now, Guilda?")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "For the first time, I don't know.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "What do I do now, Guilda?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "For the first time, I don't know.")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             // The outer test chooses whether Hamlet's exchange happens at all; each inner test
             // repeats the same query and queues a nop in its else branch, so each of Hamlet's
@@ -52,7 +52,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_0, actionIdArg3: allocated_1322, textArg4: "I'm sorry, Rosencrantz.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_0, voiceLine: allocated_1322, text: "I'm sorry, Rosencrantz.")));
             } else {
                 addNop();
             }
@@ -64,25 +64,25 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
             // Rosencrantz's reply sits inside the outer Hamlet block but outside the inner checks,
             // so it plays whenever the outer test passes, even if a later check fails. It is also
             // the only line in the block with a null clip.
-            addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: null, actionIdArg3: null, textArg4: "Oh. Hamlet.")));
+            addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: null, voiceLine: null, text: "Oh. Hamlet.")));
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I heard about Guildenstern. I came to find you.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_0, voiceLine: null, text: "I heard about Guildenstern. I came to find you.")));
             } else {
                 addNop();
             }
         }
         addStage(StageDirectionBlockType.Default, _stageApi.LookAtMarker(new CharacterId("rosencrantz"), new StageMarkerId("grave_3")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: allocated_189, textArg4: "Guilda, I—I know it's too late, but I—want to apologize.")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I was so cruel to you. And needlessly, at that.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: allocated_189, text: "Guilda, I—I know it's too late, but I—want to apologize.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "I was so cruel to you. And needlessly, at that.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "All you ever wanted was to bring some cheer to this ugly, worthless world.")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "There are few who would do such a thing. You were a rare soul.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "All you ever wanted was to bring some cheer to this ugly, worthless world.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "There are few who would do such a thing. You were a rare soul.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_denial")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: allocated_477, textArg4: "And I should never have discouraged you.")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I'd stop you at every turn, shout you down...")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_2, actionIdArg3: null, textArg4: "No. What am I saying? She can't hear me. It's pointless.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: allocated_477, text: "And I should never have discouraged you.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "I'd stop you at every turn, shout you down...")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_2, voiceLine: null, text: "No. What am I saying? She can't hear me. It's pointless.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I wish I'd said it before.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "I wish I'd said it before.")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
                 addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("hamlet"), new AnimParamId("am_shrug")));
@@ -90,19 +90,19 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_0, actionIdArg3: allocated_18, textArg4: "You know she would've forgiven you.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_0, voiceLine: allocated_18, text: "You know she would've forgiven you.")));
             } else {
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_0, actionIdArg3: null, textArg4: "She always knew you loved her regardless.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_0, voiceLine: null, text: "She always knew you loved her regardless.")));
             } else {
                 addNop();
             }
             // Rosencrantz's nod and reply are gated only by the outer check, so they follow
             // Hamlet's lines without their own observation test.
             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_nod")));
-            addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "I know you're right, Hamlet. And I was lucky.")));
+            addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "I know you're right, Hamlet. And I was lucky.")));
         }
         // Two-second pause after the mourning section, followed by silence and Rosencrantz
         // standing, before the reveal.
@@ -110,9 +110,9 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Nothing")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_neutral")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_stand")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: allocated_1323, textArg4: "I long thought myself fortunate to have two great friends in this world.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: allocated_1323, text: "I long thought myself fortunate to have two great friends in this world.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: null, textArg4: "How times change.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: null, text: "How times change.")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_stand")));
         // Guildenstern walks to the horatio_funeral marker, keeping her current rotation, to make
         // her entrance; the point and Rosencrantz's startled reaction follow in the queue.
@@ -129,7 +129,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         // The reveal music starts before Guildenstern's first line, so it is already playing when
         // she speaks.
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Donne_Guitar_Violin")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: allocated_1324, textArg4: "Surprise! I'm not dead, everyone!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: allocated_1324, text: "Surprise! I'm not dead, everyone!")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_stand")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             addStage(StageDirectionBlockType.No, _stageApi.LookAt(new CharacterId("hamlet"), new CharacterId("guildenstern")));
@@ -145,33 +145,33 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         }
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_step_back")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_shrug")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_48, actionIdArg3: allocated_402, textArg4: "Wait... where is everyone?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_48, voiceLine: allocated_402, text: "Wait... where is everyone?")));
         addStage(StageDirectionBlockType.Default, _stageApi.LookAtMarker(new CharacterId("guildenstern"), new StageMarkerId("ophelia_funeral")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_rub_brow")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_2, actionIdArg3: null, textArg4: "Did no one come? <i>Really?</i>")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_2, voiceLine: null, text: "Did no one come? <i>Really?</i>")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_2, actionIdArg3: null, textArg4: "...Not even <i>one</i> pity attendee?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_2, voiceLine: null, text: "...Not even <i>one</i> pity attendee?")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_neutral")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_126, actionIdArg3: allocated_1325, textArg4: "G-G-Guilda?!")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_126, voiceLine: allocated_1325, text: "G-G-Guilda?!")));
             } else {
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_126, actionIdArg3: null, textArg4: "More spirits!")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_126, voiceLine: null, text: "More spirits!")));
             } else {
                 addNop();
             }
         }
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_48, actionIdArg3: allocated_740, textArg4: "C-could it really be a ghost? No.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_48, voiceLine: allocated_740, text: "C-could it really be a ghost? No.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_stand")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_fold_arms")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_2, actionIdArg3: null, textArg4: "No. <i>This</i> one's flesh and blood.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_2, voiceLine: null, text: "No. <i>This</i> one's flesh and blood.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_hands_on_hips")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_neutral")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_48, actionIdArg3: allocated_617, textArg4: "I can't believe <i>no one</i> came to my funeral. I don't understand!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_48, voiceLine: allocated_617, text: "I can't believe <i>no one</i> came to my funeral. I don't understand!")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_stand")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
@@ -180,7 +180,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_28, actionIdArg3: allocated_85, textArg4: "This was... a prank?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_28, voiceLine: allocated_85, text: "This was... a prank?")));
             } else {
                 addNop();
             }
@@ -190,11 +190,11 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         // Tags this neutral pose "unfold". The shake-fist step below passes "unfold" in its string
         // array, so it is tied to this step. Renaming the tag on only one side breaks the link.
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_neutral")), FSharpOption<string>.Some("unfold"));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_2, actionIdArg3: allocated_85, textArg4: "Guilda, I'm going to <i>strangle</i> you.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_2, voiceLine: allocated_85, text: "Guilda, I'm going to <i>strangle</i> you.")));
         // Refers to the "unfold" tag set on Rosencrantz's neutral pose above; the null means this
         // step sets no tag of its own.
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("rosencrantz"), new AnimParamId("am_shake_fist")), null, new string[] { "unfold" });
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_2, actionIdArg3: allocated_414, textArg4: "How dare you—")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_2, voiceLine: allocated_414, text: "How dare you—")));
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
                 addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("hamlet"), new AnimParamId("am_shake_head")));
@@ -207,12 +207,12 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_28, actionIdArg3: null, textArg4: "You're an idiot.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_28, voiceLine: null, text: "You're an idiot.")));
             } else {
                 addNop();
             }
         }
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "rosencrantz", clipArg2: allocated_0, actionIdArg3: allocated_1326, textArg4: "How dare you be cruel like that? Ugh. I'm leaving.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "rosencrantz", emotion: allocated_0, voiceLine: allocated_1326, text: "How dare you be cruel like that? Ugh. I'm leaving.")));
         // The camera moves to Guildenstern before Rosencrantz runs off to the docks, so the exit
         // is framed from the one who stays behind.
         addStage(StageDirectionBlockType.Default, _stageApi.CameraFocusCharacter(new CharacterId("guildenstern"), (float)1.2M, (float)1.0M));
@@ -227,7 +227,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         }
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_48, actionIdArg3: allocated_1327, textArg4: "Rosie! Wait!")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_48, voiceLine: allocated_1327, text: "Rosie! Wait!")));
             } else {
                 addNop();
             }
@@ -237,7 +237,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
                 addNop();
             }
             if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "hamlet", clipArg2: allocated_28, actionIdArg3: null, textArg4: "Now you've <i>really</i> made a fool of yourself, Guildenstern.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "hamlet", emotion: allocated_28, voiceLine: null, text: "Now you've <i>really</i> made a fool of yourself, Guildenstern.")));
             } else {
                 addNop();
             }
@@ -255,53 +255,53 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Nothing")));
         addStage(StageDirectionBlockType.Default, _stageApi.Delay((float)3.0M));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_fold_arms")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_0, actionIdArg3: allocated_1328, textArg4: "This is definitely the worst funeral I've ever had.")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_0, actionIdArg3: null, textArg4: "Well. I suppose I really don't matter in the scheme of things, after all.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_0, voiceLine: allocated_1328, text: "This is definitely the worst funeral I've ever had.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_0, voiceLine: null, text: "Well. I suppose I really don't matter in the scheme of things, after all.")));
         // Ophelia walks up to Guildenstern here without any observation test, so she is part of
         // this scene whether or not Hamlet is there.
         addStage(StageDirectionBlockType.No, _stageApi.MoveToCharTalk(new CharacterId("ophelia"), new CharacterId("guildenstern")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_hang_head")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_neutral")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_0, actionIdArg3: null, textArg4: "Just a tragic side character in the play of life!")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_0, actionIdArg3: allocated_1329, textArg4: "A poor player who struts and frets her hour upon the stage... and then fakes her funeral, and <i>then</i> is heard no more.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_0, voiceLine: null, text: "Just a tragic side character in the play of life!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_0, voiceLine: allocated_1329, text: "A poor player who struts and frets her hour upon the stage... and then fakes her funeral, and <i>then</i> is heard no more.")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_shrug")));
         // Tags the stand pose "stand"; the body turn toward Ophelia on the next step names the
         // same tag, so the two steps are tied together and must keep the same string.
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_stand")), FSharpOption<string>.Some("stand"));
         addStage(StageDirectionBlockType.No, _stageApi.LookAtWithBody(new CharacterId("guildenstern"), new CharacterId("ophelia")), null, new string[] { "stand" });
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "ophelia", clipArg2: allocated_0, actionIdArg3: allocated_763, textArg4: "But Guilda—pranks aside, your funeral was attended by those who truly love you. Isn't that enough?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "ophelia", emotion: allocated_0, voiceLine: allocated_763, text: "But Guilda—pranks aside, your funeral was attended by those who truly love you. Isn't that enough?")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_enough")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_2, actionIdArg3: allocated_85, textArg4: "<i>Love</i> me? Love is overrated. I want fame! I want entire harems full of fanatic admirers!")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_2, actionIdArg3: null, textArg4: "I want a monument with my name on it! First <i>and</i> last. 'Lady Gu—'... Wait a minute. What <i>is</i> my first name?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_2, voiceLine: allocated_85, text: "<i>Love</i> me? Love is overrated. I want fame! I want entire harems full of fanatic admirers!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_2, voiceLine: null, text: "I want a monument with my name on it! First <i>and</i> last. 'Lady Gu—'... Wait a minute. What <i>is</i> my first name?")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_rub_brow")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_48, actionIdArg3: allocated_89, textArg4: "Oh, my God. Ophelia, what is my full name? <i>That's</i> how little I matter in the cosmic plan! I don't even have a first name!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_48, voiceLine: allocated_89, text: "Oh, my God. Ophelia, what is my full name? <i>That's</i> how little I matter in the cosmic plan! I don't even have a first name!")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_shake_head")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_48, actionIdArg3: null, textArg4: "Is anything real anymore?!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_48, voiceLine: null, text: "Is anything real anymore?!")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_shrug")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "ophelia", clipArg2: allocated_2, actionIdArg3: allocated_411, textArg4: "Er. You might be overthinking this a <i>small</i> amount, Guilda.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "ophelia", emotion: allocated_2, voiceLine: allocated_411, text: "Er. You might be overthinking this a <i>small</i> amount, Guilda.")));
         addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_neutral")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_48, actionIdArg3: null, textArg4: "Phew. You're right. I just need to relax. See, this is why I keep you around.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_48, voiceLine: null, text: "Phew. You're right. I just need to relax. See, this is why I keep you around.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_think")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: null, actionIdArg3: allocated_12, textArg4: "Hmm. You know...")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: null, voiceLine: allocated_12, text: "Hmm. You know...")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_neutral")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "Perhaps this is a blessing in disguise. I think we should do something to celebrate!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "Perhaps this is a blessing in disguise. I think we should do something to celebrate!")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_nod")));
         // The same music state as the reveal comes back for the party idea, and is set to
         // M_Nothing again after Ophelia's retort.
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Donne_Guitar_Violin")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_theatrical1")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: allocated_1330, textArg4: "Yes... how about a party to celebrate my total uselessness to the world?")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "The opposite of a funeral! A tribute to nothing important, and those who fall under that label!")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "I'll plan it. We'll have it... er... in the woods. Of course.")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "<i>All</i> good liquor-fueled binges start in the woods somewhere.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: allocated_1330, text: "Yes... how about a party to celebrate my total uselessness to the world?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "The opposite of a funeral! A tribute to nothing important, and those who fall under that label!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "I'll plan it. We'll have it... er... in the woods. Of course.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "<i>All</i> good liquor-fueled binges start in the woods somewhere.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_stand")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "And you're invited, Ophelia! Who's less important than you, after all?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "And you're invited, Ophelia! Who's less important than you, after all?")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_fold_arms")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "ophelia", clipArg2: allocated_2, actionIdArg3: allocated_22, textArg4: "I resent that.")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "ophelia", emotion: allocated_2, voiceLine: allocated_22, text: "I resent that.")));
         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("guildenstern"), new AnimParamId("am_big_laugh")));
         addStage(StageDirectionBlockType.Default, _stageApi.PlayMusic(new MusicStateId("M_Nothing")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: allocated_1331, textArg4: "Ooh, bit touchy, are we?")));
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(idArg1: "guildenstern", clipArg2: allocated_1, actionIdArg3: null, textArg4: "Once we've all recognized our own worldly unimportance—well—acknowledging the problem is the first step in fixing it!")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: allocated_1331, text: "Ooh, bit touchy, are we?")));
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction(character: "guildenstern", emotion: allocated_1, voiceLine: null, text: "Once we've all recognized our own worldly unimportance—well—acknowledging the problem is the first step in fixing it!")));
         // Set only when Hamlet watched, so later scenes can tell whether he saw the prank
         // revealed.
         if (_scriptApi.IsCharacterObserving(new CharacterId("hamlet"))) {

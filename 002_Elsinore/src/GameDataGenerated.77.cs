@@ -1,6 +1,6 @@
 using Elsinore.Game;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 

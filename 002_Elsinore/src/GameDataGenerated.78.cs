@@ -2,9 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Ast.Declarative;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
@@ -13,16 +12,7 @@ using Elsinore.Game;
 /// Each Invoke method queues stage directions and dialogue in call order, then records story facts
 /// by number. Reordering calls changes what the player sees and when facts become true.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_42;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_136;
-    private FSharpOption<string> allocated_457;
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     private CompiledCnf allocated_1345;
     /// <summary>
     /// Hide, flee and stalk reactions each end by asserting their own fact, which later events can

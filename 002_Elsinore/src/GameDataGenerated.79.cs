@@ -4,9 +4,9 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.RuntimeAction;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 using Elsinore.Game;
 
@@ -552,10 +552,10 @@ public void Invoke_Spine_OpheliaHamletStarter__SC_SPINE_OpheliaHamletStarter__0(
                                     // Two red pulses, each a 0.2-second fade to red and a
                                     // 0.6-second fade back. That makes 0.8 seconds per pulse and
                                     // 1.6 seconds for both.
-                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
-                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Red, 0.2f), FSharpOption<string>.None, null);
-                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Red, 0.6f), FSharpOption<string>.None, null);
+                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
+                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeTo(FadeColor.Pain, 0.2f), FSharpOption<string>.None, null);
+                                    this.addStage(StageDirectionBlockType.Default, this._stageApi.FadeFrom(FadeColor.Pain, 0.6f), FSharpOption<string>.None, null);
                                     this.addDialogue(NewDialogue(new DialogueAction("ophelia", allocated_0, allocated_1364, "Ugh. My head feels strange.")), FSharpOption<string>.None, null);
                                     this.addStage(StageDirectionBlockType.No, this._stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_neutral")), FSharpOption<string>.None, null);
                                     this.addDialogue(NewDialogue(new DialogueAction("ophelia", allocated_0, FSharpOption<string>.None, "That <b>dream</b> seemed so real.")), FSharpOption<string>.None, null);

@@ -1,7 +1,7 @@
 using Obbevo;
 using Elsinore.Game;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   /// <summary>
@@ -9,37 +9,18 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
   /// Any of them that is never assigned therefore passes "no value" into each DialogueAction slot
   /// it fills.
   /// </summary>
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_0 = null;
   /// <summary>
   /// Only the first "__1" slot of claudius' "Now, now" line reads this field. In the embedded
   /// source comment, that slot is $loweredline_3553_$$__1.
   /// </summary>
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_1 = null;
   /// <summary>
   /// Only gertrude's "Are you sure he wasn't invited in?" line reads this field.
   /// </summary>
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_2 = null;
   /// <summary>
   /// Per the embedded source comment, the "__0" field is not tied to one line. The source names it
   /// with different prefixes, $loweredline_3553_ and $loweredline_3676_, so lines from separate
   /// source positions resolve to this one field. Editing it affects every such line.
   /// </summary>
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_13 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_22 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_28 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_42 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_56 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_67 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_85 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_108 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_136 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_166 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_216 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_262 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_344 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_361 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_651 = null;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_1364 = null;
   private Microsoft.FSharp.Core.FSharpOption<string> allocated_1405 = null;
   private Microsoft.FSharp.Core.FSharpOption<string> allocated_1406 = null;
   /// <summary>

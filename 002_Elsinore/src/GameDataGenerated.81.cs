@@ -3,23 +3,13 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// A field that is null reaches DialogueAction the same as the explicit null casts in the
     /// calls.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_25;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_262;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_305;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_344;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_626;
     /// <summary>
     /// The CompiledCnf fields are conditions tested with holds. The FSharpOption string fields are
     /// optional values passed into dialogue actions.
     /// </summary>
     private Obbevo.CompiledCnf allocated_1395;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1409;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1410;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1411;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1412;
     private Obbevo.CompiledCnf allocated_1413;
     private Obbevo.CompiledCnf allocated_1414;
     private Obbevo.CompiledCnf allocated_1415;

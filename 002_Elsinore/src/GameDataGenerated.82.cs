@@ -1,5 +1,5 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
@@ -8,19 +8,8 @@ using Microsoft.FSharp.Collections;
 /// method only queues actions through the base, so the order of the add calls is the order in which
 /// lines and stage directions are queued.
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_13;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_48;
-    private Obbevo.CompiledCnf allocated_73;
-    private FSharpOption<string> allocated_85;
-    private FSharpOption<string> allocated_126;
-    private FSharpOption<string> allocated_331;
     private Obbevo.CompiledCnf allocated_1444;
     private Obbevo.CompiledCnf allocated_1445;
     private Obbevo.CompiledCnf allocated_1446;

@@ -4,17 +4,9 @@ using Microsoft.FSharp.Core;
 
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Shared;
-using Obbevo.Scripting.NuConsole.Output;
-using Obbevo.Scripting.NuConsole.Types;
-using Obbevo.Scripting.NuConsole;
-using Obbevo.Scripting.Runtime;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 
-using Elsinore.Common;
-using Elsinore.Runtime;
-using Elsinore.Runtime.Data;
 using Elsinore.Game;
 
 using UnityEngine;
@@ -22,22 +14,12 @@ using UnityEngine;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 
-private FSharpOption<String> allocated_0;
-private FSharpOption<String> allocated_28;
-private FSharpOption<String> allocated_48;
-private FSharpOption<String> allocated_50;
-private FSharpOption<String> allocated_85;
-private FSharpOption<String> allocated_126;
-private FSharpOption<String> allocated_262;
-private FSharpOption<String> allocated_361;
-private FSharpOption<String> allocated_521;
 private FSharpOption<String> allocated_583;
 private FSharpOption<String> allocated_1465;
 private FSharpOption<String> allocated_1466;
 private FSharpOption<String> allocated_1467;
 private FSharpOption<String> allocated_1468;
 private FSharpOption<String> allocated_1469;
-private FSharpOption<String> allocated_1470;
 private CompiledCnf allocated_1471;
 
 

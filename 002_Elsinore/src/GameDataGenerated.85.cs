@@ -1,24 +1,12 @@
 using System;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-  private FSharpOption<string> allocated_0;
-  private FSharpOption<string> allocated_12;
-  private FSharpOption<string> allocated_14;
-  private FSharpOption<string> allocated_17;
-  private FSharpOption<string> allocated_22;
-  private FSharpOption<string> allocated_36;
-  private FSharpOption<string> allocated_47;
-  private FSharpOption<string> allocated_105;
-  private FSharpOption<string> allocated_148;
-  private FSharpOption<string> allocated_210;
   private FSharpOption<string> allocated_488;
-  private FSharpOption<string> allocated_637;
-  private FSharpOption<string> allocated_1473;
   private FSharpOption<string> allocated_1489;
   private FSharpOption<string> allocated_1490;
   /// <summary>

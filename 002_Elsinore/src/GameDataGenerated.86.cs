@@ -1,29 +1,17 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 using static Obbevo.Scripting.RuntimeAction;
 using static Microsoft.FSharp.Core.FSharpOption<string>;
-public class GameDataGenerated : 
+public partial class GameDataGenerated : 
     GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
   /// <summary>
   /// These option fields are passed as extra dialogue data. Nothing in this file assigns them, so
   /// each one holds whatever the base class or other code sets it to.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_12;
-  FSharpOption<string> allocated_13;
-  FSharpOption<string> allocated_28;
-  FSharpOption<string> allocated_85;
-  FSharpOption<string> allocated_108;
-  FSharpOption<string> allocated_184;
-  FSharpOption<string> allocated_195;
-  FSharpOption<string> allocated_262;
-  FSharpOption<string> allocated_331;
   FSharpOption<string> allocated_517;
   FSharpOption<string> allocated_1491;
   FSharpOption<string> allocated_1492;

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
@@ -13,18 +13,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// These option fields are passed as the second argument of DialogueAction, and the lines below
     /// use them in place of null on some dialogue lines.
     /// </summary>
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_15;
     /// <summary>
     /// The CompiledCnf fields are only read through holds(), which picks the staging or dialogue
     /// branch from earlier story state.
     /// </summary>
-    CompiledCnf allocated_283;
-    CompiledCnf allocated_625;
-    CompiledCnf allocated_1500;
-    CompiledCnf allocated_1501;
     CompiledCnf allocated_1502;
     /// <summary>
     /// Sets up the Night 2 closing section. It fades to black, resets the hall, returns everyone

@@ -1,8 +1,8 @@
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi,Elsinore.Game.IStageDirectionApi>
 {
@@ -11,17 +11,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
 	/// A field that is never assigned holds null, which is the runtime form of an F# None option.
 	/// Any that are not assigned before the scene runs therefore behave as None.
 	/// </summary>
-	FSharpOption<string> allocated_0;
-	FSharpOption<string> allocated_1;
-	FSharpOption<string> allocated_48;
-	FSharpOption<string> allocated_108;
-	FSharpOption<string> allocated_136;
-	FSharpOption<string> allocated_164;
 	FSharpOption<string> allocated_259;
-	FSharpOption<string> allocated_330;
-	FSharpOption<string> allocated_1260;
-	FSharpOption<string> allocated_1455;
-	FSharpOption<string> allocated_1465;
 	FSharpOption<string> allocated_1503;
 	FSharpOption<string> allocated_1504;
 	FSharpOption<string> allocated_1505;

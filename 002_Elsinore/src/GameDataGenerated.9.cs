@@ -1,38 +1,19 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.RuntimeAction;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_11;
-    FSharpOption<string> allocated_13;
-    FSharpOption<string> allocated_22;
-    CompiledCnf allocated_24;
-    FSharpOption<string> allocated_28;
-    FSharpOption<string> allocated_41;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_49;
-    FSharpOption<string> allocated_78;
-    FSharpOption<string> allocated_117;
-    FSharpOption<string> allocated_124;
-    FSharpOption<string> allocated_125;
-    FSharpOption<string> allocated_126;
     FSharpOption<string> allocated_127;
     CompiledCnf allocated_128;
-    CompiledCnf allocated_129;
     CompiledCnf allocated_130;
     CompiledCnf allocated_131;
     CompiledCnf allocated_132;
     CompiledCnf allocated_133;
-    CompiledCnf allocated_134;
     FSharpOption<string> allocated_135;
-    FSharpOption<string> allocated_136;
     /// <summary>
     /// Plays the prince's ghost scene: saves both characters' state, frames the prince, branches on
     /// story conditions, then restores both. Stage and dialogue calls are queued in call order, so

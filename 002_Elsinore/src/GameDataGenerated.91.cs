@@ -2,21 +2,13 @@ using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated
 :
     GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_67;
-    private FSharpOption<string> allocated_102;
-    private FSharpOption<string> allocated_108;
-    private CompiledCnf allocated_150;
-    private FSharpOption<string> allocated_268;
-    private FSharpOption<string> allocated_1455;
     private FSharpOption<string> allocated_1521;
     private FSharpOption<string> allocated_1522;
     private FSharpOption<string> allocated_1523;

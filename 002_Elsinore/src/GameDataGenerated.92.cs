@@ -1,20 +1,9 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_102;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_114;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_237;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_259;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_344;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1455;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1457;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1527;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1528;

@@ -3,16 +3,6 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_15;
-    private FSharpOption<string> allocated_22;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_126;
-    private FSharpOption<string> allocated_416;
-    private FSharpOption<string> allocated_423;
-    private FSharpOption<string> allocated_477;
     private FSharpOption<string> allocated_1317;
     private Obbevo.CompiledCnf allocated_1536;
     private FSharpOption<string> allocated_1537;

@@ -1,34 +1,12 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_15;
-    private FSharpOption<string> allocated_28;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_126;
-    private FSharpOption<string> allocated_195;
-    private FSharpOption<string> allocated_391;
-    private FSharpOption<string> allocated_416;
-    private FSharpOption<string> allocated_447;
-    private FSharpOption<string> allocated_1512;
-    private FSharpOption<string> allocated_1539;
-    private FSharpOption<string> allocated_1540;
-    private FSharpOption<string> allocated_1541;
-    private FSharpOption<string> allocated_1542;
-    private FSharpOption<string> allocated_1543;
-    private FSharpOption<string> allocated_1544;
-    private CompiledCnf allocated_1545;
-    private FSharpOption<string> allocated_1551;
-    private CompiledCnf allocated_1552;
-    private FSharpOption<string> allocated_1553;
-    private FSharpOption<string> allocated_1554;
 
     public void Invoke_Spine_HamletAndGertrude_PlusBernardo__SC_SPINE_HamletAndGertrude_PlusBernardo__0()
     {

@@ -1,40 +1,17 @@
 using Microsoft.FSharp.Core;
 using CharacterId = Elsinore.Game.CharacterId;
 using RoomId = Elsinore.Game.RoomId;
-using HotspotId = Elsinore.Game.HotspotId;
-using IdentityId = Elsinore.Game.IdentityId;
-using IEvidenceInstanceData = Elsinore.Game.IEvidenceInstanceData;
-using IEvidenceReferenceData = Elsinore.Game.IEvidenceReferenceData;
-using IThoughtInstanceData = Elsinore.Game.IThoughtInstanceData;
-using IThoughtReferenceData = Elsinore.Game.IThoughtReferenceData;
 using PEventId = Elsinore.Game.PEventId;
-using SEventId = Elsinore.Game.SEventId;
-using CEventId = Elsinore.Game.CEventId;
-using FormalCause = Elsinore.Game.FormalCause;
-using EvidenceCollectionId = Elsinore.Game.EvidenceCollectionId;
-using ThoughtCollectionId = Elsinore.Game.ThoughtCollectionId;
 using AnimParamId = Elsinore.Game.AnimParamId;
-using HotspotState = Elsinore.Game.HotspotState;
-using PuzzleId = Elsinore.Game.PuzzleId;
-using PuzzleState = Elsinore.Game.PuzzleState;
-using SourceReference = Elsinore.Game.SourceReference;
-using PreConstraint = Elsinore.Game.PreConstraint;
 
 public partial class GameDataGenerated :
   Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_85;
-  FSharpOption<string> allocated_106;
-  FSharpOption<string> allocated_160;
-  FSharpOption<string> allocated_207;
   /// <summary>
   /// allocated_335 and allocated_1565 are CompiledCnf conditions tested with holds. The
   /// FSharpOption&lt;string&gt; fields are passed into dialogue actions.
   /// </summary>
   Obbevo.CompiledCnf allocated_335;
-  FSharpOption<string> allocated_416;
-  FSharpOption<string> allocated_492;
   Obbevo.CompiledCnf allocated_1565;
 
   /// <summary>

@@ -1,42 +1,19 @@
 using System;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using DP = Obbevo.RandomRef.DiceResult;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using DialogueAction = Obbevo.Scripting.DialogueAction;
 using StageAction = Obbevo.Scripting.StageAction;
-using ParkourAction = Obbevo.Scripting.ParkourAction;
-using InteractAction = Obbevo.Scripting.InteractAction;
-using ReactionAction = Obbevo.Scripting.ReactionAction;
-using DialogueConfigUpdate = Obbevo.Scripting.DialogueConfigUpdate;
-using HudUpdate = Obbevo.Scripting.HudUpdate;
-using InventoryUpdate = Obbevo.Scripting.InventoryUpdate;
-using ScriptUtils = Obbevo.Scripting.ScriptUtils;
 
 public partial class GameDataGenerated:GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-   private FSharpOption<String> allocated_0;
-   private FSharpOption<String> allocated_2;
-   private FSharpOption<String> allocated_12;
-   private FSharpOption<String> allocated_14;
-   private FSharpOption<String> allocated_15;
-   private FSharpOption<String> allocated_17;
-   private FSharpOption<String> allocated_37;
-   private FSharpOption<String> allocated_78;
-   private FSharpOption<String> allocated_85;
-   private FSharpOption<String> allocated_126;
-   private FSharpOption<String> allocated_148;
-   private FSharpOption<String> allocated_210;
-   private FSharpOption<String> allocated_477;
    private FSharpOption<String> allocated_482;
    private FSharpOption<String> allocated_1291;
-   private FSharpOption<String> allocated_1363;
    private FSharpOption<String> allocated_1452;
    private FSharpOption<String> allocated_1486;
-   private CompiledCnf allocated_1545;
    private FSharpOption<String> allocated_1566;
    private FSharpOption<String> allocated_1567;
    private FSharpOption<String> allocated_1568;

@@ -1,18 +1,12 @@
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using Obbevo.Scripting;
 using static Obbevo.Scripting.RuntimeAction;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 
-  private FSharpOption<string> allocated_12;
-  private FSharpOption<string> allocated_22;
-  private FSharpOption<string> allocated_67;
-  private FSharpOption<string> allocated_423;
-  private FSharpOption<string> allocated_637;
-  private FSharpOption<string> allocated_743;
 
   /// <summary>
   /// First section of the confrontation: queues Brit's opening line, re-arms "$section1" as a

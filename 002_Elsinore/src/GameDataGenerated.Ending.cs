@@ -1,5 +1,5 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 using RuntimeAction = Obbevo.Scripting.RuntimeAction;
 
@@ -182,7 +182,7 @@ partial class GameDataGenerated
 			// The white fade-in is queued as a Default block and the clear fade as a No block, so
 			// the clear fade runs alongside the looks that follow instead of waiting for them.
 			addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.White, 3), null);
-			addStage(StageDirectionBlockType.No, _stageApi.FadeTo(FadeColor.Clear, 5), null);
+			addStage(StageDirectionBlockType.No, _stageApi.FadeTo(FadeColor.Black, 5), null);
 			if (_scriptApi.IsCharacterObserving(new CharacterId("guildenstern")))
 			{
 				addStage(StageDirectionBlockType.No, _stageApi.LookAt(new CharacterId("guildenstern"), new CharacterId("ophelia")), null);
@@ -910,7 +910,7 @@ partial class GameDataGenerated
 				addNop(null);
 			}
 			addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.Black, 0.5f), null);
-			addStage(StageDirectionBlockType.No, _stageApi.FadeTo(FadeColor.Clear, 1), null);
+			addStage(StageDirectionBlockType.No, _stageApi.FadeTo(FadeColor.Black, 1), null);
 			// Ophelia's startled animation and Quince's "Not so fast" assume Quince is observing.
 			// If he is not, her "Quince!" line still plays because it is not guarded.
 			addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_startled")), null);

@@ -1,5 +1,5 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 public partial class GameDataGenerated {
@@ -22,14 +22,14 @@ public partial class GameDataGenerated {
         // This pause is closed by the resume on line 33. Both must stay, or the world stays paused
         // after the death.
         addStage(_stageApi.PlaySound2D(new SoundEventId("Quince_Pause_World")));
-        addStage(StageDirectionBlockType.No, _stageApi.LookAtWithBody(new CharacterId("marcellus"), new CharacterId("ophelia")), tag:"facing");
-        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", anim:null, voice:null, "<i>Exit MARCELLUS.</i>")));
+        addStage(StageDirectionBlockType.No, _stageApi.LookAtWithBody(new CharacterId("marcellus"), new CharacterId("ophelia")), label:"facing");
+        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", emotion:null, voiceLine:null, "<i>Exit MARCELLUS.</i>")));
         // The music change is placed before the choke and death animations so it is already
         // playing when the kill begins.
         addStage(_stageApi.PlayMusic(new MusicStateId("M_Nothing")));
         // The "facing" tag links this stage to the LookAtWithBody stage tagged on line 22.
         // Renaming or removing either tag breaks that link.
-        addStage(_stageApi.Play(new CharacterId("marcellus"), new AnimParamId("am_choke_supernatural")), "facing");
+        addStage(StageDirectionBlockType.Default, _stageApi.Play(new CharacterId("marcellus"), new AnimParamId("am_choke_supernatural")), null, new[] { "facing" });
         addStage(_stageApi.Play(new CharacterId("marcellus"), new AnimParamId("am_death_supernatural")));
         // Marcellus's saved pre-scene state is cleared here, after the death animations and before
         // the kill call and PostCharacterDeath. Yet line 211 still restores it, so keep this order
@@ -54,37 +54,37 @@ public partial class GameDataGenerated {
         // said.
         if (!holds(allocated_670) && _scriptApi.IsCharacterHere(new CharacterId("othello"))) {
             if (holds(allocated_671)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("othello", allocated_0, voice:null, "What on <i>earth?</i>")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("othello", allocated_0, voiceLine:null, "What on <i>earth?</i>")));
             }
             assertLogic(697);
         }
         if (!holds(allocated_672) && _scriptApi.IsCharacterHere(new CharacterId("guildenstern"))) {
             if (holds(allocated_673)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("guildenstern", allocated_48, voice:null, "Ugh—Waaah! What's happening?!")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("guildenstern", allocated_48, voiceLine:null, "Ugh—Waaah! What's happening?!")));
             }
             assertLogic(377);
         }
         if (!holds(allocated_674) && _scriptApi.IsCharacterHere(new CharacterId("rosencrantz"))) {
             if (holds(allocated_675)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("rosencrantz", anim:null, voice:null, "This cannot be real.")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("rosencrantz", emotion:null, voiceLine:null, "This cannot be real.")));
             }
             assertLogic(853);
         }
         if (!holds(allocated_676) && _scriptApi.IsCharacterHere(new CharacterId("horatio"))) {
             if (holds(allocated_677)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", allocated_178, voice:null, "What <i>was</i> that? O-oh...")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", allocated_178, voiceLine:null, "What <i>was</i> that? O-oh...")));
             }
             assertLogic(480);
         }
         if (!holds(allocated_678) && _scriptApi.IsCharacterHere(new CharacterId("irma"))) {
             if (holds(allocated_679)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("irma", allocated_178, voice:null, "Ophelia? Did—did <i>you</i> do that?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("irma", allocated_178, voiceLine:null, "Ophelia? Did—did <i>you</i> do that?")));
             }
             assertLogic(505);
         }
         if (!holds(allocated_680) && _scriptApi.IsCharacterHere(new CharacterId("brit"))) {
             if (holds(allocated_681)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("brit", allocated_178, voice:null, "What have you done, Ophelia? What <i>was that</i>?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("brit", allocated_178, voiceLine:null, "What have you done, Ophelia? What <i>was that</i>?")));
             }
             assertLogic(219);
         }
@@ -92,19 +92,19 @@ public partial class GameDataGenerated {
         // Keep this block after the kill so the check sees the state that call leaves behind.
         if (!holds(allocated_682) && _scriptApi.IsCharacterHere(new CharacterId("marcellus"))) {
             if (holds(allocated_683)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("marcellus", anim:null, voice:null, "Oy! I-is—wos that—what just—Ophelia?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("marcellus", emotion:null, voiceLine:null, "Oy! I-is—wos that—what just—Ophelia?")));
             }
             assertLogic(568);
         }
         if (!holds(allocated_684) && _scriptApi.IsCharacterHere(new CharacterId("bernardo"))) {
             if (holds(allocated_685)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("bernardo", allocated_48, voice:null, "What in God's name...")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("bernardo", allocated_48, voiceLine:null, "What in God's name...")));
             }
             assertLogic(172);
         }
         if (!holds(allocated_686) && _scriptApi.IsCharacterHere(new CharacterId("laertes"))) {
             if (holds(allocated_687)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("laertes", anim:null, voice:null, "Ophelia? What <b>was</b> that? What did you <b>do?</b>")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("laertes", emotion:null, voiceLine:null, "Ophelia? What <b>was</b> that? What did you <b>do?</b>")));
             }
             assertLogic(543);
         }
@@ -112,21 +112,21 @@ public partial class GameDataGenerated {
             if (holds(allocated_689)) {
                 // Gertrude and Hamlet each speak two lines, added in order under one flag, so they
                 // always appear together.
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_48, voice:null, "W-what?")));
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_15, voice:null, "What am I <i>seeing?</i> Ophelia...?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_48, voiceLine:null, "W-what?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", allocated_15, voiceLine:null, "What am I <i>seeing?</i> Ophelia...?")));
             }
             assertLogic(309);
         }
         if (!holds(allocated_690) && _scriptApi.IsCharacterHere(new CharacterId("claudius"))) {
             if (holds(allocated_691)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("claudius", anim:null, voice:null, "What is this? What's happening?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("claudius", emotion:null, voiceLine:null, "What is this? What's happening?")));
             }
             assertLogic(257);
         }
         if (!holds(allocated_692) && _scriptApi.IsCharacterHere(new CharacterId("hamlet"))) {
             if (holds(allocated_693)) {
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("hamlet", allocated_178, voice:null, "Ophelia? You're... some kind of...")));
-                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("hamlet", allocated_178, voice:null, "No. What <b>are</b> you?")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("hamlet", allocated_178, voiceLine:null, "Ophelia? You're... some kind of...")));
+                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("hamlet", allocated_178, voiceLine:null, "No. What <b>are</b> you?")));
             }
             assertLogic(419);
         }
@@ -135,9 +135,9 @@ public partial class GameDataGenerated {
                 // Polonius's reaction uses a second flag to choose between two lines. The outer
                 // flag still decides whether he speaks at all.
                 if (holds(allocated_696)) {
-                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("polonius", allocated_178, voice:null, "Oh god. <i>It's true.</i>")));
+                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("polonius", allocated_178, voiceLine:null, "Oh god. <i>It's true.</i>")));
                 } else {
-                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("polonius", allocated_178, voice:null, "O-Ophelia?")));
+                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("polonius", allocated_178, voiceLine:null, "O-Ophelia?")));
                 }
             }
             assertLogic(744);
@@ -148,10 +148,10 @@ public partial class GameDataGenerated {
         if (holds(allocated_697)) {
             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_rub_brow")));
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_48, allocated_89, "What? What just...")));
-            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "That was <i>me?</i> I did <i>that?</i>")));
+            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "That was <i>me?</i> I did <i>that?</i>")));
             addStage(_stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_neutral")));
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_28, allocated_85, "Quince tricked me, again. This isn't a gift. This is something horrifying.")));
-            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "I shouldn't use this. I should just reset this world and leave. I can't stay here.")));
+            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "I shouldn't use this. I should just reset this world and leave. I can't stay here.")));
             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_denial")));
             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_28, allocated_661, "I'm... I'm not a killer. I'm not like <i>him.</i>")));
             // This assertion is recorded only when the player is attending. The dialogue above is
@@ -163,9 +163,9 @@ public partial class GameDataGenerated {
             if (holds(allocated_698)) {
                 // The two outcomes of one coin flip choose between two lines of the same tone.
                 if (_scriptApi.FlipCoin()) {
-                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "This is evil, this power.")));
+                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "This is evil, this power.")));
                 } else {
-                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "It doesn't matter if they'll return in the next world. This is wrong.")));
+                    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "It doesn't matter if they'll return in the next world. This is wrong.")));
                 }
             } else {
                 if (holds(allocated_699)) {
@@ -175,19 +175,19 @@ public partial class GameDataGenerated {
                     if (_scriptApi.FlipCoin()) {
                         if (_scriptApi.FlipCoin()) {
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_shrug")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "It's almost like a little game. Watch them run, seek them out—")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "It's almost like a little game. Watch them run, seek them out—")));
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_rub_brow")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_15, voice:null, "No. What am I <i>saying?</i>")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_15, voiceLine:null, "No. What am I <i>saying?</i>")));
                         } else {
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_fold_arms")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voice:null, "Why do I continue this? I could stop. I <i>ought</i> to stop. I could reset this world.")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_0, voiceLine:null, "Why do I continue this? I could stop. I <i>ought</i> to stop. I could reset this world.")));
                         }
                     } else {
                         if (_scriptApi.FlipCoin()) {
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", anim:null, voice:null, "...")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", emotion:null, voiceLine:null, "...")));
                         } else {
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_think")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", anim:null, allocated_662, "It's so easy. They don't even feel real.")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", emotion:null, allocated_662, "It's so easy. They don't even feel real.")));
                         }
                     }
                 } else {
@@ -198,24 +198,24 @@ public partial class GameDataGenerated {
                         // The last three lines say she can revive the dead at will. The branch
                         // itself never touches Marcellus's state, because the restore at the end
                         // does that.
-                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "This is sort of fun, in a sick way, isn't it? A way to play with them.")));
+                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "This is sort of fun, in a sick way, isn't it? A way to play with them.")));
                         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_neutral")));
-                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "Besides, I can revive them any time I like. They won't remember a thing.")));
+                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "Besides, I can revive them any time I like. They won't remember a thing.")));
                     } else {
                         if (holds(allocated_701)) {
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_fold_arms")));
                             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, allocated_108, "They all looked down on me. I was just some nothing girl to them.")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "Perhaps now I desire their fear. Crave it.")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "Perhaps now I desire their fear. Crave it.")));
                             addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_think")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "Or—perhaps this is merely a tool I can use to amuse myself.")));
-                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "Either way, I <i>clearly</i> have no desire to give it up.")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "Or—perhaps this is merely a tool I can use to amuse myself.")));
+                            addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "Either way, I <i>clearly</i> have no desire to give it up.")));
                             addStage(_stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_neutral")));
                             // The am_neutral stage on line 173 has no block type, unlike the
                             // gestures before it. Keep it directly before this final line.
                             addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, allocated_663, "What's done cannot be undone.")));
                         } else {
                             if (holds(allocated_702)) {
-                                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", anim:null, voice:null, "...")));
+                                addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", emotion:null, voiceLine:null, "...")));
                                 addStage(_stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_bury_head")));
                                 addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_41, allocated_664, "I think something must have gone a bit broken in my head. Hee, hee...")));
                                 addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, allocated_665, "Every time I kill one, I feel the strangest sense of satisfaction.")));
@@ -238,10 +238,10 @@ public partial class GameDataGenerated {
                                 } else {
                                     if (_scriptApi.FlipCoin()) {
                                         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_think")));
-                                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voice:null, "...")));
+                                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", allocated_1, voiceLine:null, "...")));
                                     } else {
                                         addStage(StageDirectionBlockType.No, _stageApi.Play(new CharacterId("ophelia"), new AnimParamId("am_nod")));
-                                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", anim:null, allocated_669, "Yes. Die.")));
+                                        addDialogue(RuntimeAction.NewDialogue(new DialogueAction("ophelia", emotion:null, allocated_669, "Yes. Die.")));
                                     }
                                 }
                             }

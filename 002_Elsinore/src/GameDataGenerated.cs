@@ -2,7 +2,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
 
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated
     : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
@@ -11,7 +11,6 @@ public partial class GameDataGenerated
     /// Every line in this class passes this field as the second DialogueAction argument; none of
     /// these methods assign it.
     /// </summary>
-    private FSharpOption<string> allocated_0;
 
     /// <summary>
     /// Scene for a female character who is too upset to talk. It reuses the "brit" ids and the same

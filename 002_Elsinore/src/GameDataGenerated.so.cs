@@ -2,7 +2,6 @@ public partial class GameDataGenerated
     : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase
     <Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
     /// <summary>
     /// Queues one whole scene: stage directions, dialogue lines and music cues go into the base
     /// class's queue in the order they should play. It then writes the outcome as logic facts.
@@ -377,31 +376,4 @@ public partial class GameDataGenerated
         }
     }
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_47;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_98;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_109;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_189;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_216;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_271;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_326;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_416;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_615;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_616;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_708;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_726;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_728;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_778;
-    private Obbevo.CompiledCnf allocated_1608;
-    private Obbevo.CompiledCnf allocated_1609;
-    private Obbevo.CompiledCnf allocated_1610;
-    private Obbevo.GroundAtom allocated_1611;
-    private Obbevo.GroundAtom allocated_1612;
-    private Obbevo.GroundAtom allocated_1613;
 }

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 /// <summary>
@@ -13,21 +13,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// Optional string values shared by the dialogue lines; the same field is reused across many
     /// lines, so changing one value changes every line that passes it.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_36;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_49;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_105;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_117;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_256;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_411;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_415;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_423;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_632;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_753;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1259;

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 using static Obbevo.Scripting.RuntimeAction;
 
@@ -540,7 +540,7 @@ public partial class GameDataGenerated
                      _stageApi.FadeFrom(FadeColor.White, 3F), null, null);
 
             addStage(StageDirectionBlockType.No,
-                     _stageApi.FadeTo(FadeColor.Gray, 5F), null, null);
+                     _stageApi.FadeTo(FadeColor.Black, 5F), null, null);
 
             addStage(StageDirectionBlockType.No,
                      _stageApi.LookAt(new CharacterId("guildenstern"),

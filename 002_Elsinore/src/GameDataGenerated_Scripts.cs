@@ -1,36 +1,14 @@
 using Elsinore.Game;
 using static Obbevo.Scripting.RuntimeAction;
-using Elsinore.Utilities;
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using static Obbevo.Scripting.DeferredValueRuntimeValue;
-using static Obbevo.Scripting.Ast.ExpressionFactory;
-using static Obbevo.Scripting.Ast.ConditionalBlockFactory;
-using static Obbevo.Scripting.RuntimeLogic;
-using static Obbevo.Scripting.StaticValueRuntimeValue;
 using static Obbevo.Scripting.Interpreter;
-using static Obbevo.Scripting.BoundRuntimeValue;
-using static Obbevo.Scripting.PlayerCharacterImpl.PlayerChoice;
-using Obbevo.Scripting.CodeGenerator;
-using static Obbevo.Scripting.Ast.RuntimeValueFactory;
-using static Obbevo.Scripting.VariableRuntimeValue;
-using static Obbevo.Scripting.Ast.StageDirectionFactory;
-using static Obbevo.Scripting.Ast.DialogueAndChoiceBlockFactory;
-using static Obbevo.Scripting.PlayerCharacterImpl.PlayerChoice.SkillCheckOutcome;
-using static Obbevo.Scripting.PlayerCharacterImpl.PlayerChoice.AttributeSkillCheckOutcome;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_1;
-    FSharpOption<string> allocated_2;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_89;
-    FSharpOption<string> allocated_502;
     FSharpOption<string> allocated_638;
-    FSharpOption<string> allocated_641;
-    FSharpOption<string> allocated_782;
     FSharpOption<string> allocated_1476;
     FSharpOption<string> allocated_2054;
 

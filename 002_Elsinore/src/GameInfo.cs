@@ -9,7 +9,7 @@ public static class GameInfoExtensions
     {
         UiTimeMode mode = info.TimeMode;
         // Paused and other modes count as time not advancing.
-        return mode == UiTimeMode.Playing || mode == UiTimeMode.Skipping;
+        return mode == UiTimeMode.Running || mode == UiTimeMode.Skipping;
     }
 }
 

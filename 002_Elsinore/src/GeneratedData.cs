@@ -1,5 +1,4 @@
-using Obbevo.Scripting.CodeGenerator;
-using Elsinore.Dialog;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using System.Collections.Generic;
 
@@ -11,7 +10,7 @@ public static class GeneratedData
      /// </summary>
      public static void GetData(Dictionary<GameMode, GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>> dict)
     {
-        dict.Add(GameMode.TheBeach, new GameDataGenerated());
+        dict.Add(GameMode.MainGame, new GameDataGenerated());
         dict.Add(GameMode.Tutorial, new TutorialDataGenerated());
         dict.Add(GameMode.PerfectDay, new PerfectDayDataGenerated());
     }

@@ -2,16 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obbevo;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Obbevo.Scripting;
 using Elsinore;
 using Elsinore.Game;
-using Elsinore.Logging;
+using static Elsinore.Logging;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using Elsinore.Unity;
 using UnityEngine;
-using Logger = Elsinore.Logging.Logger;
 
 /// <summary>
 /// Central controller for the loop. Update refuses to run until IsGameInitialized is set, which
@@ -90,7 +89,7 @@ public class ImTheBoss : MonoBehaviour
 
         if (stateLogger != null)
         {
-            stateLogger.Dispose();
+            ((IDisposable)stateLogger).Dispose();
         }
 
         // qsaver is null until a loop has started and is nulled on erase, so neither case writes a
@@ -200,7 +199,7 @@ public class ImTheBoss : MonoBehaviour
             // No save, or a negative loop number, counts as a brand-new game.
             if (!svld.IsData || svld.Data.Loop < 0)
             {
-                if (mode == GameMode.Tutorial_Opening)
+                if (mode == GameMode.Tutorial)
                 {
                     // The tutorial opening skips the loop reset and stages the player directly by
                     // the water, reading.
@@ -277,7 +276,7 @@ public class ImTheBoss : MonoBehaviour
 
     public bool IsTutorial()
     {
-        return Info.Data.Mode == GameMode.Tutorial_Opening;
+        return Info.Data.Mode == GameMode.Tutorial;
     }
 
     private void ResetLoopInternal(GameMode nextGameMode, bool isNewlyLoadedGame, bool isStandardStartup)
@@ -436,7 +435,7 @@ public class ImTheBoss : MonoBehaviour
         {
             var endingId = new EndingId(ends[0].Args[0].AsSymbolConstant);
             var ending = Info.State.Lookup.Ending(endingId);
-            new UiTransitions(ObjectTracker.Instance.Gui).ActivateEndingDialogue(ending);
+            new UiTransitions(ObjectTracker.Instance.Gui, null).ActivateEndingDialogue(ending);
         }
 
         info.TimeMode = UiTimeMode.Stopped;
@@ -824,7 +823,7 @@ public class ImTheBoss : MonoBehaviour
         {
             var roomLockedAtom = Model.Atom.RoomLocked(room.Value);
             // The lock is retracted only when its atom is in the logic domain.
-            if (Info.State.Logic.Domain.IsInDomain(roomLockedAtom))
+            if (Info.State.Logic.domain.IsInDomain(roomLockedAtom))
             {
                 Info.State.Logic.Retract(roomLockedAtom, ScriptApiManager.NO_ORIGIN);
             }

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Obbevo.Pathfinding;
+using static Obbevo.Pathfinding;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using TMPro;
@@ -49,7 +49,7 @@ public class LoadingScreen : MonoBehaviour
     private void endReached(UnityEngine.Video.VideoPlayer vp)
     {
         SoundManager.StopAll();
-        SceneManager.LoadScene(0);
+        UnityEngine.SceneManagement.SceneManager.LoadScene(0);
     }
 
     private void Start()
@@ -168,7 +168,7 @@ public class LoadingScreen : MonoBehaviour
         Debug.LogFormat("starting scene load at {0}", Time.realtimeSinceStartup);
         // Started only after game and save data finish, so the main scene never initializes
         // against half-built data.
-        var asyncScene = SceneManager.LoadSceneAsync("Scenes/main", LoadSceneMode.Single);
+        var asyncScene = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync("Scenes/main", LoadSceneMode.Single);
 
         // block the scene changing for now
         asyncScene.allowSceneActivation = false;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Obbevo.Pathfinding;
+using static Obbevo.Pathfinding;
 using UnityEngine;
 
 public class NavigationManager : MonoBehaviour

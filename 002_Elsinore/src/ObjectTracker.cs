@@ -5,7 +5,7 @@ using Elsinore.Ui;
 using UnityEngine;
 using Rewired;
 using System.Collections.Generic;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using static Elsinore.Miscellany;
 using Obbevo;
 using System.Linq;
@@ -18,7 +18,7 @@ using Debug = UnityEngine.Debug;
 /// This prevents us from calling FindObjectOfType<T> everywhere.
 /// </summary>
 [ExecuteInEditMode]
-public class ObjectTracker : MonoBehaviour
+public partial class ObjectTracker : MonoBehaviour
 {
     // singleton
     public static ObjectTracker Instance { get; private set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Elsinore;
 using Elsinore.Game;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 
 /// <summary>
 /// Clicking posts the observation scene named by SceneName; the scene id is built fresh on each

@@ -2,10 +2,8 @@ using System;
 using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Ast.Conditions;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.CodeGenerator.Conditions;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Object = UnityEngine.Object;
 

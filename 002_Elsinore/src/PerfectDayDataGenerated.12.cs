@@ -1,8 +1,8 @@
 using UnityEngine;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using StageMarkerId = Elsinore.Game.StageMarkerId;
 using RoomId = Elsinore.Game.RoomId;
 

@@ -1,31 +1,14 @@
 using System;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Utils;
+using static Obbevo.Scripting.Ast;
 using UnityEngine;
 using Object = System.Object;
-using ObbevoObject = Obbevo.Scripting.Object;
 using Elsinore.Game;
 
-using AST = Obbevo.Scripting.DecisionOutcomeType;
 
-using static Elsinore.Game.Data.PointOfInterestId;
-using static Elsinore.Game.EndGameType;
-using static Elsinore.Game.EnemyId;
-using static Elsinore.Game.FacingDirection;
-using static Elsinore.Game.FontType;
-using static Elsinore.Game.GardenZoneId;
-using static Elsinore.Game.Reactivity;
 
-using DT = Obbevo.Scripting.Ast.DialogueType;
-using FT = Elsinore.Game.FontType;
-using IT = Obbevo.Scripting.Ast.ItemType;
 
-using Arr = Obbevo.Scripting.Utils.Arr;
-using O = Obbevo.Scripting.Object;
 
-using CS = Obbevo.Scripting.Utils.Case;
-using static Obbevo.Scripting.Utils.Case;
 
 #nullable enable
 

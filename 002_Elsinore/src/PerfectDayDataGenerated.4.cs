@@ -1,4 +1,4 @@
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
 using Elsinore.Game;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Elsinore.Game;
 using Elsinore.Ui;
-using Elsinore.Ui.AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using UnityEngine;
 
 public class PetBehavior : MonoBehaviour, IIdentifiable<CharacterId>, ISceneInteractable {

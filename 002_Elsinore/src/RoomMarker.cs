@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using Elsinore;
 using Elsinore.Game;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Model;
 using Elsinore.Game.Preference;
 
 /// <summary>

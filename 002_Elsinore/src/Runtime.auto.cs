@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi,Elsinore.Game.IStageDirectionApi>
 {
@@ -11,20 +11,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
     /// FSharpOption is the F# None case, so an unset field behaves the same as passing null there
     /// directly.
     /// </summary>
-    FSharpOption<string> allocated_0;
-    FSharpOption<string> allocated_15;
-    FSharpOption<string> allocated_22;
-    FSharpOption<string> allocated_41;
-    FSharpOption<string> allocated_48;
-    FSharpOption<string> allocated_85;
-    FSharpOption<string> allocated_89;
-    FSharpOption<string> allocated_102;
-    FSharpOption<string> allocated_148;
-    FSharpOption<string> allocated_163;
-    FSharpOption<string> allocated_262;
-    FSharpOption<string> allocated_277;
-    FSharpOption<string> allocated_477;
-    FSharpOption<string> allocated_530;
     FSharpOption<string> allocated_772;
     FSharpOption<string> allocated_773;
 

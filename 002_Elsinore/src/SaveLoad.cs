@@ -121,7 +121,7 @@ public class SaveLoad : MonoBehaviour {
                         newName = GameRunner.SaveDataFileName(GameMode.Demo);
                         break;
                     case "save":
-                        newName = GameRunner.SaveDataFileName(GameMode.Normal);
+                        newName = GameRunner.SaveDataFileName(GameMode.MainGame);
                         break;
                     default:
                         continue;

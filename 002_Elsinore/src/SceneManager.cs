@@ -1,19 +1,18 @@
 using Elsinore.Game;
-using Elsinore.Logging;
+using static Elsinore.Logging;
 using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 using MyArray = Obbevo.MyArray;
 
 using Environment = Obbevo.Scripting.Environment;
-using Logger = Elsinore.Logging.Logger;
 
 /// <summary>
 /// Runs scenes through precompiled code for the current mode when it exists, and otherwise through
@@ -102,7 +101,7 @@ public class SceneManager : MonoBehaviour {
         if(checkLeadsOpt == CheckLeadsOption.DoCheckLeads) {
             // LogicOrigin comes from env, which already holds the logic changes made by this
             // scene.
-            var leads = leadUpdater.UpdateLeads(env.LogicOrigin);
+            var leads = leadUpdater.UpdateLeads(env.logicOrigin);
             if(leads?.Length > 0) {
                 var lastBlockingAction = StageDirector.LastDialogueBlockingRuntimeAction(results);
                 // The lead result points at the last dialogue-blocking action and at the final

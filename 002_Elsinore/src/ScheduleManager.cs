@@ -1,6 +1,6 @@
 using Obbevo;
-using Obbevo.IO.Json;
-using Obbevo.Logic;
+using static Obbevo.IO.Json;
+using static Obbevo.Logic;
 using Obbevo.Rarelog;
 using Obbevo.Scripting;
 using Elsinore;
@@ -15,7 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.AI;
-using AtomPredicate = Elsinore.Game.Model.Atom.Predicate;
+using AtomPredicate = Obbevo.Predicate;
 
 /// <summary>
 /// Maintains the actual character schedules based on the current game state and logic calculations
@@ -217,10 +217,10 @@ public sealed class ScheduleManager : MonoBehaviour
             {
                 var playerAttending = e.IsTriggered && e.Event.IsAttendable;
                 var api = new ScriptApi(GetComponent<ScriptApiManager>(), e.Event.MainScene != null ? e.Event.MainScene.Value : ScriptApiManager.NO_SCENE, e, null, playerAttending);
-                var checkLeads = playerAttending ? SceneManager.CheckLeadsOption.CheckLeads : SceneManager.CheckLeadsOption.DoNotCheckLeads;
+                var checkLeads = playerAttending ? SceneManager.CheckLeadsOption.DoCheckLeads : SceneManager.CheckLeadsOption.DoNotCheckLeads;
                 var mainSceneResult = e.Event.MainScene != null ? sceneManager.ExecuteEntireScene(e.Event.MainScene.Value, api, checkLeads) : null;
                 // Only mandatory events get the interruption alert at teardown.
-                if (e.Event.Trigger == EventTrigger.Mandatory)
+                if (e.Event.Trigger == EventTrigger.Automatic)
                     mainSceneResult = appendAlertOnMandatoryEventInterrupt(mainSceneResult);
                 // The player sees the main scene only when no other scene is already being viewed.
                 // If one is, the scene falls through to the skipped branch below.
@@ -296,7 +296,7 @@ public sealed class ScheduleManager : MonoBehaviour
         {
             foreach (var e in State._ActiveEvents)
             {
-                if (e.Event.Trigger == EventTrigger.Player_Proximity && e.State.IsAwaitingTrigger && !e.IsTriggered)
+                if (e.Event.Trigger == EventTrigger.Proximity && e.State.IsAwaitingTrigger && !e.IsTriggered)
                 {
                     if (e.Event.Rooms.Length == 0)
                     {

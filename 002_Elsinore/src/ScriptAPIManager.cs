@@ -1,5 +1,5 @@
 using Obbevo;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Obbevo.Scripting;
 using Elsinore;
 using Elsinore.Game;
@@ -9,7 +9,7 @@ using System;
 using UnityEngine;
 using UnityEngine.AI;
 using IOBjectPair = Obbevo.Pair<Obbevo.IO.Agaml.AgamlObject, Obbevo.IO.Agaml.AgamlValue>;
-using AtomPredicate = Elsinore.Game.Model.Atom.Predicate;
+using AtomPredicate = Obbevo.Predicate;
 using Taggable = Elsinore.Ui.Taggable;
 
 public class ScriptApiManager : MonoBehaviour

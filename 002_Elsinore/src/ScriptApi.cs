@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Elsinore;
 using Elsinore.Game;
-using Elsinore.Game.Scheduler;
+using static Elsinore.Game.Scheduler;
 using Microsoft.FSharp.Core;
 using UnityEngine;
 

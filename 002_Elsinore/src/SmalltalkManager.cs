@@ -4,10 +4,11 @@ using System.Linq;
 
 using UnityEngine;
 
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Microsoft.FSharp.Core;
 
 using Elsinore;
+using Elsinore.Game;
 using EScheduler = Elsinore.Game.Scheduler;
 
 using Scheduler = Elsinore.Game.Scheduler;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 using Elsinore;
 using Elsinore.Game;
-using Elsinore.Game.Scheduler;
+using static Elsinore.Game.Scheduler;
 
 using Bounds        = Elsinore.Game.Bounds;
 using Environment   = Obbevo.Scripting.Environment;

@@ -1,6 +1,5 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Runtime;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 
 public partial class TutorialDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>

@@ -2,8 +2,8 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi>
 {
 
@@ -86,7 +86,7 @@ public void Invoke_StartingThingy__StartingThingy ()
 
  // The teleport is placed between a 0.5 second fade to black and a 1 second fade back, so the jump
  // to NearGate2 happens out of sight.
- addStage(StageDirectionBlockType.Default,this._stageApi.FadeTo(FadeColor.ToBlack,0.5F),null,null);
+ addStage(StageDirectionBlockType.Default,this._stageApi.FadeTo(FadeColor.Black,0.5F),null,null);
 
  addStage(StageDirectionBlockType.Default,this._stageApi.Teleport(new CharacterId("ophelia"),new StageMarkerId("NearGate2")),null,null);
 
@@ -96,7 +96,7 @@ public void Invoke_StartingThingy__StartingThingy ()
  // facing that way when the fade ends.
  addStage(StageDirectionBlockType.Default,this._stageApi.LookAtMarker(new CharacterId("ophelia"),new StageMarkerId("OpheliaEnd")),null,null);
 
- addStage(StageDirectionBlockType.Default,this._stageApi.FadeFrom(FadeColor.ToBlack,1F),null,null);
+ addStage(StageDirectionBlockType.Default,this._stageApi.FadeFrom(FadeColor.Black,1F),null,null);
 
  addStage(StageDirectionBlockType.Default,this._stageApi.Delay(1F),null,null);
 

@@ -1,10 +1,8 @@
 #pragma warning disable 109
 using Microsoft.FSharp.Core;
-using Obbevo.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Diagnostics;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 
 public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {

@@ -1,4 +1,4 @@
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 
 /// <summary>
 /// Note: this file is generated code

@@ -2,7 +2,7 @@ using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 

@@ -1,15 +1,9 @@
 using Microsoft.FSharp.Core;
 using Elsinore.Game;
 using Obbevo;
-using Obbevo.Framework;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.CodeGenerator;
-using Obbevo.Scripting.Functions;
-using Obbevo.Scripting.Scenarios;
-using Obbevo.Scripting.Storage;
-using static Obbevo.Scripting.CodeGenerator.GenHelpers;
-using static Elsinore.Game.GenHelpers;
+using static Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.CodeGenerator;
 using static Obbevo.Scripting.Ast.StageDirectionBlockType;
 public partial class TutorialDataGenerated: GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {

@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
@@ -82,8 +82,8 @@ public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi
         // Ophelia is restored first and with killCharacters false. The speaker is restored last
         // with killCharacters true and as the only Default-blocked step, so the scene's final wait
         // falls on it.
-        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), ignoreFirstFrame: true, killCharacters: false));
-        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("brit"), ignoreFirstFrame: true, killCharacters: true));
+        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false));
+        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("brit"), restoreAnim: true, restoreTransform: true));
     }
 
     public void Invoke_brit_HamletIsStaying()
@@ -115,8 +115,8 @@ public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("brit", allocated_14, null, "At least Bernardo's still around.")));
         // Brit is still looking at Bernardo at this point, so the restore has to reset her facing
         // along with her position.
-        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), ignoreFirstFrame: true, killCharacters: false));
-        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("brit"), ignoreFirstFrame: true, killCharacters: true));
+        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false));
+        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("brit"), restoreAnim: true, restoreTransform: true));
     }
 
     public void Invoke_claudius_HamletIsStaying()
@@ -137,8 +137,8 @@ public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi
         // line.
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("claudius", null, null, "Bless her heart, you don't know how much of her energy that boy's sapped in recent months.")));
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("claudius", null, null, "She needs some time to mother him here. If he goes to Wittenberg, what then? She'll be a worried tangle for the whole year.")));
-        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), ignoreFirstFrame: true, killCharacters: false));
-        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("claudius"), ignoreFirstFrame: true, killCharacters: true));
+        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false));
+        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("claudius"), restoreAnim: true, restoreTransform: true));
     }
 
     public void Invoke_gertrude_HamletIsStaying()
@@ -155,7 +155,7 @@ public partial class TutorialDataGenerated : GeneratedInterpreterBase<IScriptApi
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", null, allocated_44, "Oh, it's wonderful!")));
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", null, null, "He needs all the love I can shower on him. I'll try my best to rouse his spirits.")));
         base.addDialogue(RuntimeAction.NewDialogue(new DialogueAction("gertrude", null, null, "My husband is a kind man for stopping the trip. Though Hamlet can't understand now, I'm certain he will someday...")));
-        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), ignoreFirstFrame: true, killCharacters: false));
-        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("gertrude"), ignoreFirstFrame: true, killCharacters: true));
+        base.addStage(StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new CharacterId("ophelia"), restoreAnim: true, restoreTransform: false));
+        base.addStage(StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new CharacterId("gertrude"), restoreAnim: true, restoreTransform: true));
     }
 }

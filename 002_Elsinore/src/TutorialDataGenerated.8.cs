@@ -1,6 +1,6 @@
 using Elsinore.Game;
 using Obbevo.Scripting;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 
 public partial class TutorialDataGenerated:GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>

@@ -1,9 +1,10 @@
 using System.Text;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using Elsinore.Ui;
 
+namespace Elsinore.Ui {
 public sealed class ViewObjectDirection : ILoggableStageAction, ILoggableStageDirection
 {
     public const string TypeKey = "ViewObject";
@@ -60,4 +61,5 @@ public sealed class ViewObjectDirection : ILoggableStageAction, ILoggableStageDi
         var closeup = ObjectTracker.Instance.Info.State.Lookup.Closeup(this.id);
         builder.AppendFormat(@"Ophelia looks at ""{0}.""", closeup.Title);
     }
+}
 }

@@ -137,9 +137,7 @@ scene Ghost {
     [Fact]
     public void GenerateCSharpFromAProgram()
     {
-      // Allocated logic values (holds met(ghost)) are left out until GroundAtom is written as a constructor call.
-      var program = Parse(Ghost.Replace(" && !holds met(ghost)", ""));
-      var config = new CodeGenerator.GeneratorConfig(Domain(), "GhostGenerated", program, typeof(ScriptApi), typeof(StageApi), MapModule.Empty<string, object>(), "");
+      var config = new CodeGenerator.GeneratorConfig(Domain(), "GhostGenerated", Parse(Ghost), typeof(ScriptApi), typeof(StageApi), MapModule.Empty<string, object>(), "");
       var writer = new StringWriter();
       CodeGenerator.Generate(writer, config);
       var code = writer.ToString().Replace("\r", "");
@@ -152,7 +150,7 @@ scene Ghost {
         this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(""hamlet"", this.allocated_0, this.allocated_1, ""Who's \""there\""?"")), null, null);
         this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.LookAt(""hamlet"", ""ghost""), new Microsoft.FSharp.Core.FSharpOption<System.String>(""look""), null);
         this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, this._stageApi.Wave(""ghost""), null, new System.String[]{""look""});
-        if (_scriptApi.Attending)
+        if (((_scriptApi.Attending)&&(!(this.holds(this.allocated_2)))))
         {
             this.assertLogic(@MET);
         }
@@ -163,6 +161,7 @@ scene Ghost {
     }
     private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_0 = new Microsoft.FSharp.Core.FSharpOption<System.String>(""sad"");
     private Microsoft.FSharp.Core.FSharpOption<System.String> allocated_1 = new Microsoft.FSharp.Core.FSharpOption<System.String>(""VO_1"");
+    private Obbevo.GroundAtom allocated_2 = new Obbevo.GroundAtom(""met"", Microsoft.FSharp.Collections.ListModule.OfArray(new Obbevo.GroundTerm[]{Obbevo.GroundTerm.NewFunction(""ghost"", new Obbevo.GroundTerm[]{})}));
 }
 ".Replace("@MET", MetIndex.ToString()), code);
     }

@@ -142,7 +142,7 @@ namespace Elsinore
         WithinLoopSaveData w = data.InLoop.Value;
         if (w.Version != MidLoopDataVersion) return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData);
         try { Scheduler.deserializeInto(null, state.Schedule, w.Schedule); }
-        catch (Exception e) when (e is ArgumentException || e is TypeMismatchException) { return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData); }
+        catch (Exception e) when (e is ArgumentException || e is JsonException) { return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData); }
         state.Schedule.CurrentTime = (int)w.TotalMinutes;
       }
       return Result<GameState, ProgressError>.NewOk(state);
@@ -187,7 +187,7 @@ namespace Elsinore
         if (asInt(getField(j, "version")) != ProgressDataVersion) return Result<ProgressData, ProgressError>.NewErr(ProgressError.FromPreviousVersion);
         return Result<ProgressData, ProgressError>.NewOk(ProgressFromJson(j));
       }
-      catch (Exception e) when (e is FormatException || e is TypeMismatchException)
+      catch (Exception e) when (e is JsonException || e is FormatException)
       {
         return Result<ProgressData, ProgressError>.NewErr(ProgressError.BadFormat);
       }
@@ -215,7 +215,7 @@ namespace Elsinore
       try { text = File.ReadAllText(Path.Combine(dir, SettingsFile<T>())); }
       catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { return Result<T, ProgressError>.NewErr(ProgressError.CouldNotOpenFile); }
       try { return Result<T, ProgressError>.NewOk(fromJson(Parse(text))); }
-      catch (Exception e) when (e is FormatException || e is TypeMismatchException)
+      catch (Exception e) when (e is JsonException || e is FormatException)
       {
         return Result<T, ProgressError>.NewErr(ProgressError.BadFormat);
       }

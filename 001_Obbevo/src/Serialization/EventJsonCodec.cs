@@ -43,7 +43,7 @@ namespace Serialization
             hash = -1640531527 + ((int)@this.bev + ((hash << 6) + (hash >> 2)));
             // beu is already an int and is mixed in directly with no further hashing.
             hash = -1640531527 + (@this.beu + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<RoomId[]>(comp, @this.bet) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<RoomId[]>(comp, @this.Rooms) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (@this.bes.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<TimeWindow[]>(comp, @this.ber) + ((hash << 6) + (hash >> 2)));
             // Id is not compared in EventsEqualPartOne or EventsEqualPartTwo; ElsinoreEvent.Equals
@@ -107,7 +107,7 @@ namespace Serialization
                 Expression thatExpression = that.bes;
                 if (thisExpression.Equals((object)thatExpression, comp))
                 {
-                    if (LanguagePrimitives.GenericEqualityWithComparer<RoomId[]>(comp, @this.bet, that.bet))
+                    if (LanguagePrimitives.GenericEqualityWithComparer<RoomId[]>(comp, @this.Rooms, that.Rooms))
                     {
                         if (@this.beu == that.beu)
                         {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Elsinore.Game;
 
 namespace Elsinore

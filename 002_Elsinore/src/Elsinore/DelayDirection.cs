@@ -1,7 +1,7 @@
 using System;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 namespace Elsinore {

@@ -1,5 +1,5 @@
 using System;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 

@@ -1,5 +1,5 @@
 using System.Text;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 
 namespace Elsinore

@@ -1,8 +1,7 @@
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
-using ObjectTracker = global::ObjectTracker;
 
 namespace Elsinore
 {

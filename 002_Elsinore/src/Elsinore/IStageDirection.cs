@@ -1,7 +1,6 @@
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
-using ObjectTracker = global::ObjectTracker;
 
 namespace Elsinore
 {

@@ -1,6 +1,5 @@
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Elsinore.Game;
-using ObjectTracker = global::ObjectTracker;
 
 namespace Elsinore
 {

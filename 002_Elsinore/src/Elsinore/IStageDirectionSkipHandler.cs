@@ -1,5 +1,4 @@
 using Elsinore.Game;
-using ObjectTracker = global::ObjectTracker;
 
 namespace Elsinore
 {

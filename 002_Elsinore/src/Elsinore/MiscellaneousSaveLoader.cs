@@ -1,4 +1,4 @@
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using Elsinore.Ui;

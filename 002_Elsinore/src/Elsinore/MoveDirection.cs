@@ -1,6 +1,6 @@
 using System;
 using Obbevo;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using JetBrains.Annotations;

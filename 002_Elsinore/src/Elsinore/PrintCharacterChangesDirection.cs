@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using Elsinore.Ui;

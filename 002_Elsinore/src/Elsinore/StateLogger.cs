@@ -1,6 +1,6 @@
 namespace Elsinore
 {
-    using Obbevo.IO.Json;
+    using static Obbevo.IO.Json;
     using Elsinore.Game;
     using System;
     using System.IO;
@@ -68,7 +68,7 @@ namespace Elsinore
 
                 JsonValue j = state.SerializeDelta(oldState.ToOptionC());
 
-                JsonValue.SerializeTo(this.debugScheduleStateFile, j);
+                j.SerializeTo(this.debugScheduleStateFile);
                 this.debugScheduleStateFile.Write("\n");
 
                 // The first state is cloned once. After that its contents are copied into the same

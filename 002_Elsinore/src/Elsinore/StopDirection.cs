@@ -1,5 +1,5 @@
 using Obbevo;
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using JetBrains.Annotations;

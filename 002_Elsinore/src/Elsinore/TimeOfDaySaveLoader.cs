@@ -1,8 +1,8 @@
 namespace Elsinore
 {
-    using Obbevo.IO.Json;
+    using static Obbevo.IO.Json;
     using Elsinore.Game;
-    using Elsinore.GameRunner;
+    using static Elsinore.GameRunner;
     using System;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using Obbevo;
 using Obbevo.Scripting;
 using Elsinore.Game;
-using MoveUtils;
+using static MoveUtils;
 using UnityEngine;
 
 namespace Elsinore

@@ -1,19 +1,6 @@
-namespace Obbevo
-{
 using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-private FSharpOption<string> allocated_0;
-private FSharpOption<string> allocated_12;
-private FSharpOption<string> allocated_15;
-private FSharpOption<string> allocated_17;
-private FSharpOption<string> allocated_22;
-private FSharpOption<string> allocated_28;
-private FSharpOption<string> allocated_48;
-private Obbevo.CompiledCnf allocated_51;
-private FSharpOption<string> allocated_85;
-private FSharpOption<string> allocated_136;
-private FSharpOption<string> allocated_338;
 private FSharpOption<string> allocated_339;
 private Obbevo.CompiledCnf allocated_340;
 private FSharpOption<string> allocated_341;
@@ -179,6 +166,5 @@ public void Invoke_gertrude_dadsmurder()
     // scene. Both branches reach these two calls.
     this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, this.@_stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("ophelia"), true, false), null, null);
     this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this.@_stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("gertrude"), true, true), null, null);
-}
 }
 }

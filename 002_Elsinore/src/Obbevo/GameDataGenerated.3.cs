@@ -2,18 +2,9 @@ using UnityEngine;
 using Obbevo.Scripting;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Elsinore.Extensions;
 using Elsinore.Game;
-using Elsinore.Utility;
-using Obbevo.Utility;
-using Obbevo.API;
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.Ast.Nodes;
-using Obbevo.Scripting.Ast.Nodes.Models;
-using Obbevo.Scripting.Ast.Nodes.Models.Common;
-namespace Obbevo
-{
-    using API = global::Obbevo.API.API;
+using static Obbevo.Scripting.Ast;
+using Obbevo;
 
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
@@ -23,13 +14,6 @@ namespace Obbevo
         /// Cached as fields so each scene call reuses one option object instead of allocating a new
         /// one per line. Only the names that scene lines pass in are held here.
         /// </summary>
-        FSharpOption<string> allocated_0 = FSharpOption<string>.Some("little_chortling");
-        FSharpOption<string> allocated_1 = FSharpOption<string>.Some("little_underbreath");
-        FSharpOption<string> allocated_2 = FSharpOption<string>.Some("little_mhm");
-        FSharpOption<string> allocated_12 = FSharpOption<string>.Some("little_hmmsigh");
-        FSharpOption<string> allocated_25 = FSharpOption<string>.Some("little_murmur");
-        FSharpOption<string> allocated_47 = FSharpOption<string>.Some("whisper");
-        FSharpOption<string> allocated_48 = FSharpOption<string>.Some("whisper_feigned");
         FSharpOption<string> allocated_102 = FSharpOption<string>.Some("big_heheh");
         FSharpOption<string> allocated_108 = FSharpOption<string>.Some("big_underbreath");
         FSharpOption<string> allocated_568 = FSharpOption<string>.Some("little_ah");
@@ -38,15 +22,15 @@ namespace Obbevo
         /// Compiled once when the instance is built; base.holds tests it each time section1 runs,
         /// so the condition is read live at that point.
         /// </summary>
-        CompiledCnf allocated_1394 = CompiledCnf.Compile((new IntHolder[]{new IntHolder(3218), new IntHolder(3221), new IntHolder(1303)}));
+        CompiledCnf allocated_1394;
         FSharpOption<string> allocated_1397 = FSharpOption<string>.Some("takeme");
         FSharpOption<string> allocated_1398 = FSharpOption<string>.Some("gladly_spy");
         FSharpOption<string> allocated_1399 = FSharpOption<string>.Some("reply");
         FSharpOption<string> allocated_1400 = FSharpOption<string>.Some("waroptions_previous");
         FSharpOption<string> allocated_1401 = FSharpOption<string>.Some("toughsledding");
-        CompiledCnf allocated_1402 = CompiledCnf.Compile((new IntHolder[]{new IntHolder(4759), new IntHolder(3923)}));
-        CompiledCnf allocated_1403 = CompiledCnf.Compile((new IntHolder[]{new IntHolder(3218), new IntHolder(3221), new IntHolder(3384)}));
-        CompiledCnf allocated_1404 = CompiledCnf.Compile((new IntHolder[]{new IntHolder(2590), new IntHolder(3191)}));
+        CompiledCnf allocated_1402;
+        CompiledCnf allocated_1403;
+        CompiledCnf allocated_1404;
 
         #pragma warning restore 0219
         #pragma warning restore 0414
@@ -313,4 +297,3 @@ namespace Obbevo
             base.assertLogic(3188);
         }
     }
-}

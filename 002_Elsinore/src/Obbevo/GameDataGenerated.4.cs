@@ -1,40 +1,26 @@
-namespace Obbevo
-{
+using Obbevo;
 	using Vector3 = UnityEngine.Vector3;
 	using UnityEngine;
 	using Microsoft.FSharp.Collections;
 	using Microsoft.FSharp.Core;
 	using Elsinore;
 	using Elsinore.Game;
-	using GFlags;
-	using UnityDataParser;
-	using TelemetrySystem;
 	using Obbevo.Scripting;
-	using Obbevo.Scripting.Telemetry;
-	using Obbevo.Scripting.SingleLineExpressionParser;
-	using Obbevo.Scripting.Ast;
-	using Obbevo.Scripting.ScriptingHail;
-	using Obbevo.Scripting.ScriptingHail.Bindings;
-	using Obbevo.Scripting.CodeGenerator;
+	using static Obbevo.Scripting.Ast;
+	using static Obbevo.Scripting.CodeGenerator;
 
-	public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+	public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 	{
 		/// <summary>
 		/// These option values are shared across every line that uses them. Several hold the same
 		/// text under different fields, for example "brit_head_up" in both 178 and 1887, so editing
 		/// one field does not change the others.
 		/// </summary>
-		FSharpOption<string> allocated_0 = FSharpOption<string>.Some("");
-		FSharpOption<string> allocated_1 = FSharpOption<string>.Some("brit_head_back");
-		FSharpOption<string> allocated_2 = FSharpOption<string>.Some("bernardo_head_front");
-		FSharpOption<string> allocated_28 = FSharpOption<string>.Some("bernardo_head_right");
-		FSharpOption<string> allocated_48 = FSharpOption<string>.Some("bernardo_head_left");
 		FSharpOption<string> allocated_85 = FSharpOption<string>.Some("brit_head_right");
 		FSharpOption<string> allocated_178 = FSharpOption<string>.Some("brit_head_up");
 		FSharpOption<string> allocated_233 = FSharpOption<string>.Some("bernardo_head_back");
 		FSharpOption<string> allocated_244 = FSharpOption<string>.Some("bernardo_head_right_quarter");
 		FSharpOption<string> allocated_297 = FSharpOption<string>.Some("brit_head_front");
-		FSharpOption<string> allocated_376 = FSharpOption<string>.Some("bernardo_head_left_quarter");
 		FSharpOption<string> allocated_477 = FSharpOption<string>.Some("brit_head_right_quarter");
 		FSharpOption<string> allocated_752 = FSharpOption<string>.Some("bernardo_head_up");
 		FSharpOption<string> allocated_1879 = FSharpOption<string>.Some("brit_head_left_quarter");
@@ -50,12 +36,12 @@ namespace Obbevo
 		/// two arrays, and each array holds one set of one flag name. The flag names are numeric
 		/// strings and must match the names used elsewhere.
 		/// </summary>
-		CompiledCnf allocated_1898 = new Elsinore.CompiledCnf(new [] { new FSharpSet<Elsinore.FlagName>(new [] { new Elsinore.FlagName("119322"), }), }, new [] { new FSharpSet<Elsinore.FlagName>(new [] { new Elsinore.FlagName("119323"), }), });
+		CompiledCnf allocated_1898;
 		/// <summary>
 		/// This shares flag "119322" with the condition above but in the other array. Changing that
 		/// name in one field and not the other changes how the two branches relate.
 		/// </summary>
-		CompiledCnf allocated_1899 = new Elsinore.CompiledCnf(new [] { new FSharpSet<Elsinore.FlagName>(new [] { new Elsinore.FlagName("119321"), }), }, new [] { new FSharpSet<Elsinore.FlagName>(new [] { new Elsinore.FlagName("119322"), }), });
+		CompiledCnf allocated_1899;
 		public void Invoke_ASSN_BritInterrigationThree__SC_ASSN_BritInterrigationThree__0()
 		{
 			// Music is queued first so it is already changing when the first line is delivered.
@@ -211,4 +197,3 @@ namespace Obbevo
 			}
 		}
 	}
-}

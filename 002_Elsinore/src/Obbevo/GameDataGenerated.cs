@@ -1,8 +1,7 @@
 using System;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
 using Obbevo;
-using Obbevo.Data;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
@@ -15,42 +14,14 @@ using Questions = Microsoft.FSharp.Collections.FSharpList<System.String>;
 using TruthCondition = Obbevo.CompiledCnf;
 using AssertCondition = Obbevo.CompiledCnf;
 
-namespace Obbevo
-{
 public partial class GameDataGenerated:Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-  FSharpOption<String> allocated_0;
-  FSharpOption<String> allocated_1;
-  FSharpOption<String> allocated_2;
-  FSharpOption<String> allocated_12;
-  FSharpOption<String> allocated_13;
-  FSharpOption<String> allocated_15;
-  FSharpOption<String> allocated_22;
-  FSharpOption<String> allocated_39;
-  FSharpOption<String> allocated_48;
-  FSharpOption<String> allocated_49;
-  FSharpOption<String> allocated_57;
-  FSharpOption<String> allocated_104;
-  FSharpOption<String> allocated_136;
-  TruthCondition allocated_141;
-  TruthCondition allocated_150;
-  TruthCondition allocated_154;
-  TruthCondition allocated_155;
-  FSharpOption<String> allocated_160;
-  FSharpOption<String> allocated_161;
-  FSharpOption<String> allocated_162;
-  FSharpOption<String> allocated_163;
-  FSharpOption<String> allocated_164;
   FSharpOption<String> allocated_165;
-  FSharpOption<String> allocated_166;
   TruthCondition allocated_167;
   TruthCondition allocated_168;
   TruthCondition allocated_169;
   TruthCondition allocated_170;
   TruthCondition allocated_171;
-  TruthCondition allocated_172;
-  FSharpOption<String> allocated_173;
-  FSharpOption<String> allocated_174;
 
   /// <summary>
   /// Plays the scene where Ophelia tells Polonius her life is threatened. Which lines are spoken
@@ -236,5 +207,4 @@ public partial class GameDataGenerated:Obbevo.Scripting.CodeGenerator.GeneratedI
     this.addStage(StageDirectionBlockType.No, this._stageApi.RestorePreSceneState(new CharacterId("ophelia"), true, false), null, null);
     this.addStage(StageDirectionBlockType.Default, this._stageApi.RestorePreSceneState(new CharacterId("bernardo"), true, true), null, null);
   }
-}
 }

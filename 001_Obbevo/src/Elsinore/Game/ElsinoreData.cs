@@ -171,11 +171,11 @@ namespace Elsinore.Game {
 
     public CharacterId[] ActorIds => Actors.Select(a => a.Id).ToArray();
     public Actor Actor(CharacterId id) => ArrayModule.Find(new H.ActorCharacterFilter(id), Actors);
-    public bool IsMajor(CharacterId id) => ArrayModule.TryFind(new H.ActorCharacterFilterAlt(id), Actors) is FSharpOption<Actor> a && a != null && a.Value.IsMajor;
+    public bool IsMajor(CharacterId id) => ArrayModule.TryFind(new H.ActorCharacterFilterAlt(id), Actors) is FSharpOption<Actor> a && a.Value.IsMajor;
 
     public bool Equals(NameList o) => o != null && H.NameListEquals(this, o, null);
     public override bool Equals(object o) => Equals(o as NameList);
-    public bool Equals(object o, IEqualityComparer comp) => o is NameList n && string.Equals(Avatar.Name, n.Avatar.Name) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, Actors, n.Actors) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, CharacterIds, n.CharacterIds) && H.NameListEqualsWithComparer(this, n, comp, null);
+    public bool Equals(object o, IEqualityComparer comp) => o is NameList n && string.Equals(Avatar.Name, n.Avatar.Name) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, Actors, n.Actors) && H.NameListEqualsWithComparer(this, n, comp, null);
     public override int GetHashCode() => H.HashNameList(LanguagePrimitives.GenericEqualityComparer, this, null);
     public int GetHashCode(IEqualityComparer comp) => H.HashNameList(comp, this, null);
   }

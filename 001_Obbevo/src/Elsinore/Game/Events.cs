@@ -122,6 +122,7 @@ namespace Elsinore.Game {
     public readonly GroundCnf _EventCond;
     /// <summary>Preemption priority: the event may take characters and rooms defended below it.</summary>
     public readonly int _EventPrio;
+    /// <summary>The priority it holds its rooms and characters with while assembling (bea) and once assembled (beb).</summary>
     public readonly int bea;
     public readonly int beb;
     public readonly Duration Duration;
@@ -204,8 +205,8 @@ namespace Elsinore.Game {
         JsonLoad.tryJLoadArrayEmpty(mm, json, "timewindows", new F.JsonToTimeWindow(mm)),
         JsonLoad.jload(mm, json, "condition", new F.JsonToGroundCnf(logicParser)),
         JsonLoad.jload(mm, json, "priority", new F.JsonToInt()),
-        JsonLoad.tryJLoadDefaultVal(mm, json, "bea", 0, new F.JsonToInt2()),
-        JsonLoad.tryJLoadDefaultVal(mm, json, "beb", 0, new F.JsonToInt3()),
+        JsonLoad.tryJLoadDefaultVal(mm, json, "assemblydefense", 0, new F.JsonToInt2()),
+        JsonLoad.tryJLoadDefaultVal(mm, json, "defense", 0, new F.JsonToInt3()),
         JsonLoad.jload(mm, json, "duration", new F.JsonToDuration(mm)),
         JsonLoad.jloadArray(mm, json, "participants", new F.JsonToCharacterId()),
         TryLoadObject(mm, json, "observers", new F.NpcCondToGroundCnfPair(logicParser)),
@@ -233,8 +234,8 @@ namespace Elsinore.Game {
       f.Add(Tuple.Create("timewindows", JsonLoad.jArrayFromArray(new F.TimeWindowToJson2(), Time)));
       f.Add(Tuple.Create("condition", DataUtil.cnf2j(_EventCond)));
       f.Add(Tuple.Create("priority", JsonLoad.jMakeInt(_EventPrio)));
-      f.Add(Tuple.Create("bea", JsonLoad.jMakeInt(bea)));
-      f.Add(Tuple.Create("beb", JsonLoad.jMakeInt(beb)));
+      f.Add(Tuple.Create("assemblydefense", JsonLoad.jMakeInt(bea)));
+      f.Add(Tuple.Create("defense", JsonLoad.jMakeInt(beb)));
       f.Add(Tuple.Create("duration", Duration.ToJson()));
       f.Add(Tuple.Create("participants", JsonLoad.jArrayFromArray(new F.CharacterIdToJson(), Participants)));
       f.Add(Tuple.Create("observers", JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(new F.CharacterCnfToJsonPair(), Observers)))));
@@ -270,7 +271,7 @@ namespace Elsinore.Game {
     public readonly HEventId Id;
     public readonly TimeWindow[] ber;
     public readonly Expression bes;
-    public readonly RoomId[] bet;
+    public readonly RoomId[] Rooms;
     public readonly int beu;
     public readonly EventType bev;
     public readonly Duration bew;
@@ -285,11 +286,11 @@ namespace Elsinore.Game {
     public readonly FSharpMap<CharacterId, Expression> bff;
     public readonly FSharpSet<int> bfg;
 
-    public ElsinoreEvent(HEventId id, TimeWindow[] ber, Expression bes, RoomId[] bet, int beu, EventType bev, Duration bew, CharacterId[] bex, Tuple<CharacterId, ConjunctiveNormalForm>[] bey, FSharpMap<CharacterId, ArrivalLocation> bez, SceneId bfa, EventFlags bfb, FSharpOption<string> description, FSharpOption<string> bfd, FSharpMap<CharacterId, Expression> bfe, FSharpMap<CharacterId, Expression> bff, FSharpSet<int> bfg) {
+    public ElsinoreEvent(HEventId id, TimeWindow[] ber, Expression bes, RoomId[] rooms, int beu, EventType bev, Duration bew, CharacterId[] bex, Tuple<CharacterId, ConjunctiveNormalForm>[] bey, FSharpMap<CharacterId, ArrivalLocation> bez, SceneId bfa, EventFlags bfb, FSharpOption<string> description, FSharpOption<string> bfd, FSharpMap<CharacterId, Expression> bfe, FSharpMap<CharacterId, Expression> bff, FSharpSet<int> bfg) {
       Id = id;
       this.ber = ber;
       this.bes = bes;
-      this.bet = bet;
+      Rooms = rooms;
       this.beu = beu;
       this.bev = bev;
       this.bew = bew;
@@ -305,6 +306,9 @@ namespace Elsinore.Game {
       this.bfg = bfg;
     }
 
+    /// <summary>The room mandatory events are held in: a schedule resource, not a place on the map.</summary>
+    public static readonly RoomId MandatoryEventRoom = new RoomId("mandatory");
+
     public bool IsSensitive => (bfb & EventFlags.Sensitive) != 0;
 
     /// <summary>
@@ -315,7 +319,7 @@ namespace Elsinore.Game {
     /// <summary>
     /// The first of the event's rooms, or null when it has none.
     /// </summary>
-    public RoomId? PrimaryRoom => bet.Length > 0 ? bet[0] : (RoomId?)null;
+    public RoomId? PrimaryRoom => Rooms.Length > 0 ? Rooms[0] : (RoomId?)null;
 
     /// <summary>
     /// Keys: "id", "timewindows", "condition", "rooms", "priority", "type", "duration",
@@ -364,7 +368,7 @@ namespace Elsinore.Game {
       f.Add(Tuple.Create("id", JsonValue.NewString(Id.Name)));
       f.Add(Tuple.Create("timewindows", JsonLoad.jArrayFromArray(new F.TimeWindowToJson(), ber)));
       f.Add(Tuple.Create("condition", new C.ExpressionToJsonWriter().Invoke(bes)));
-      f.Add(Tuple.Create("rooms", JsonLoad.jArrayFromArray(new C.RoomIdToJsonWriter(), bet)));
+      f.Add(Tuple.Create("rooms", JsonLoad.jArrayFromArray(new C.RoomIdToJsonWriter(), Rooms)));
       f.Add(Tuple.Create("priority", new C.IntToJsonWriter().Invoke(beu)));
       f.Add(Tuple.Create("type", JsonLoad.jsonFromEnum(bev)));
       f.Add(Tuple.Create("duration", bew.ToJson()));
@@ -389,7 +393,7 @@ namespace Elsinore.Game {
       return string.Equals(Id.Name, o.Id.Name)
         && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(ber, o.ber)
         && bes.Equals(o.bes)
-        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(bet, o.bet)
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Rooms, o.Rooms)
         && beu == o.beu && bev == o.bev
         && bew.Equals(o.bew)
         && C.EventsEqualExact(this, o, null);

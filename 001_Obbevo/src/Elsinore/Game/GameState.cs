@@ -34,8 +34,9 @@ namespace Elsinore.Game {
 
     public GameTime Time => Schedule.GameTime;
 
+    /// <summary>Only the current logic state changes; the earlier loops' states are shared.</summary>
     static FSharpList<Logic.LogicState> CloneLogic(FSharpList<Logic.LogicState> l)
-      => ListModule.Map(FSharpFunc<Logic.LogicState, Logic.LogicState>.FromConverter(s => s.Clone()), l);
+      => FSharpList<Logic.LogicState>.Cons(l.Head.Clone(), l.Tail);
 
     public GameState Clone() => new GameState(Data, Schedule.Clone(), CloneLogic(blf), blg, Lookup, Preferences, SystemConfig);
 

@@ -1,13 +1,8 @@
-namespace Elsinore.Game
-{
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
 
-        private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
 
-        private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
 
-        private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
 
         private Obbevo.CompiledCnf allocated_266;
 
@@ -375,4 +370,3 @@ namespace Elsinore.Game
             }
         }
     }
-}

@@ -1,10 +1,6 @@
-namespace Elsinore.Game
-{
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
         
-        Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-        Microsoft.FSharp.Core.FSharpOption<string> allocated_85;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_203;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_1743;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_1762;
@@ -114,4 +110,3 @@ namespace Elsinore.Game
             }
         }
     }
-}

@@ -1,11 +1,9 @@
 using System;
 using Elsinore.Game;
 using UnityEngine;
-using Kenmaz.Tweenity;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
-namespace Elsinore.Game {
  using GuarIdType = System.Int32;
  using MapIdType = System.Int32;
  using CardIdType = System.Int32;
@@ -18,19 +16,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// None is stored as null, so passing the literal null in a DialogueAction means the same as an
   /// unset option.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_1;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_12;
-  FSharpOption<string> allocated_15;
-  FSharpOption<string> allocated_17;
-  FSharpOption<string> allocated_22;
-  FSharpOption<string> allocated_28;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_50;
   FSharpOption<string> allocated_89;
-  FSharpOption<string> allocated_108;
-  FSharpOption<string> allocated_148;
   FSharpOption<string> allocated_415;
   FSharpOption<string> allocated_706;
   FSharpOption<string> allocated_1232;
@@ -934,4 +920,3 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   }
 }
 
-}

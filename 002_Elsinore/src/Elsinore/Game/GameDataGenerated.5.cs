@@ -1,8 +1,5 @@
-namespace Elsinore.Game
-{
   using Microsoft.FSharp.Core;
   
-  using Obbevo.IR;
   
   
   public partial class GameDataGenerated : global::Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi, global::Elsinore.Game.IStageDirectionApi>
@@ -25,12 +22,12 @@ namespace Elsinore.Game
         // The fade to black hides the teleports and the music change. Ophelia and Bernardo are
         // moved to their crowd markers while the screen is dark, and the characters are shown
         // again before the fade back in.
-        this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.FadeTo(global::Elsinore.Game.FadeColor._black, 1F), null, null);
+        this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.FadeTo(global::Elsinore.Game.FadeColor.Black, 1F), null, null);
         this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.Teleport(new global::Elsinore.Game.CharacterId("ophelia"), new global::Elsinore.Game.StageMarkerId("CourtyardSouth_crowd_oph")), null, null);
         this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.PlayMusic(new global::Elsinore.Game.MusicStateId("M_Nothing")), null, null);
         this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.Teleport(new global::Elsinore.Game.CharacterId("bernardo"), new global::Elsinore.Game.StageMarkerId("CourtyardSouth_crowd14")), null, null);
         this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.ReappearCharacters(), null, null);
-        this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.FadeFrom(global::Elsinore.Game.FadeColor._black, 1F), null, null);
+        this.addStage(global::Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.FadeFrom(global::Elsinore.Game.FadeColor.Black, 1F), null, null);
         this.addDialogue(global::Obbevo.Scripting.RuntimeAction.NewDialogue(new global::Obbevo.Scripting.DialogueAction("bernardo", null, null, "Apologies, ladies and gentlemen, for disturbing you.")), null, null);
         // The same condition reappears near the end to pick the matching closing apology.
         // Bernardo's opening and closing lines therefore stay consistent.
@@ -1061,4 +1058,3 @@ namespace Elsinore.Game
       
     }
   }
-}

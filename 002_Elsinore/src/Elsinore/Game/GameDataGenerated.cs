@@ -1,21 +1,8 @@
 // THIS IS A GENERATED FILE FROM SCRIPTING PHASE, DO NOT EDIT
 using Microsoft.FSharp.Core;
 
-namespace Elsinore.Game
-{
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
-        private FSharpOption<string> allocated_0;
-        private FSharpOption<string> allocated_1;
-        private FSharpOption<string> allocated_2;
-        private FSharpOption<string> allocated_12;
-        private FSharpOption<string> allocated_15;
-        private FSharpOption<string> allocated_22;
-        private FSharpOption<string> allocated_41;
-        private FSharpOption<string> allocated_48;
-        private FSharpOption<string> allocated_55;
-        private FSharpOption<string> allocated_85;
-        private FSharpOption<string> allocated_89;
         private FSharpOption<string> allocated_104;
         private FSharpOption<string> allocated_208;
         private FSharpOption<string> allocated_221;
@@ -186,4 +173,3 @@ namespace Elsinore.Game
             this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("bernardo"), true, true), (FSharpOption<string>)null, (string[])null);
         }
     }
-}

@@ -1,10 +1,8 @@
 using System;
 using Obbevo;
-using Obbevo.Scripting.CodeGenerator;
+using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 using Microsoft.FSharp.Core;
-namespace Elsinore.GeneratedStageDirections
-{
 
   public partial class PerfectDayDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
   {
@@ -418,4 +416,3 @@ namespace Elsinore.GeneratedStageDirections
       RegisterScene("Quince_End$SC_Quince_End$0", new Action(Invoke_Quince_End__SC_Quince_End__0));
     }
   }
-}

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using static Obbevo.IO.Json;
-using Logging;
+using static Elsinore.Logging;
 
 namespace Elsinore.Log
 {

@@ -239,7 +239,7 @@ namespace Elsinore.Ui {
             public void ActivateCredits() {
                 // Loads the credits scene directly, replacing the current scene instead of opening
                 // a canvas.
-                SceneManager.LoadScene("Scenes/credits");
+                UnityEngine.SceneManagement.SceneManager.LoadScene("Scenes/credits");
             }
 
             public void ActivateEndingDialogue(Ending end) {
@@ -279,7 +279,7 @@ namespace Elsinore.Ui {
                 var gui = this.gui;
                 gui.boss.AddPendingAction(DeferredAction.NewUiAction(() => {
                     ObjectTracker.Instance.Player.GetComponent<PlayerMove>().CancelTarget();
-                    gui.boss.GetComponent<SmalltalkManager>().ActivateSmalltalk(npc, dialog: true);                
+                    gui.boss.GetComponent<SmalltalkManager>().ActivateSmalltalk(npc, usePersonalScene: true);                
                     return true;
                 }));
             }
@@ -1280,7 +1280,7 @@ namespace Elsinore.Ui {
             }
             // Exploration time mode keeps the exploration canvas up, without posting the close
             // sound.
-            if (boss.Info.TimeMode == UiTimeMode.Exploration && !IsExplorationUiActive) {
+            if (boss.Info.TimeMode == UiTimeMode.Running && !IsExplorationUiActive) {
                 ActivateExploration(postCloseEvent: false);
             }
 
@@ -1346,7 +1346,7 @@ namespace Elsinore.Ui {
             else if (playerInput.GetButtonDown(ElsinoreInputAction.Confirm) && CurSelection != null) {
                 ClickSelection();
             }
-            else if (playerInput.GetButtonDown(ElsinoreInputAction.MenuLog)) {
+            else if (playerInput.GetButtonDown(ElsinoreInputAction.Log)) {
                 new UiTransitions(this, null).ActivateLog();
             }
         }

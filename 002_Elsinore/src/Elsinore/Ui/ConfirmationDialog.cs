@@ -16,7 +16,7 @@ namespace Elsinore.Ui
   /// either button records the answer in the logic state, runs the callback and hides the dialog.
   /// </summary>
   public class ConfirmationDialog
-    : MonoBehaviour, IRootModalCanvas, IActivatableModalCanvas<HEventId,string,Action>
+    : MonoBehaviour, IRootModalCanvas, IActivatableModalCanvas<(HEventId,string,Action)>
   {
     private HEventId consentId;
     private TextMeshProUGUI text;

@@ -5,6 +5,7 @@ using System;
 using System.Text;
 using Elsinore.Game;
 using RewiredConsts;
+using Action = System.Action;
 using RewiredExts;
 using UnitySmart;
 

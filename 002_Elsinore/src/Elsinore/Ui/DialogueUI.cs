@@ -193,7 +193,7 @@ namespace Elsinore.Ui
         TextSpeed.TextSpeed9,
         TextSpeed.TextSpeed8,
         TextSpeed.TextSpeed7,
-        TextSpeed.TextSpeed6OrFast,
+        TextSpeed.Fast,
         TextSpeed.TextSpeed5,
         TextSpeed.TextSpeed4,
         TextSpeed.TextSpeed3,

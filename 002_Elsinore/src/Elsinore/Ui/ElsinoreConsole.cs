@@ -5,7 +5,7 @@ using System.Text;
 using UnityEngine;
 using Obbevo;
 using Obbevo.IO;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using Obbevo.Console;
@@ -122,7 +122,7 @@ namespace Elsinore.Ui
         [SimpleConsoleFunction("skiptime", Category = "main", Description = "triggers the phony event so time skips forward until a scene is triggered")]
         public void SkipTime()
         {
-            ot.Boss.GetComponent<ScriptApiManager>().NonEventAPI.ForceTriggerPhonyTerminalEvent();
+            ((IScriptApi) ot.Boss.GetComponent<ScriptApiManager>().NonEventAPI).ForceTriggerPhonyTerminalEvent();
         }
 
         [SimpleConsoleFunction("autotext", Category = "main", Description = "toggles automatically advancing dialogue text in scenes.")]

@@ -274,7 +274,7 @@ namespace Elsinore.Ui
                 GetCurrentAction = () => currentAction
               };
 
-              StartCoroutine(GuiUtils.AnimateText(currentTextAnimation, isEndingScene: true));
+              StartCoroutine(GuiUtils.AnimateText(currentTextAnimation, useRealTime: true));
 
               var line = currentAction.AsDialogue.VoiceLine;
               if (line != null && ObjectTracker.Instance.SoundManager != null)

@@ -2,8 +2,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Obbevo;
-using Obbevo.Logic;
-using Elsinore.Game.Model;
+using static Obbevo.Logic;
+using static Elsinore.Game.Model;
 using Elsinore.Game;
 using Rewired;
 using UnityEngine;

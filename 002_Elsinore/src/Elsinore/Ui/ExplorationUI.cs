@@ -311,7 +311,7 @@ namespace Elsinore.Ui
         /// </summary>
         public void ProcessInputPreUpdate()
         {
-            if (boss.Info.TimeMode == TimeMode.Normal)
+            if (boss.Info.TimeMode == UiTimeMode.Running)
             {
                 this.updateModalInput();
             }
@@ -330,12 +330,12 @@ namespace Elsinore.Ui
 
             boss.Autosave();
 
-            SetPromptIconsVisible(tracker.PlayerInput.GetButton(PlayerAction.ShowInputPrompts));
+            SetPromptIconsVisible(tracker.PlayerInput.GetButton(ElsinoreInputAction.ShowButtonPrompts));
             // The shortcut hint stays up for 5 real seconds after the last keyboard use. Real time
             // is used so pausing or fast forward does not change it.
             ShortcutDisplay.SetActive(allTheGui.LastKeyboardUsageTime + 5 > Time.realtimeSinceStartup);
 
-            if (boss.Info.TimeMode == TimeMode.Normal)
+            if (boss.Info.TimeMode == UiTimeMode.Running)
             {
                 if (!boss.Info.IsNonMainGame)
                     this.updateNotifications();
@@ -347,7 +347,7 @@ namespace Elsinore.Ui
 
             // Click-to-move is re-evaluated every frame while the button is held. A door under the
             // pointer is used, and any other interactive surface becomes the walk target.
-            if (this.playerMouseMoving && allTheGui.CurrentInputMode == AllTheGui.InputMode.MOUSE_KEYBOARD)
+            if (this.playerMouseMoving && allTheGui.CurrentInputMode == AllTheGui.UiMode.Mouse)
             {
                 var go = tracker.Gui.ObjectUnderPointer;
                 if (go == null)
@@ -489,19 +489,19 @@ namespace Elsinore.Ui
             if (transitioner.IsActiveControl)
             {
                 var input = ObjectTracker.Instance.PlayerInput;
-                if (input.GetButtonDown(PlayerAction.OpenTimeline))
+                if (input.GetButtonDown(ElsinoreInputAction.Timeline))
                 {
                     transitioner.ActivateTimeline();
                 }
-                else if (input.GetButtonDown(PlayerAction.Reset) && GuiUtils.IsLoopResetUiEnabled(boss))
+                else if (input.GetButtonDown(ElsinoreInputAction.Reset) && GuiUtils.IsLoopResetUiEnabled(boss))
                 {
                     startReset();
                 }
-                else if (input.GetButtonDown(PlayerAction.OpenJournal))
+                else if (input.GetButtonDown(ElsinoreInputAction.Journal))
                 {
                     transitioner.ActivateJournal();
                 }
-                else if (input.GetButtonDown(PlayerAction.OpenMap))
+                else if (input.GetButtonDown(ElsinoreInputAction.Map))
                 {
                     transitioner.ActivateMap();
                 }
@@ -511,11 +511,11 @@ namespace Elsinore.Ui
                 bool isFastForwarding = boss.Info.RealSecondsPerGameMinute != boss.NormalRealSecondsPerGameMinute;
                 if (!boss.Info.IsNonMainGame && GuiUtils.IsFastForwardUiEnabled(boss) && buttons.FastForward.enabled)
                 {
-                    if (!isFastForwarding && input.GetButtonDown(PlayerAction.FastForward))
+                    if (!isFastForwarding && input.GetButtonDown(ElsinoreInputAction.FastForward))
                     {
                         this.Transitioner.StartFastForward();
                     }
-                    else if (isFastForwarding && input.GetButtonUp(PlayerAction.FastForward))
+                    else if (isFastForwarding && input.GetButtonUp(ElsinoreInputAction.FastForward))
                     {
                         allTheGui.OnEndFastForward();
                     }

@@ -1,6 +1,6 @@
 // -*- C# -*-
 using Elsinore.Game;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Model;
 using Obbevo;
 using TMPro;
 using UnityEngine;
@@ -27,7 +27,7 @@ namespace Elsinore.Ui
 		/// A perfected loop replays in normal mode unless a mode is given.
 		/// </summary>
 		private static GameMode defaultNextMode(GameMode current) {
-			if (current == GameMode.PerfectedLoop) return GameMode.Normal;
+			if (current == GameMode.PerfectDay) return GameMode.MainGame;
 			return current;
 		}
 
@@ -46,7 +46,7 @@ namespace Elsinore.Ui
 	/// <summary>
 	/// Game over UI.
 	/// </summary>
-	public class GameOverUI : MonoBehaviour, IRootModalCanvas, IInitializable, IActivatableModalCanvas<EndingId?, string, GameMode> {
+	public class GameOverUI : MonoBehaviour, IRootModalCanvas, IInitializable, IActivatableModalCanvas<(EndingId?, string, GameMode)> {
 		[SerializeField]
 		[Tooltip("The base page (container) that holds all of the ending text.")]
 		private Image EndingUnlockPage = null;

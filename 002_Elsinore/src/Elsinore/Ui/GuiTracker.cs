@@ -2,10 +2,10 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
 using Elsinore.Game;
-using Elsinore.Game.Scheduler;
+using static Elsinore.Game.Scheduler;
 using Elsinore.Ui;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
@@ -104,7 +104,7 @@ namespace Elsinore.Ui
 			{
 				// Only the first active event that awaits an observe trigger in the player's room
 				// is returned; the room check uses the event's first room alone.
-				if (e.State.IsAwaitingTrigger && e.Event.Trigger == EventTrigger.Observe && currentRoom == e.Event.Rooms[0])
+				if (e.State.IsAwaitingTrigger && e.Event.Trigger == EventTrigger.Bubble && currentRoom == e.Event.Rooms[0])
 				{
 					return e;
 				}

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
 using System.Text;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Elsinore.Ui;
 using Elsinore.Game;
-using Elsinore.Logging;
+using static Elsinore.Logging;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

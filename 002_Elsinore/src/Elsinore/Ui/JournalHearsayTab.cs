@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Text;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Elsinore.Game;
 using Elsinore.Ui;
 using TMPro;

@@ -4,8 +4,8 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Elsinore.Game;
-using Elsinore.Game.Scheduler;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Scheduler;
+using static Elsinore.Game.Model;
 
 namespace Elsinore.Ui
 {

@@ -1,5 +1,5 @@
 using Elsinore.Game;
-using MoveUtils;
+using static MoveUtils;
 using System;
 using System.Text;
 using TMPro;

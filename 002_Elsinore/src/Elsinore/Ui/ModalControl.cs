@@ -1,4 +1,4 @@
-using AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -34,7 +34,7 @@ namespace Elsinore.Ui
         {
             SoundManager.LoadBanks(null);
 
-            this.sceneLoadOp = SceneManager.LoadSceneAsync("Scenes/main");
+            this.sceneLoadOp = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync("Scenes/main");
             // The main scene loads in the background but is held back until the movie and audio
             // are both done.
             this.sceneLoadOp.allowSceneActivation = false;

@@ -1,4 +1,4 @@
-using Obbevo.IO.Json;
+using static Obbevo.IO.Json;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using System;
@@ -10,7 +10,7 @@ using UnityEngine.UI;
 
 namespace Elsinore.Ui
 {
-    public class ObjectCloseupUI : MonoBehaviour, IRootModalCanvas, IActivatableModalCanvas<CloseupId, Action>, IActivatableModalCanvas<(CloseupId, Action)>
+    public class ObjectCloseupUI : MonoBehaviour, IRootModalCanvas, IActivatableModalCanvas<(CloseupId, Action)>
     {
         [SerializeField] private Scrollbar Scrollbar;
         [SerializeField] private TextMeshProUGUI Title;

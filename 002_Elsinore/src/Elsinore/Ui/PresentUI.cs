@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Elsinore.Game;
-using Elsinore.Logging;
+using static Elsinore.Logging;
 using Elsinore.Game.EditorSerialization;
 
 namespace Elsinore.Ui

@@ -1,5 +1,5 @@
 using System.Text;
-using AllTheGui;
+using static Elsinore.Ui.AllTheGui;
 using Elsinore.Game;
 using Rewired;
 using TMPro;

@@ -1,7 +1,7 @@
 using Obbevo;
-using Obbevo.Logic;
+using static Obbevo.Logic;
 using Elsinore;
-using Elsinore.Game.Model;
+using static Elsinore.Game.Model;
 using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.Assertions;

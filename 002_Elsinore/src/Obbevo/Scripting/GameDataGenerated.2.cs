@@ -1,13 +1,7 @@
-namespace Obbevo.Scripting
-{
     using Microsoft.FSharp.Core;
     using Obbevo.Scripting;
-    using Obbevo.Scripting.Ast;
-    using Obbevo.Scripting.Ast.RichText;
-    using Obbevo.Scripting.Ast.MenuData;
-    using Obbevo.Scripting.CodeInjector;
-    using Obbevo.Serializer;
-    using Obbevo.Scripting.CodeGenerator;
+    using static Obbevo.Scripting.Ast;
+    using static Obbevo.Scripting.CodeGenerator;
     using Elsinore.Game;
     
     
@@ -915,4 +909,3 @@ namespace Obbevo.Scripting
             }
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 219
 
-namespace Obbevo.Scripting {
     using System.Collections.Immutable;
     using Obbevo.Scripting;
     using Elsinore.Game;
@@ -8,15 +7,13 @@ namespace Obbevo.Scripting {
     using UnityEngine;
     using static Obbevo.Scripting.Ast;
     using static Obbevo.Scripting.CodeGenerator;
-    using static Elsinore.Game.Language;
-    using static Elsinore.Game.StageDirectionApi;
     /// <summary>
     /// Each Invoke method is one step of a dinner scene: it queues stage directions and dialogue
     /// through the base class and records story facts as numbered logic ids. Conditions are checked
     /// when the step runs and the entries are queued, not when they are later played.
     /// </summary>
-    public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-        private FSharpOption<string> allocated_0; private FSharpOption<string> allocated_1; private FSharpOption<string> allocated_2; private FSharpOption<string> allocated_14; private FSharpOption<string> allocated_28; private FSharpOption<string> allocated_126; private FSharpOption<string> allocated_233; private FSharpOption<string> allocated_260; private FSharpOption<string> allocated_331; private FSharpOption<string> allocated_503; private FSharpOption<string> allocated_637;
+    public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+        private FSharpOption<string> allocated_260;
         public void Invoke_SPINE_DinnerNight1__SC_SPINE_DinnerNight1__6() {
             this.addStage(StageDirectionBlockType.Default, _stageApi.CameraFocusMarker(RoomId.NewRoomId("great_hall"), 1F, 1F), null, null);
             this.addStage(StageDirectionBlockType.No, _stageApi.Play(CharacterId.NewCharacterId("hamlet"), AnimParamId.NewAnimParamId("am_shake_head")), null, null);
@@ -221,25 +218,25 @@ namespace Obbevo.Scripting {
                 // Each block puts one section event of Night 2 back to scheduled and retracts its
                 // matching fact. Sections 1 to 5 pair with facts 3170 to 3174 in order. The
                 // returned state is not used.
-                var state1 = _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section1"));
+                _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section1"));
                 // Steps 1 and 2 assert 3170 and 3171. Retracting them here means a replay of step
                 // 0 clears them until those steps run again.
                 base.retractLogic(3170);
             }
             {
-                var state1 = _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section2"));
+                _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section2"));
                 base.retractLogic(3171);
             }
             {
-                var state1 = _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section3"));
+                _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section3"));
                 base.retractLogic(3172);
             }
             {
-                var state1 = _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section4"));
+                _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section4"));
                 base.retractLogic(3173);
             }
             {
-                var state1 = _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section5"));
+                _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section5"));
                 base.retractLogic(3174);
             }
             // Night 2 uses its own counter (640) and attendance fact (3819), separate from Night
@@ -320,4 +317,3 @@ namespace Obbevo.Scripting {
             base.assertLogic(3171);
         }
     }
-}

@@ -1,29 +1,17 @@
 using JetBrains.Annotations;
-using Obbevo.Scripting.Ast;
-using Elsinore.Utils;
-using Obbevo.Scripting.Runtime;
-using static Obbevo.Scripting.ScriptLib;
-using SC = Obbevo.Scripting.RuntimeSC;
-using SD = Obbevo.Scripting.Ast.StageDirection;
-using S = Obbevo.Scripting.RuntimeSD.S;
+using static Obbevo.Scripting.Ast;
 using BlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
-using ST = Obbevo.Scripting.RuntimeST;
 
 #pragma warning disable 219
-namespace Obbevo.Scripting
-{
+using Obbevo;
+using Obbevo.Scripting;
     public partial class GameDataGenerated : CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
         
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
         
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
         
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
         
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
         
-            private Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
         
             private CompiledCnf allocated_245;
         
@@ -93,4 +81,3 @@ namespace Obbevo.Scripting
             }
         
     }
-}

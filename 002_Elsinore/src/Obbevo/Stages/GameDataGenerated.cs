@@ -8,44 +8,23 @@ using Obbevo.Scripting;
 using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 using CharacterId = Elsinore.Game.CharacterId;
 using AnimParamId = Elsinore.Game.AnimParamId;
-namespace Obbevo.Stages {
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>
     /// Option fields passed as the second and third arguments of DialogueAction; a line that takes
     /// neither passes null in that slot. One field is shared by many lines across the scenes, so
     /// changing it changes all of them.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_28;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_57;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_92;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
     /// <summary>
     /// CompiledCnf fields are only read through holds() to choose a branch; each is used by exactly
     /// one if in this file.
     /// </summary>
-    private Obbevo.CompiledCnf allocated_116;
-    private Obbevo.CompiledCnf allocated_150;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_163;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_175;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_176;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_177;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_178;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_179;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_180;
     private Obbevo.CompiledCnf allocated_181;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_182;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_183;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_184;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_185;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_186;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_187;
     private Obbevo.CompiledCnf allocated_188;
     /// <summary>
     /// Scene where Ophelia tells Horatio. Every scene here follows the same frame: assert, save
@@ -249,5 +228,4 @@ namespace Obbevo.Stages {
 		return;
 	}
     }
-}
 #pragma warning restore 162

@@ -1,55 +1,36 @@
-namespace Obbevo.Scripting.CodeGenerator {
+using static Obbevo.Scripting.CodeGenerator;
   using Obbevo.Scripting;
-  using Obbevo.Scripting.Ast;
+  using static Obbevo.Scripting.Ast;
   using Elsinore.Game;
   using Microsoft.FSharp.Core;
   
   
   public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     
-    private FSharpOption<string> allocated_0;
     
-    private FSharpOption<string> allocated_1;
     
-    private FSharpOption<string> allocated_2;
     
-    private FSharpOption<string> allocated_22;
     
-    private FSharpOption<string> allocated_28;
     
-    private FSharpOption<string> allocated_41;
     
-    private FSharpOption<string> allocated_48;
     
-    private FSharpOption<string> allocated_58;
     
-    private FSharpOption<string> allocated_67;
     
-    private FSharpOption<string> allocated_85;
     
-    private FSharpOption<string> allocated_89;
     
-    private FSharpOption<string> allocated_104;
     
-    private FSharpOption<string> allocated_177;
     
-    private FSharpOption<string> allocated_195;
     
-    private FSharpOption<string> allocated_215;
     
-    private FSharpOption<string> allocated_219;
     
     private FSharpOption<string> allocated_327;
     
-    private FSharpOption<string> allocated_407;
     
-    private Obbevo.CompiledCnf allocated_526;
     
     private FSharpOption<string> allocated_535;
     
     private FSharpOption<string> allocated_536;
     
-    private FSharpOption<string> allocated_537;
     
     public void Invoke_hamlet_elisedeath() {
       this.assertLogic(1203);
@@ -200,4 +181,3 @@ namespace Obbevo.Scripting.CodeGenerator {
       this.addStage(StageDirectionBlockType.Default, this._stageApi.RestorePreSceneState(new CharacterId("claudius"), true, true));
     }
   }
-}

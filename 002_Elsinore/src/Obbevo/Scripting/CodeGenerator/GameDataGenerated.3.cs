@@ -1,26 +1,14 @@
 using Obbevo;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 using System.Linq;
 using UnityEngine;
-namespace Obbevo.Scripting.CodeGenerator {
+using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
 /// <summary>
 /// These are per-instance optional strings passed into DialogueAction. The numeric suffixes are
 /// reused across scenes, so one field can tag lines in several methods.
 /// </summary>
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_11;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_12;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_14;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_22;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_42;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_89;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_108;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_728;
 /// <summary>
 /// A compiled condition that holds() checks when a scene branches.
 /// </summary>
@@ -159,6 +147,5 @@ this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting
 // pattern used in every scene here.
 this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, _stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("ophelia"), true, false), null, null);
 this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("gertrude"), true, true), null, null);
-}
 }
 }

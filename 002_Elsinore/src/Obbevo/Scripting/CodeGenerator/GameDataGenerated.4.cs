@@ -2,13 +2,12 @@ using System.Linq;
 
 using Microsoft.FSharp.Core;
 
-using Obbevo.Scripting.Ast;
-using Obbevo.Scripting.StageDirectionParser;
+using static Obbevo.Scripting.Ast;
 using Elsinore.Game;
 
 
-namespace Obbevo.Scripting.CodeGenerator
-{
+using Obbevo.Scripting;
+using static Obbevo.Scripting.CodeGenerator;
 /// <summary>
 /// Generated interpreter for the play and confession scenes. Each Invoke_ method handles one
 /// section. It queues dialogue and stage actions in script order through addDialogue, addStage and
@@ -17,7 +16,7 @@ namespace Obbevo.Scripting.CodeGenerator
 /// call. Character ids are lowercase string literals even where the script line capitalizes the
 /// name, for example "quince" under "Quince".
 /// </summary>
-public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
+public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
   /// <summary>
   /// The allocated_ fields are the second and third arguments of DialogueAction, in the same slots
@@ -27,20 +26,6 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
   /// Polonius line, and allocated_0 by both Polonius and Gertrude. Changing one field changes all
   /// of those lines at once.
   /// </summary>
-  FSharpOption<string> allocated_0;
-  FSharpOption<string> allocated_2;
-  FSharpOption<string> allocated_15;
-  FSharpOption<string> allocated_22;
-  FSharpOption<string> allocated_28;
-  FSharpOption<string> allocated_48;
-  FSharpOption<string> allocated_102;
-  FSharpOption<string> allocated_136;
-  FSharpOption<string> allocated_163;
-  FSharpOption<string> allocated_183;
-  FSharpOption<string> allocated_216;
-  FSharpOption<string> allocated_344;
-  FSharpOption<string> allocated_654;
-  FSharpOption<string> allocated_1260;
   FSharpOption<string> allocated_1529;
   FSharpOption<string> allocated_1530;
   FSharpOption<string> allocated_1531;
@@ -790,5 +775,4 @@ public class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDire
     // <- [#3 3147]
     assertLogic(3147);
   }
-}
 }

@@ -1,39 +1,20 @@
 using Elsinore.Game;
 using UnityEngine;
-namespace Obbevo.Scripting.CodeGenerator{
+using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
   /// <summary>
   /// Optional per-line values passed as the second and third DialogueAction arguments; a null in
   /// that position passes no value, and several lines share the same field.
   /// </summary>
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_0;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_1;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_2;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_13;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_41;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_48;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_56;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_244;
   /// <summary>
   /// Conditions tested with holds() in step 8 to choose which introduction between Ophelia and
   /// Othello is played.
   /// </summary>
-  Obbevo.CompiledCnf allocated_309;
-  Obbevo.CompiledCnf allocated_310;
-  Obbevo.CompiledCnf allocated_311;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_505;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_517;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_591;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_637;
   /// <summary>
   /// Condition tested with holds() in step 8; only when it holds does Bernardo leave first and
   /// Othello make his private invitation.
   /// </summary>
-  Obbevo.CompiledCnf allocated_643;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_752;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1301;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_2055;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_2056;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2060;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2061;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2062;
@@ -227,4 +208,4 @@ assertLogic(1014);
 assertLogic(1015);
 assertLogic(1018);}
 }
-}}
+}

@@ -1,13 +1,11 @@
 // ReSharper disable UnusedVariable
 // ReSharper disable LoopCanBeConvertedToQuery
-namespace Obbevo.Scripting.CodeGenerator
-{
+using static Obbevo.Scripting.CodeGenerator;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
     using Elsinore.Game;
     using Obbevo.Scripting;
-    using Obbevo.Scripting.Ast;
-    using Obbevo.Scripting.FsExtensions;
+    using static Obbevo.Scripting.Ast;
 
     public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
@@ -245,5 +243,4 @@ namespace Obbevo.Scripting.CodeGenerator
             this.assertLogic(1013);
         }
     }
-}
 }

@@ -1,6 +1,8 @@
-using Obbevo.Scripting.Ast;
+using static Obbevo.Scripting.Ast;
 
-namespace Obbevo.Scripting.CodeGenerator {
+using Obbevo.Scripting;
+using Obbevo;
+using static Obbevo.Scripting.CodeGenerator;
     using static Obbevo.Scripting.RuntimeAction;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
@@ -12,15 +14,6 @@ public partial class GameDataGenerated :
     /// may be null for no value. The same field is reused across scenes, so changing one changes
     /// every line that refers to it.
     /// </summary>
-    private FSharpOption<string> allocated_0;
-    private FSharpOption<string> allocated_1;
-    private FSharpOption<string> allocated_2;
-    private FSharpOption<string> allocated_12;
-    private FSharpOption<string> allocated_48;
-    private FSharpOption<string> allocated_69;
-    private FSharpOption<string> allocated_108;
-    private FSharpOption<string> allocated_218;
-    private FSharpOption<string> allocated_388;
     private FSharpOption<string> allocated_389;
     /// <summary>
     /// Conditions tested with holds to choose which reply the listener gives; each one is paired
@@ -28,11 +21,9 @@ public partial class GameDataGenerated :
     /// irma_players, 396 polonius_players).
     /// </summary>
     private CompiledCnf allocated_390;
-    private FSharpOption<string> allocated_391;
     private CompiledCnf allocated_392;
     private FSharpOption<string> allocated_393;
     private CompiledCnf allocated_394;
-    private FSharpOption<string> allocated_395;
     private CompiledCnf allocated_396;
     /// <summary>
     /// Scene where Ophelia tells Marcellus the spy rumour. Stage steps and dialogue are queued in
@@ -251,5 +242,4 @@ _stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("ophelia"), true, f
 addStage(StageDirectionBlockType.Default,
 _stageApi.RestorePreSceneState(new Elsinore.Game.CharacterId("polonius"), true, true), null, null);
     }
-}
 }

@@ -1,22 +1,13 @@
 using System.Linq;
 using Elsinore.Game;
-using Elsinore.Game.Stage;
-using Elsinore.Game.Logic;
-using Elsinore.Game.Model;
-using Elsinore.Plugin.State.Logic;
-using Elsinore.UI.StageDirector;
-using Elsinore.Plugin.Scripting.ScriptEngine.StageDirection;
-using Elsinore.Plugin.Scripting.ScriptEngine.Parser;
-using Elsinore.Plugin.Scripting.ScriptEngine.Ast;
+using static Elsinore.Game.Model;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Obbevo.Scripting;
-using Obbevo.Scripting.Ast;
-using Logic = Elsinore.Plugin.State.Logic;
+using static Obbevo.Scripting.Ast;
 using Api = Elsinore.Game;
 using Model = Elsinore.Game.Model;
 
-namespace Obbevo.Scripting.CodeGenerator {
   public partial class TutorialDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
     /// <summary>
     /// Each scene step queues stage directions and dialogue in order, then updates story flags; the
@@ -113,4 +104,3 @@ namespace Obbevo.Scripting.CodeGenerator {
       }
     }
   }
-}
