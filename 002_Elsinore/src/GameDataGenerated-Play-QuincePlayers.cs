@@ -7,10 +7,6 @@ using static Microsoft.FSharp.Core.ExtraTopLevelOperators;
 
 public partial class GameDataGenerated
 {
-    /// <summary>
-    /// Option and condition fields shared by the scenes below. Several are passed into more than
-    /// one dialogue line, so changing one affects every line that uses it.
-    /// </summary>
     private CompiledCnf allocated_129;
     private CompiledCnf allocated_146;
     private FSharpOption<string> allocated_191;

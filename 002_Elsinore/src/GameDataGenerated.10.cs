@@ -13,10 +13,6 @@ using Microsoft.FSharp.Core;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-/// <summary>
-/// CompiledCnf fields are conditions tested with holds(); each one is read when its branch is
-/// reached, so facts asserted or retracted earlier in the same method are already in effect.
-/// </summary>
 FSharpOption<string> allocated_97;
 FSharpOption<string> allocated_137;
 FSharpOption<string> allocated_138;

@@ -8,10 +8,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    /// <summary>
-    /// Each option is passed as the second or third DialogueAction argument. Many lines pass null
-    /// in those places instead. The CompiledCnf fields are the conditions tested with holds().
-    /// </summary>
     Obbevo.CompiledCnf allocated_72;
     FSharpOption<string> allocated_113;
     FSharpOption<string> allocated_262;

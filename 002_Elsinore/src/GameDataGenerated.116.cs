@@ -187,9 +187,6 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
         private FSharpOption<string> allocated_160;
         private FSharpOption<string> allocated_161;
         private FSharpOption<string> allocated_1682;
-        /// <summary>
-        /// CompiledCnf fields are the conditions tested by holds to choose the branches.
-        /// </summary>
         private FSharpOption<string> allocated_1704;
         private CompiledCnf allocated_1705;
         private CompiledCnf allocated_1706;

@@ -16,10 +16,6 @@ using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
   /// <summary>
-  /// These option fields are shared by many dialogue lines across every scene in this class.
-  /// Changing which value one of them holds changes every line that passes it, not just one.
-  /// </summary>
-  /// <summary>
   /// The CompiledCnf fields are conditions tested with base.holds to pick between two dialogue
   /// branches. Both branches must queue their own lines, because the text after them does not
   /// repeat the choice.

@@ -14,11 +14,6 @@ using __ = Obbevo.Scripting.RuntimeAction;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> 
 {
-    /// <summary>
-    /// These option and CompiledCnf fields are read by the scene methods but never assigned in
-    /// them. They must be set before any Invoke_ method runs, since the CompiledCnf ones are passed
-    /// to holds and the options are passed into dialogue actions.
-    /// </summary>
     CompiledCnf allocated_88;
     FSharpOption<string> allocated_177;
     FSharpOption<string> allocated_209;

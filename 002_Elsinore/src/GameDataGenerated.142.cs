@@ -6,11 +6,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>
-    /// These option fields are only read in the shown code, never assigned, and they fill the
-    /// second and third slots of DialogueAction. Each field is shared by every line that names it,
-    /// so one change reaches all those lines in both scenes.
-    /// </summary>
-    /// <summary>
     /// Queues the early town-ransacking scene, which ends the run with MundaneGameOver. Steps play
     /// in the order they are added, so moving a line moves when it happens on stage.
     /// </summary>

@@ -10,11 +10,6 @@ public partial class GameDataGenerated
         Elsinore.Game.IStageDirectionApi
     >
 {
-    /// <summary>
-    /// The FSharpOption fields fill the second and third slots of DialogueAction, and CompiledCnf
-    /// fields are the conditions passed to holds; nothing shown here assigns them. A null in those
-    /// dialogue slots is how F# represents None, so nothing is attached there.
-    /// </summary>
     private CompiledCnf allocated_24;
     private FSharpOption<string> allocated_279;
     private FSharpOption<string> allocated_280;

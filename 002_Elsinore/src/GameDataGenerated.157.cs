@@ -7,11 +7,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
   /// <summary>
-  /// These fields are only read here, never assigned; each is passed as one of the two optional
-  /// arguments of a DialogueAction or tested with holds, so their values must be in place before
-  /// either Invoke method runs.
-  /// </summary>
-  /// <summary>
   /// This is the only non-string field. Both scenes branch on holds(allocated_315), so the same
   /// condition picks the tense of Horatio's lines and whether the goodbye exchange plays.
   /// </summary>

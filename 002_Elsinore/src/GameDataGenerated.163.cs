@@ -8,11 +8,6 @@ using FSharpOption = Microsoft.FSharp.Core.FSharpOption<string>;
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
 	/// <summary>
-	/// This field and the next two are passed as the second DialogueAction argument on some lines.
-	/// A null FSharpOption is F#'s None, so lines that pass null get the same value as an unset
-	/// field.
-	/// </summary>
-	/// <summary>
 	/// Round in which Horatio's lie is the guard-duty story. It queues the dialogue, a drink
 	/// sequence, Othello's offer of a second round, and then the story flags.
 	/// </summary>

@@ -21,15 +21,6 @@ using StageBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase {
 
-	/// <summary>
-	/// The two values passed before each line's text in DialogueAction are option fields, shared by
-	/// every line that uses them, and null when a line has none. Each allocated_ field is meant to
-	/// be set once by the base before any Invoke_ method runs.
-	/// </summary>
-	/// <summary>
-	/// CompiledCnf fields are the conditions passed to holds(); each one picks a branch of a scene
-	/// from facts already asserted.
-	/// </summary>
 	FSharpOption allocated_351;
 	CompiledCnf allocated_352;
 	FSharpOption allocated_353;

@@ -1,10 +1,5 @@
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    /// <summary>
-    /// Optional text fields passed into dialogue lines as the second and third DialogueAction
-    /// arguments; a field left as None reaches the line the same as passing default, so a line
-    /// given one of these behaves like a line with no value unless the field has been assigned.
-    /// </summary>
 
 
 

@@ -16,11 +16,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 {
 
   /// <summary>
-  /// The FSharpOption&lt;string&gt; fields are passed as the second or third argument of
-  /// DialogueAction; a null field there takes the same slot as the literal null used on other
-  /// lines.
-  /// </summary>
-  /// <summary>
   /// CompiledCnf fields are the branch conditions tested through holds(); each scene branch depends
   /// on the value one of them has when the method runs.
   /// </summary>

@@ -6,11 +6,6 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// Every DialogueAction below takes this as its second argument, and none of these methods
-    /// assign it. Each line therefore gets whatever value the field holds when the method runs. For
-    /// an FSharpOption, a null reference is how F# represents None.
-    /// </summary>
 
     /// <summary>
     /// Ophelia's reaction to a devastated Grace. Every method in this file has the same shape and

@@ -1,14 +1,4 @@
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
-    /// <summary>
-    /// The option fields below are passed as the second or third argument of DialogueAction. A null
-    /// cast to FSharpOption&lt;string&gt; is the F# None value, so lines that pass null carry no
-    /// value in that slot. The same field can be reused across scenes, as allocated_0 and
-    /// allocated_2 are.
-    /// </summary>
-    /// <summary>
-    /// Condition tested with holds() at the branching section of both search scenes. It decides
-    /// whether the vial is found there.
-    /// </summary>
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1230;
     
     /// <summary>

@@ -12,11 +12,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 
-	/// <summary>
-	/// Each allocated_ field is built once per instance and shared by every dialogue line that
-	/// passes it, so editing one string changes all of those lines. Where a line passes null
-	/// instead, F# reads that as None, because None is represented as null in .NET.
-	/// </summary>
 
 
 	FSharpOption<string> allocated_15 = FSharpOption<string>.Some("1.1.1.1.2");

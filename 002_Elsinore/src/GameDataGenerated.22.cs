@@ -5,14 +5,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// These option fields fill the second and third slots of DialogueAction. Where a slot passes
-    /// null instead, that is the F# representation of None, so no option is attached to that line.
-    /// </summary>
-    /// <summary>
-    /// The CompiledCnf fields are only read through holds(...) to choose a branch. They never reach
-    /// a dialogue line.
-    /// </summary>
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_373;
     private CompiledCnf allocated_374;
     private CompiledCnf allocated_375;

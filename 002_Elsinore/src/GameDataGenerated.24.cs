@@ -7,14 +7,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    /// <summary>
-    /// Optional strings handed to DialogueAction as its second and third arguments. A field left
-    /// unassigned is null, which F# treats as None.
-    /// </summary>
-    /// <summary>
-    /// Condition tested by holds() to choose which Polonius lines play. allocated_410 and
-    /// allocated_412 serve the same role in the Polonius and Horatio scenes.
-    /// </summary>
     private FSharpOption<string> allocated_409;
     private CompiledCnf allocated_410;
     private FSharpOption<string> allocated_411;

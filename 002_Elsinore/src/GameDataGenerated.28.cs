@@ -7,12 +7,6 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     /// <summary>
-    /// Each field is held by the class and read when a scene method runs. None of them is assigned
-    /// in this class body, so they must be set before any Invoke_ method is called. Without that,
-    /// an option field reads as null, which FSharpOption uses for None, and a CompiledCnf field
-    /// reads as null when passed to holds.
-    /// </summary>
-    /// <summary>
     /// CompiledCnf fields are the conditions given to holds() to pick a dialogue branch.
     /// FSharpOption&lt;string&gt; fields go into the second or third DialogueAction argument,
     /// beside null in the other slots.

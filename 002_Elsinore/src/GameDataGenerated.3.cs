@@ -6,11 +6,6 @@ using Obbevo.Scripting;
 using static Obbevo.Scripting.Ast;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
-        /// <summary>
-        /// Passed as the second DialogueAction argument by every Upset and Shattered script; the
-        /// background remarks pass null there instead, so changing this field changes only the
-        /// staged scripts.
-        /// </summary>
 public void Invoke_ST_Laertes_Upset()
     {
     // Both characters' state is saved before any camera or movement step, so the two

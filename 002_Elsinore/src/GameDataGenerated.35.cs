@@ -16,11 +16,6 @@ using static Obbevo.Scripting.RuntimeAction;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
-    /// The FSharpOption&lt;string&gt; fields are passed as the second and third arguments of
-    /// DialogueAction. Lines with nothing there pass null instead. One field is reused across many
-    /// lines and both scenes, so changing one field changes every line that passes it.
-    /// </summary>
-    /// <summary>
     /// The CompiledCnf fields are only read through holds(), and each one chooses a branch in a
     /// scene.
     /// </summary>

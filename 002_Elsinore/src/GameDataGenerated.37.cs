@@ -9,10 +9,6 @@ using System.Linq;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
   /// <summary>
-  /// Every option field starts as null, which is how F# represents None. A field that is never
-  /// assigned leaves its mood or voice cue empty, the same as the explicit null casts passed below.
-  /// </summary>
-  /// <summary>
   /// CompiledCnf fields are passed to holds() to choose branches. Like the option fields, they
   /// start as null here.
   /// </summary>

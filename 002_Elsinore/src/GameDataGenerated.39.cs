@@ -2,15 +2,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// Per-line option fields passed as the second or third argument of DialogueAction; null is
-    /// passed where a line has none. One field may serve several lines and scenes, so changing one
-    /// changes every line that uses it.
-    /// </summary>
-    /// <summary>
-    /// Condition tested by holds in the Laertes scene; its result picks which closing lines Laertes
-    /// speaks.
-    /// </summary>
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_441;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_612;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_614;

@@ -13,11 +13,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     Elsinore.Game.IScriptApi,
     Elsinore.Game.IStageDirectionApi>
 {
-    /// <summary>
-    /// Condition and option fields referenced by the Invoke_ methods. Nothing shown assigns them,
-    /// so each must be set before any script runs; holds() is given these CompiledCnf values
-    /// directly.
-    /// </summary>
     private CompiledCnf allocated_3;
     private CompiledCnf allocated_4;
     private CompiledCnf allocated_5;

@@ -6,12 +6,6 @@ using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-            /// <summary>
-            /// These optional string fields are shared between scenes. allocated_22 feeds both the
-            /// Laertes and Claudius openings, allocated_2 feeds lines in the Claudius and Brit
-            /// scenes, and allocated_89 feeds a Claudius line and an Ophelia line. Assigning one
-            /// changes every line that reads it.
-            /// </summary>
 
     /// <summary>
     /// Every scene follows the same order. It saves both actors' state, frames the listener, turns

@@ -8,11 +8,6 @@ using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
-    /// These option fields are passed as the second DialogueAction argument. They are declared null
-    /// here, so any per-line value must be assigned before the Invoke_ methods that read them run.
-    /// Fields from the same allocator can be shared by many lines.
-    /// </summary>
-    /// <summary>
     /// These compiled conditions are only ever handed to base.holds. They start null, so they must
     /// be set before Invoke_Enviro_ElisePortrait or Invoke_Enviro_BackerBook4 runs.
     /// </summary>

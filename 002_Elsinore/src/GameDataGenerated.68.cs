@@ -8,10 +8,6 @@ using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
   /// <summary>
-  /// These option fields go in DialogueAction's second argument, or its third for allocated_237,
-  /// where other lines pass null.
-  /// </summary>
-  /// <summary>
   /// Each CompiledCnf is evaluated through holds at the moment its branch is reached, not when the
   /// scene starts.
   /// </summary>

@@ -5,18 +5,6 @@ using static Obbevo.Scripting.CodeGenerator;
 using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   /// <summary>
-  /// The FSharpOption fields below are all initialised to null, which is how F# represents None.
-  /// Any of them that is never assigned therefore passes "no value" into each DialogueAction slot
-  /// it fills.
-  /// </summary>
-  /// <summary>
-  /// Only the first "__1" slot of claudius' "Now, now" line reads this field. In the embedded
-  /// source comment, that slot is $loweredline_3553_$$__1.
-  /// </summary>
-  /// <summary>
-  /// Only gertrude's "Are you sure he wasn't invited in?" line reads this field.
-  /// </summary>
-  /// <summary>
   /// Per the embedded source comment, the "__0" field is not tied to one line. The source names it
   /// with different prefixes, $loweredline_3553_ and $loweredline_3676_, so lines from separate
   /// source positions resolve to this one field. Editing it affects every such line.

@@ -10,10 +10,6 @@ using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     /// <summary>
-    /// These option fields are passed as the second argument of DialogueAction, and the lines below
-    /// use them in place of null on some dialogue lines.
-    /// </summary>
-    /// <summary>
     /// The CompiledCnf fields are only read through holds(), which picks the staging or dialogue
     /// branch from earlier story state.
     /// </summary>

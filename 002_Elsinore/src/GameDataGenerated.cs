@@ -7,10 +7,6 @@ using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated
     : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// Every line in this class passes this field as the second DialogueAction argument; none of
-    /// these methods assign it.
-    /// </summary>
 
     /// <summary>
     /// Scene for a female character who is too upset to talk. It reuses the "brit" ids and the same

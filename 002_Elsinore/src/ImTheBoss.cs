@@ -133,7 +133,7 @@ public class ImTheBoss : MonoBehaviour
                     Debug.Log("outdated midloop save, attempting to correct.");
                     // Keep a copy of the save before trimming it, so the migration does not lose
                     // the only copy.
-                    svld.BackupDataForMigration(default(GameMode));
+                    svld.BackupDataForMigration(mode);
                     // Outside the default mode, or within the first loop, the partial loop is
                     // discarded entirely; otherwise the loop in progress is dropped and play
                     // resumes at the start of the next loop.

@@ -166,6 +166,9 @@ public class SaveLoad : MonoBehaviour {
                 var sysConfigHere = r2.AsOk;
                 sysConfig = sysConfigHere;
             }
+            if (r1.IsOk && r2.IsOk) {
+                return true;
+            }
         }
         catch (Exception exn) {
             Debug.LogWarningFormat(
@@ -173,7 +176,7 @@ public class SaveLoad : MonoBehaviour {
                 dir, exn);
         }
 
-        // Reached on every path, so the result is always false even when both files loaded.
+        // Reached when either file is missing or bad; that one keeps its default.
         Debug.LogWarning("Could not load preferences, using default.");
         return false; // Using defaults
     }

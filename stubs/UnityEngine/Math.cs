@@ -43,6 +43,7 @@ namespace UnityEngine {
         public float magnitude => Mathf.Sqrt(sqrMagnitude);
         public Vector2 normalized => magnitude > 1e-5f ? this / magnitude : zero;
         public void Set(float x, float y) { this.x = x; this.y = y; }
+        public float this[int i] { get => i == 0 ? x : i == 1 ? y : throw new IndexOutOfRangeException(); set { if (i == 0) x = value; else if (i == 1) y = value; else throw new IndexOutOfRangeException(); } }
         public static Vector2 Scale(Vector2 a, Vector2 b) => new Vector2(a.x * b.x, a.y * b.y);
         public static Vector2 Lerp(Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
         public static Vector2 Min(Vector2 a, Vector2 b) => new Vector2(Mathf.Min(a.x, b.x), Mathf.Min(a.y, b.y));

@@ -6,7 +6,6 @@ using System.Linq;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.IO;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using static Obbevo.IO.Json;
@@ -64,8 +63,9 @@ namespace Elsinore
     }
 
     /// <summary>
-    /// A saved game: the mode to continue in, the loop reached, each loop's logic (newest first,
-    /// one per loop played, as JSON), the mid-loop part when saved during a loop, and the build.
+    /// A saved game: the mode to continue in, the loop reached (negative before the first loop),
+    /// the logic of each loop from the new game on (newest first, as JSON), the mid-loop part when
+    /// saved during a loop, and the build.
     /// </summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
@@ -125,7 +125,7 @@ namespace Elsinore
 
     /// <summary>The progress of a state; inLoop is given for a save made during a loop.</summary>
     public static ProgressData ProgressFromState(GameConfig config, GameState state, FSharpOption<WithinLoopSaveData> inLoop, GameMode nextMode)
-      => new ProgressData(nextMode, state.Time.Loop, state.blf.Take(state.blf.Length - 1).Select(LogicToJson).ToArray(), inLoop, config?.BuildId);
+      => new ProgressData(nextMode, state.Time.Loop, state.blf.Select(LogicToJson).ToArray(), inLoop, config?.BuildId);
 
     /// <summary>
     /// The state a progress continues from: its loops' logic, and for a mid-loop save the
@@ -134,8 +134,7 @@ namespace Elsinore
     /// </summary>
     public static Result<GameState, ProgressError> StateFromProgress(ElsinoreDataEx gameData, ProgressData data)
     {
-      var logic = data.Logic.Reverse().Select((j, i) => LogicFromJson(gameData.domain, j, i + 1))
-        .Aggregate(FSharpList<Logic.LogicState>.Cons(new Logic.LogicState(gameData.domain), FSharpList<Logic.LogicState>.Empty), (l, s) => FSharpList<Logic.LogicState>.Cons(s, l));
+      var logic = ListModule.OfSeq(data.Logic.Select((j, i) => LogicFromJson(gameData.domain, j, data.Loop - i)));
       GameState state = NewState(gameData, data.Loop, logic, Preferences.Default, SystemConfig.Default);
       if (data.InLoop != null)
       {

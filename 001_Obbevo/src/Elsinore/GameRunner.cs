@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Obbevo;
-using Obbevo.IO;
 using Obbevo.Scripting;
 using Elsinore.Game;
 using static Obbevo.IO.Json;
@@ -106,9 +105,12 @@ namespace Elsinore
     static GameState NewState(ElsinoreDataEx ex, int loop, FSharpList<Logic.LogicState> logic, Preferences prefs, SystemConfig sys)
       => new GameState(ex.data, Scheduler.initialize(ex.scheddata, loop), logic, ex.data.TextMapping, ex.mapping, prefs, sys);
 
-    /// <summary>The state before the first loop (loop 0): nothing holds, default settings.</summary>
+    /// <summary>
+    /// A new game: loop -1, before the first loop (0) of the main game, which a tutorial opening
+    /// plays in; nothing holds; default settings.
+    /// </summary>
     public static GameState CreateInitialState(ElsinoreDataEx gameData)
-      => NewState(gameData, 0, FSharpList<Logic.LogicState>.Cons(new Logic.LogicState(gameData.domain), FSharpList<Logic.LogicState>.Empty), Preferences.Default, SystemConfig.Default);
+      => NewState(gameData, -1, FSharpList<Logic.LogicState>.Cons(new Logic.LogicState(gameData.domain), FSharpList<Logic.LogicState>.Empty), Preferences.Default, SystemConfig.Default);
 
     /// <summary>
     /// The state at the start of the next loop, in gameData's mode: a fresh schedule and a new

@@ -17,6 +17,7 @@ using Obbevo.Console;
 using Rewired;
 using Rewired.Integration.UnityUI;
 using ControllerType = Rewired.ControllerType;
+using EventTrigger = UnityEngine.EventSystems.EventTrigger;
 
 namespace Elsinore.Ui {
     public class AllTheGui : MonoBehaviour {
@@ -345,9 +346,7 @@ namespace Elsinore.Ui {
             static IEnumerator RunFade(UiTransitions self, FadeColor color, FadeUI.FadeType type, float duration, Action onFinish) {
                 var realGui = self.gui;
                 bool isFadeDone = false;
-                // This always fades out, whatever the type argument says, so the second half of
-                // FadeUiToAndBack also fades out rather than back in.
-                realGui.aboveUiFadeCanvas.StartFade(FadeUI.FadeType.Out, color, duration, () => isFadeDone = true);
+                realGui.aboveUiFadeCanvas.StartFade(type, color, duration, () => isFadeDone = true);
                 while (!isFadeDone) {
                     yield return null;
                 }

@@ -58,7 +58,7 @@ namespace Elsinore.Ui
             }
 
             var info = FindObjectOfType<ObjectTracker>().Info;
-            var listOfCharacterNames = (info.Data.Scenes.Types.Where(d => d.Type.IsActorType)).Select(d => d.Name).ToArray();
+            var listOfCharacterNames = (info.Data.Scenes.Types.Where(d => d.cfn.IsActorType)).Select(d => d.Name).ToArray();
             
             // Two actor types with the same name would make ToDictionary throw.
             portaits = listOfCharacterNames.ToDictionary(c => new CharacterId(c), name =>

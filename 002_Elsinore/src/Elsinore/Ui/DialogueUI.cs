@@ -302,7 +302,7 @@ namespace Elsinore.Ui
       }
 
       if (ObjectTracker.Instance.PlayerInput.GetButtonDown(
-            RewiredConsts.Action.NextButton
+            RewiredConsts.Action.Confirm
           ))
       {
         onNextButtonClicked();

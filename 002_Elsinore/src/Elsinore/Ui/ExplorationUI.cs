@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Elsinore.Game;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -14,7 +15,7 @@ namespace Elsinore.Ui
     /// and shout bubbles each frame, and routes keyboard, gamepad and mouse input into the other UI
     /// screens through the transitioner.
     /// </summary>
-    public class ExplorationUI : MonoBehaviour, IRootModalCanvas
+    public class ExplorationUI : MonoBehaviour, IRootModalCanvas, IInitializable
     {
         // Publicly exposed structs
 

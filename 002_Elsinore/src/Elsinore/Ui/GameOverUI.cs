@@ -46,7 +46,7 @@ namespace Elsinore.Ui
 	/// <summary>
 	/// Game over UI.
 	/// </summary>
-	public class GameOverUI : MonoBehaviour, IRootModalCanvas, IInitializable, IActivatableModalCanvas<(EndingId?, string, GameMode)> {
+	public class GameOverUI : MonoBehaviour, IRootModalCanvas, IInitializable, IActivatableModalCanvas<(EndingId? ending, string message, GameMode playAgainMode)> {
 		[SerializeField]
 		[Tooltip("The base page (container) that holds all of the ending text.")]
 		private Image EndingUnlockPage = null;

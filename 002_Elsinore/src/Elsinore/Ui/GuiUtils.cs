@@ -258,7 +258,7 @@ namespace Elsinore.Ui {
 
         public static bool IsLeadComplete(GameState state, LeadType typ, Lead lead) {
             // A lead counts as complete once its last line is active, so Lines must not be empty.
-            return IsLeadLineActive(state, typ, lead, lead.Lines.last());
+            return IsLeadLineActive(state, typ, lead, MyArray.last(lead.Lines));
         }
 
         public static string FormatLeadText(LeadType typ, Lead lead, GameState state) {

@@ -32,7 +32,7 @@ namespace Elsinore.Ui {
 
         public string[] HistoryText {
             // The last element is the text of the group still being built.
-            get { return logItems.ToArray().add(builder.ToString()); }
+            get { return Obbevo.MyArray.add(logItems.ToArray(), builder.ToString()); }
         }
 
         public JsonValue[] Log {

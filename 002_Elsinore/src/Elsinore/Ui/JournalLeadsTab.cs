@@ -1,5 +1,5 @@
 using Elsinore.Game;
-using Logging;
+using static Elsinore.Logging;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -63,7 +63,7 @@ namespace Elsinore.Ui
                     {
                         if (val)
                         {
-                            var text = this.leadTextMapping.Get(lead.Id);
+                            var text = this.leadTextMapping.GetOrElse(lead.Id);
                             this.TitleText.text = text.Title;
                             UiStrings.SetTextWithLineHeight(DescriptionText, this.builder, text.Content);
                         }

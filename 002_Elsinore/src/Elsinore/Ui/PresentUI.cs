@@ -199,12 +199,12 @@ namespace Elsinore.Ui
         private static void grabFirstLine(StringBuilder sb, SceneManager sman, SceneId scene)
         {
             var firstLineData = sman.GetScene(scene)
-                            .Body.FirstOrDefault( s => s.Stmt.IsDialogue );
+                            .Statements.FirstOrDefault( s => (s.Stmt as Obbevo.Scripting.Ast.StatementT.Action)?.Item.Statement is Obbevo.Scripting.Ast.ActionStatement.Dialogue );
             
             if( firstLineData != null )
             {
-                var tup = firstLineData.Stmt.AsDialogue;
-                sb.AppendFormat( "\"{0}\"", tup.Item2 );
+                var tup = (Obbevo.Scripting.Ast.ActionStatement.Dialogue) ((Obbevo.Scripting.Ast.StatementT.Action) firstLineData.Stmt).Item.Statement;
+                sb.AppendFormat( "\"{0}\"", tup.Item4 );
             }
             else
             {

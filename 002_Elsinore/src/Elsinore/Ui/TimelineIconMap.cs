@@ -13,10 +13,10 @@ namespace Elsinore.Ui
     public class TimelineIconMap
     {
         /// <summary>
-        /// Rooms without an entry, such as the mandatory event room, go through Get rather than the
+        /// Rooms without an entry, such as the mandatory event room, go through GetOrElse rather than the
         /// indexer, so a lookup does not depend on every room having a key.
         /// </summary>
-        public Sprite this[Rm room] => icons.Get(room);
+        public Sprite this[Rm room] => icons.GetOrElse(room);
         private readonly Dictionary<Rm, Sprite> icons;
         
         public TimelineIconMap(string subdirectory)

@@ -216,8 +216,7 @@
             this.addStage(StageDirectionBlockType.Default, _stageApi.FadeFrom(FadeColor.White, 1F), null, null);
             {
                 // Each block puts one section event of Night 2 back to scheduled and retracts its
-                // matching fact. Sections 1 to 5 pair with facts 3170 to 3174 in order. The
-                // returned state is not used.
+                // matching fact. Sections 1 to 5 pair with facts 3170 to 3174 in order.
                 _scriptApi.ResetEventToScheduledP(PEventId.NewPEventId("SC_SPINE_DinnerNight2$section1"));
                 // Steps 1 and 2 assert 3170 and 3171. Retracting them here means a replay of step
                 // 0 clears them until those steps run again.

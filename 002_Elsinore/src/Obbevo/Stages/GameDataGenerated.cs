@@ -9,15 +9,6 @@ using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 using CharacterId = Elsinore.Game.CharacterId;
 using AnimParamId = Elsinore.Game.AnimParamId;
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    /// <summary>
-    /// Option fields passed as the second and third arguments of DialogueAction; a line that takes
-    /// neither passes null in that slot. One field is shared by many lines across the scenes, so
-    /// changing it changes all of them.
-    /// </summary>
-    /// <summary>
-    /// CompiledCnf fields are only read through holds() to choose a branch; each is used by exactly
-    /// one if in this file.
-    /// </summary>
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_175;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_179;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_180;

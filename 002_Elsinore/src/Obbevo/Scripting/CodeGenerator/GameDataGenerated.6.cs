@@ -2,18 +2,6 @@ using Elsinore.Game;
 using UnityEngine;
 using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
-  /// <summary>
-  /// Optional per-line values passed as the second and third DialogueAction arguments; a null in
-  /// that position passes no value, and several lines share the same field.
-  /// </summary>
-  /// <summary>
-  /// Conditions tested with holds() in step 8 to choose which introduction between Ophelia and
-  /// Othello is played.
-  /// </summary>
-  /// <summary>
-  /// Condition tested with holds() in step 8; only when it holds does Bernardo leave first and
-  /// Othello make his private invitation.
-  /// </summary>
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1301;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2060;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2061;
