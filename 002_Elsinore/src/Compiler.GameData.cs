@@ -7,10 +7,6 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_148;
-    private FSharpOption<string> allocated_237;
-    private FSharpOption<string> allocated_288;
-    private FSharpOption<string> allocated_492;
     private FSharpOption<string> allocated_1477;
     private FSharpOption<string> allocated_1953;
     private FSharpOption<string> allocated_2247;

@@ -3,8 +3,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1260;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1455;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1507;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_1515;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_1516;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1517;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1518;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1519;

@@ -11,11 +11,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// allocated_48 and allocated_0, so changing a field changes every line that uses it.
     /// </summary>
     private FSharpOption<string>
-        allocated_105,
-        allocated_109,
-        allocated_216,
-        allocated_217,
-        allocated_230;
+        allocated_217;
 
     /// <summary>
     /// Builds the Gertrude scene as one ordered list of stage and dialogue steps, so the order of

@@ -22,25 +22,7 @@ using SMI = Elsinore.Game.StageMarkerId;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// These fields are shared by the scene methods and passed as the second and third
-    /// DialogueAction arguments. A null field, or a literal null, leaves that slot empty for the
-    /// line.
-    /// </summary>
-    private FSharpOption<string> allocated_106;
-    private FSharpOption<string> allocated_107;
-    /// <summary>
-    /// Condition tested by holds() in the Quince scene. That scene checks it twice, so both checks
-    /// see the same value unless something changes it between them.
-    /// </summary>
-    private CompiledCnf allocated_110;
-    private FSharpOption<string> allocated_124;
-    private FSharpOption<string> allocated_207;
-    private FSharpOption<string> allocated_387;
     private FSharpOption<string> allocated_403;
-    private FSharpOption<string> allocated_468;
-    private FSharpOption<string> allocated_498;
-    private FSharpOption<string> allocated_1254;
     private FSharpOption<string> allocated_1255;
     private FSharpOption<string> allocated_1256;
     private FSharpOption<string> allocated_1257;

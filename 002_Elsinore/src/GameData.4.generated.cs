@@ -6,20 +6,12 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_195;
-    private FSharpOption<string> allocated_391;
     private FSharpOption<string> allocated_414;
-    private FSharpOption<string> allocated_416;
-    private FSharpOption<string> allocated_447;
     private FSharpOption<string> allocated_530;
-    private FSharpOption<string> allocated_1539;
-    private FSharpOption<string> allocated_1540;
-    private FSharpOption<string> allocated_1541;
     private FSharpOption<string> allocated_1542;
-    private FSharpOption<string> allocated_1543;
     private FSharpOption<string> allocated_1544;
-    private CompiledCnf allocated_1545;
     private FSharpOption<string> allocated_1546;
+    private FSharpOption<string> allocated_1547;
     private FSharpOption<string> allocated_1548;
     private FSharpOption<string> allocated_1549;
     private FSharpOption<string> allocated_1550;

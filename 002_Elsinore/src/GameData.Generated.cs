@@ -38,7 +38,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
   CompiledCnf allocated_62;
   CompiledCnf allocated_63;
   CompiledCnf allocated_64;
-  CompiledCnf allocated_65;
   CompiledCnf allocated_66;
   /// <summary>
   /// Queues the whole scene up front. Every branch below only adds actions, so the queue order is

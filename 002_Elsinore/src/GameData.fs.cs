@@ -9,16 +9,12 @@ using System.Linq;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-	private FSharpOption<string> allocated_78;
-	private CompiledCnf allocated_172;
-	private FSharpOption<string> allocated_213;
+	private FSharpOption<string> allocated_391;
 	private FSharpOption<string> allocated_552;
 	private CompiledCnf allocated_553;
 	private CompiledCnf allocated_554;
 	private CompiledCnf allocated_555;
-	private FSharpOption<string> allocated_556;
 	private CompiledCnf allocated_557;
-	private FSharpOption<string> allocated_558;
 	private CompiledCnf allocated_559;
 	/// <summary>
 	/// Polonius' lute conversation. Unlike the other two scenes it has no time-of-day check, so the

@@ -6,9 +6,7 @@ using Elsinore.Game;
 using T = Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_136;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_189;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_388;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_597;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_739;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_740;

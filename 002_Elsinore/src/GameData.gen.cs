@@ -5,7 +5,6 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-private FSharpOption<string> allocated_117;
 private CompiledCnf allocated_118;
 private CompiledCnf allocated_119;
 private CompiledCnf allocated_120;

@@ -7,20 +7,17 @@ using static Microsoft.FSharp.Core.ExtraTopLevelOperators;
 
 public partial class GameDataGenerated
 {
-    private CompiledCnf allocated_129;
-    private CompiledCnf allocated_146;
-    private FSharpOption<string> allocated_191;
+    /// <summary>
+    /// Option and condition fields shared by the scenes below. Several are passed into more than
+    /// one dialogue line, so changing one affects every line that uses it.
+    /// </summary>
     private FSharpOption<string> allocated_251;
-    private FSharpOption<string> allocated_271;
-    private FSharpOption<string> allocated_330;
-    private FSharpOption<string> allocated_331;
     private FSharpOption<string> allocated_332;
     private FSharpOption<string> allocated_397;
     private CompiledCnf allocated_398;
     private CompiledCnf allocated_399;
     private CompiledCnf allocated_400;
     private FSharpOption<string> allocated_401;
-    private FSharpOption<string> allocated_402;
 
     #region Plays
 

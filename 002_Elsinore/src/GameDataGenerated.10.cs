@@ -13,15 +13,11 @@ using Microsoft.FSharp.Core;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-FSharpOption<string> allocated_97;
 FSharpOption<string> allocated_137;
 FSharpOption<string> allocated_138;
-FSharpOption<string> allocated_139;
 CompiledCnf allocated_140;
-CompiledCnf allocated_141;
 FSharpOption<string> allocated_142;
 FSharpOption<string> allocated_143;
-FSharpOption<string> allocated_144;
 CompiledCnf allocated_145;
 
     /// <summary>

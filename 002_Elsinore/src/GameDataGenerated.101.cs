@@ -6,8 +6,6 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_256;
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_616;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_627;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1591;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_1592;

@@ -14,10 +14,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 	/// </summary>
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_98 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_326 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_615 = null;
+	Microsoft.FSharp.Core.FSharpOption<string> allocated_616 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_708 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_726 = null;
-	Microsoft.FSharp.Core.FSharpOption<string> allocated_728 = null;
 	Microsoft.FSharp.Core.FSharpOption<string> allocated_778 = null;
 	/// <summary>
 	/// These compiled conditions and ground atoms are tested with base.holds below. Holding them as

@@ -6,19 +6,11 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// read through holds() to pick a dialogue branch. None is assigned here, so every one must be
     /// set before any Invoke_ method runs.
     /// </summary>
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_70;
-    private Obbevo.CompiledCnf allocated_74;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_147;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_149;
-    private Obbevo.CompiledCnf allocated_150;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_151;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_152;
     private Obbevo.CompiledCnf allocated_153;
-    private Obbevo.CompiledCnf allocated_154;
-    private Obbevo.CompiledCnf allocated_155;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_156;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_157;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_158;
     private Obbevo.CompiledCnf allocated_159;
     /// <summary>
     /// Queues the scene in which Ophelia tells Laertes her life is in danger. Each call appends

@@ -8,12 +8,11 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    Obbevo.CompiledCnf allocated_72;
-    FSharpOption<string> allocated_113;
-    FSharpOption<string> allocated_262;
-    FSharpOption<string> allocated_503;
+    /// <summary>
+    /// Each option is passed as the second or third DialogueAction argument. Many lines pass null
+    /// in those places instead. The CompiledCnf fields are the conditions tested with holds().
+    /// </summary>
     FSharpOption<string> allocated_754;
-    Obbevo.CompiledCnf allocated_1340;
     Obbevo.CompiledCnf allocated_1501;
     Obbevo.CompiledCnf allocated_1667;
     FSharpOption<string> allocated_1668;

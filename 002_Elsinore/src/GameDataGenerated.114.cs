@@ -13,7 +13,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// Optional string fields passed as the second and third DialogueAction arguments. None is
     /// assigned in this file, so those arguments are whatever the fields hold when the scene runs.
     /// </summary>
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_163 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_253 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_291 = null;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_395 = null;
@@ -29,7 +28,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     global::Obbevo.CompiledCnf allocated_1695 = null;
     global::Obbevo.CompiledCnf allocated_1696 = null;
     global::Obbevo.CompiledCnf allocated_1697 = null;
-    global::Obbevo.CompiledCnf allocated_1698 = null;
     global::Obbevo.CompiledCnf allocated_1699 = null;
     #endregion
 

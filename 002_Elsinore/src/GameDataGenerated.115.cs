@@ -11,8 +11,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// Optional per-line values passed in the second and third slots of DialogueAction; a null slot
 	/// there means the line has none.
 	/// </summary>
-	private FSharpOption<string> allocated_210;
-	private FSharpOption<string> allocated_730;
 	private FSharpOption<string> allocated_1700;
 	private FSharpOption<string> allocated_1701;
 	/// <summary>

@@ -184,9 +184,11 @@ public partial class GameDataGenerated: GeneratedInterpreterBase<IScriptApi, ISt
         /// Optional string fields passed as the second and third DialogueAction arguments; null in
         /// a call means none.
         /// </summary>
-        private FSharpOption<string> allocated_160;
-        private FSharpOption<string> allocated_161;
-        private FSharpOption<string> allocated_1682;
+        private FSharpOption<string> allocated_208;
+        /// <summary>
+        /// CompiledCnf fields are the conditions tested by holds to choose the branches.
+        /// </summary>
+        private CompiledCnf allocated_1698;
         private FSharpOption<string> allocated_1704;
         private CompiledCnf allocated_1705;
         private CompiledCnf allocated_1706;

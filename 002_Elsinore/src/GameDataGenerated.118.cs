@@ -21,7 +21,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
   /// repeat the choice.
   /// </summary>
   CompiledCnf allocated_422;
-  CompiledCnf allocated_576;
   FSharpOption<string> allocated_1727;
   FSharpOption<string> allocated_1728;
   // FLAVOR_BritAndGertrude

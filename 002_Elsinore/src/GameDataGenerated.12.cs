@@ -14,14 +14,16 @@ using __ = Obbevo.Scripting.RuntimeAction;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> 
 {
-    CompiledCnf allocated_88;
-    FSharpOption<string> allocated_177;
+    /// <summary>
+    /// These option and CompiledCnf fields are read by the scene methods but never assigned in
+    /// them. They must be set before any Invoke_ method runs, since the CompiledCnf ones are passed
+    /// to holds and the options are passed into dialogue actions.
+    /// </summary>
     FSharpOption<string> allocated_209;
+    FSharpOption<string> allocated_210;
     CompiledCnf allocated_211;
     FSharpOption<string> allocated_212;
-    FSharpOption<string> allocated_214;
     FSharpOption<string> allocated_215;
-    FSharpOption<string> allocated_218;
     FSharpOption<string> allocated_219;
     FSharpOption<string> allocated_220;
     /// <summary>

@@ -9,10 +9,6 @@ using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
   #region CNF Structure Definitions
-  /// <summary>
-  /// The condition tested before adding the fade in the epilogue step below.
-  /// </summary>
-  private CompiledCnf allocated_1707;
   #endregion
 
   #region Generated Methods

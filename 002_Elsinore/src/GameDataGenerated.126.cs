@@ -7,7 +7,6 @@ using StageDirection = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    Microsoft.FSharp.Core.FSharpOption<string> allocated_1819;
     Obbevo.CompiledCnf allocated_1820;
 
     /// <summary>

@@ -9,7 +9,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 >
 {
    Obbevo.CompiledCnf allocated_77;
-   FSharpOption<string> allocated_324;
+   FSharpOption<string> allocated_136;
+   FSharpOption<string> allocated_728;
    FSharpOption<string> allocated_1846;
    FSharpOption<string> allocated_1847;
    FSharpOption<string> allocated_1848;

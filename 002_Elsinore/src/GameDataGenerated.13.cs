@@ -8,15 +8,15 @@ using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    Microsoft.FSharp.Core.FSharpOption<string> allocated_230;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_231;
     Obbevo.CompiledCnf allocated_232;
     Obbevo.CompiledCnf allocated_234;
-    Obbevo.CompiledCnf allocated_235;
     Obbevo.CompiledCnf allocated_236;
+    Microsoft.FSharp.Core.FSharpOption<string> allocated_237;
     Microsoft.FSharp.Core.FSharpOption<string> allocated_238;
     Obbevo.CompiledCnf allocated_239;
     Obbevo.CompiledCnf allocated_240;
-    Obbevo.CompiledCnf allocated_241;
     public void Invoke_Brit_QueensChambers()
     {
         assertLogic(1095);

@@ -11,9 +11,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// Dialogue option fields shared by several lines. The same field is reused wherever a line needs
   /// the same value, for example allocated_0 across many of Brit's and Laertes' lines.
   /// </summary>
-  FSharpOption<string> allocated_294;
-  FSharpOption<string> allocated_384;
-  FSharpOption<string> allocated_428;
   FSharpOption<string> allocated_434;
   FSharpOption<string> allocated_520;
   /// <summary>
@@ -21,10 +18,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// allocated_1676. They are fields, not locals, so every call of the method tests the same
   /// compiled condition.
   /// </summary>
-  Obbevo.CompiledCnf allocated_625;
-  FSharpOption<string> allocated_743;
   Obbevo.CompiledCnf allocated_1676;
-  Obbevo.CompiledCnf allocated_1864;
   FSharpOption<string> allocated_1877;
 
   /// <summary>

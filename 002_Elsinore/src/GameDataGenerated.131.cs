@@ -9,13 +9,13 @@ using Microsoft.FSharp.Core;
 public partial class GameDataGenerated :
 GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi,global::Elsinore.Game.IStageDirectionApi>
 {
-    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_206;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_430;
     private global::Obbevo.CompiledCnf allocated_525;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1804;
     private global::Obbevo.CompiledCnf allocated_1863;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1882;
     private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1883;
+    private global::Microsoft.FSharp.Core.FSharpOption<string> allocated_1884;
     /// <summary>
     /// Opening section of the jail visit; it plays the first exchange and then resets the state of
     /// the two later sections.

@@ -8,17 +8,9 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    CompiledCnf allocated_1249;
-    CompiledCnf allocated_1500;
-    CompiledCnf allocated_1564;
-    CompiledCnf allocated_1637;
-    CompiledCnf allocated_1638;
-    CompiledCnf allocated_1760;
-    FSharpOption<string> allocated_1900;
     FSharpOption<string> allocated_1901;
     CompiledCnf allocated_1902;
     CompiledCnf allocated_1903;
-    CompiledCnf allocated_1904;
 
     /// <summary>
     /// Plays the scene where the guard reports the arrest to the court and then records its facts.

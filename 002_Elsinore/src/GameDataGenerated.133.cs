@@ -8,9 +8,11 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    CompiledCnf allocated_1249;
     FSharpOption<string> allocated_1333;
     FSharpOption<string> allocated_1639;
     FSharpOption<string> allocated_1772;
+    CompiledCnf allocated_1864;
     CompiledCnf allocated_1866;
     FSharpOption<string> allocated_1911;
     FSharpOption<string> allocated_1912;

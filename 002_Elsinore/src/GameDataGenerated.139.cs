@@ -5,7 +5,6 @@ using Elsinore.Game;
 using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
     {
-        FSharpOption<string> allocated_1364;
         FSharpOption<string> allocated_1576;
         FSharpOption<string> allocated_1935;
         FSharpOption<string> allocated_1963;

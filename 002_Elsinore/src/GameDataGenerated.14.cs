@@ -8,7 +8,6 @@ using Microsoft.FSharp.Collections;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
-    private FSharpOption<string> allocated_11;
     private CompiledCnf allocated_226;
     private FSharpOption<string> allocated_268;
     private FSharpOption<string> allocated_269;

@@ -7,9 +7,7 @@ using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_1409;
     private FSharpOption<string> allocated_1934;
-    private FSharpOption<string> allocated_1964;
     private Obbevo.CompiledCnf allocated_1965;
 
     /// <summary>

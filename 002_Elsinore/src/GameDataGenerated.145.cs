@@ -16,6 +16,9 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// The same field is reused across lines and scenes, so changing one changes every line that
 	/// shares it.
 	/// </summary>
+	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_89;
+	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_97;
+	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_216;
 	Microsoft.FSharp.Core.FSharpOption<System.String> allocated_361;
 	/// <summary>
 	/// These CompiledCnf fields are only read through holds() to pick which dialogue branch runs.

@@ -12,7 +12,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// FSharpOption is F#'s None, so lines that pass null where others pass a field get no value in
     /// that slot.
     /// </summary>
-    private FSharpOption<string> allocated_67;
     private FSharpOption<string> allocated_1558;
     private FSharpOption<string> allocated_1573;
     private FSharpOption<string> allocated_1722;

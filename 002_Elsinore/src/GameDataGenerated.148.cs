@@ -6,9 +6,6 @@ using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-private FSharpOption<string> allocated_14;
-private FSharpOption<string> allocated_423;
-private FSharpOption<string> allocated_1473;
 private CompiledCnf allocated_1497;
 private FSharpOption<string> allocated_1822;
 private FSharpOption<string> allocated_1993;

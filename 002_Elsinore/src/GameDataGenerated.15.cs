@@ -10,16 +10,23 @@ public partial class GameDataGenerated
         Elsinore.Game.IStageDirectionApi
     >
 {
-    private CompiledCnf allocated_24;
-    private FSharpOption<string> allocated_279;
+    /// <summary>
+    /// The FSharpOption fields fill the second and third slots of DialogueAction, and CompiledCnf
+    /// fields are the conditions passed to holds; nothing shown here assigns them. A null in those
+    /// dialogue slots is how F# represents None, so nothing is attached there.
+    /// </summary>
+    private FSharpOption<string> allocated_144;
+    private CompiledCnf allocated_235;
+    private CompiledCnf allocated_241;
+    private FSharpOption<string> allocated_271;
     private FSharpOption<string> allocated_280;
     private FSharpOption<string> allocated_281;
     private CompiledCnf allocated_282;
-    private CompiledCnf allocated_283;
     private FSharpOption<string> allocated_284;
     private FSharpOption<string> allocated_285;
     private FSharpOption<string> allocated_286;
     private FSharpOption<string> allocated_287;
+    private FSharpOption<string> allocated_288;
     private CompiledCnf allocated_289;
     private CompiledCnf allocated_290;
 

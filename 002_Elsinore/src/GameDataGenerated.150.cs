@@ -9,14 +9,11 @@ using Obbevo;
 public partial class GameDataGenerated :
     Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-	FSharpOption<string> allocated_95 = null;
-	FSharpOption<string> allocated_183 = null;
 	FSharpOption<string> allocated_321 = null;
-	FSharpOption<string> allocated_651 = null;
 	FSharpOption<string> allocated_733 = null;
+	FSharpOption<string> allocated_1964 = null;
 	FSharpOption<string> allocated_1975 = null;
 	CompiledCnf allocated_1997 = null;
-	CompiledCnf allocated_1998 = null;
 	/// <summary>
 	/// Resets this scene to its starting state. Facts 3909, 2301 and 2302 are the ones set by the
 	/// section methods below, so each is retracted before its section event is rescheduled, and the

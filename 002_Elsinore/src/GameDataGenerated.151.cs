@@ -9,14 +9,7 @@ using Rewired;
 // generated code
 public partial class GameDataGenerated : global::Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi, global::Elsinore.Game.IStageDirectionApi>
 {
-    private global::Obbevo.CompiledCnf allocated_101;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_306;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_382;
-    private global::Obbevo.CompiledCnf allocated_622;
-    private global::Obbevo.CompiledCnf allocated_624;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_750;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1328;
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_1396;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1423;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1434;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1999;

@@ -7,8 +7,10 @@ using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.CodeGenerator;
 using FSeu = Microsoft.FSharp.Core.ExtraTopLevelOperators;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+  private FSharpOption<string> allocated_447;
   private FSharpOption<string> allocated_710;
   private FSharpOption<string> allocated_1777;
+  private FSharpOption<string> allocated_1819;
   private FSharpOption<string> allocated_2003;
   /// <summary>
   /// One scene that queues stage directions and dialogue in the order they play, then records story

@@ -1,6 +1,10 @@
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_147;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_214;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_263;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_306;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_344;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_428;
     private Obbevo.CompiledCnf allocated_1248;
     /// <summary>
     /// Queues one scene's stage directions, spoken lines and story-flag changes in source order

@@ -7,9 +7,9 @@ using UnityEngine;
 
 public partial class GameDataGenerated: Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private FSharpOption<string> allocated_166;
-    private FSharpOption<string> allocated_173;
-    private FSharpOption<string> allocated_1803;
+    private FSharpOption<string> allocated_556;
+    private FSharpOption<string> allocated_1409;
+    private Obbevo.CompiledCnf allocated_1998;
     private Obbevo.CompiledCnf allocated_2008;
     private Obbevo.CompiledCnf allocated_2009;
     private Obbevo.CompiledCnf allocated_2010;

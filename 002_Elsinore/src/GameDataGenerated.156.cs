@@ -6,11 +6,6 @@ using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    /// <summary>
-    /// These option fields are passed as extra dialogue arguments and shared between lines. For
-    /// example, both of Horatio's first two lines use allocated_1.
-    /// </summary>
-    private FSharpOption<string> allocated_770;
 
     public void Invoke_FLAVOR_BernardoHoratioMeet__SC_FLAVOR_BernardoHoratioMeet__0 ()
     {

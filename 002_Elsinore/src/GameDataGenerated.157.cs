@@ -11,7 +11,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
   /// condition picks the tense of Horatio's lines and whether the goodbye exchange plays.
   /// </summary>
   private CompiledCnf allocated_315;
-  private FSharpOption<string> allocated_1969;
+  private FSharpOption<string> allocated_1900;
   private FSharpOption<string> allocated_2033;
   private FSharpOption<string> allocated_2034;
   private FSharpOption<string> allocated_2035;

@@ -10,7 +10,6 @@ using UnityEngine.Scripting;
 public partial class GameDataGenerated
     : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-  Obbevo.CompiledCnf allocated_254;
   FSharpOption<string> allocated_292;
   FSharpOption<string> allocated_293;
   Obbevo.CompiledCnf allocated_295;

@@ -9,7 +9,6 @@ using static Obbevo.Scripting.CodeGenerator;
 using System.Linq;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
-  CompiledCnf allocated_643;
   FSharpOption<string> allocated_2051;
   FSharpOption<string> allocated_2052;
   FSharpOption<string> allocated_2053;

@@ -18,13 +18,6 @@ public partial class GameDataGenerated
 
 
 
-   private CompiledCnf allocated_309;
-   private CompiledCnf allocated_310;
-   private CompiledCnf allocated_311;
-   private FSharpOption<string> allocated_502;
-   private FSharpOption<string> allocated_637;
-   private FSharpOption<string> allocated_2055;
-   private FSharpOption<string> allocated_2056;
    private FSharpOption<string> allocated_2057;
 
    #endregion Fields

@@ -21,6 +21,8 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// default, so it is the empty FSharpOption.
     /// </summary>
     private FSharpOption<string> allocated_69;
+    private FSharpOption<string> allocated_492;
+    private FSharpOption<string> allocated_651;
     private FSharpOption<string> allocated_781;
     private FSharpOption<string> allocated_1302;
     /// <summary>

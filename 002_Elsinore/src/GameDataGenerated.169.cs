@@ -11,10 +11,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// passes it. A null FSharpOption is F#'s None, which is how the calls below leave an option
     /// slot empty.
     /// </summary>
-    private FSharpOption<string> allocated_99;
-    private FSharpOption<string> allocated_100;
-    private FSharpOption<string> allocated_176;
-    private FSharpOption<string> allocated_407;
+    private FSharpOption<string> allocated_1254;
     private FSharpOption<string> allocated_2097;
     private FSharpOption<string> allocated_2098;
     private FSharpOption<string> allocated_2099;

@@ -18,7 +18,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 
 
 
-    FSharpOption<String> allocated_91;
 
 
 

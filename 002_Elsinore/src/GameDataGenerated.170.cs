@@ -9,7 +9,9 @@ using Act = Obbevo.Scripting.RuntimeAction;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+  FSharpOption<string> allocated_109;
   FSharpOption<string> allocated_322;
+  FSharpOption<string> allocated_388;
   FSharpOption<string> allocated_1313;
   FSharpOption<string> allocated_1330;
   FSharpOption<string> allocated_2102;

@@ -17,7 +17,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// </summary>
     FSharpOption<string> allocated_641 = null;
     FSharpOption<string> allocated_769 = null;
-    FSharpOption<string> allocated_782 = null;
+    FSharpOption<string> allocated_770 = null;
     FSharpOption<string> allocated_1974 = null;
     FSharpOption<string> allocated_2067 = null;
     FSharpOption<string> allocated_2105 = null;

@@ -14,6 +14,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// every line that uses it.
 	/// </summary>
 	FSharpOption<string> allocated_1329 = null;
+	FSharpOption<string> allocated_1396 = null;
 	FSharpOption<string> allocated_2107 = null;
 	FSharpOption<string> allocated_2108 = null;
 	FSharpOption<string> allocated_2109 = null;

@@ -10,6 +10,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 {
     private FSharpOption<string> allocated_454;
     private FSharpOption<string> allocated_523;
+    private FSharpOption<string> allocated_1515;
+    private Obbevo.CompiledCnf allocated_1545;
     private FSharpOption<string> allocated_2093;
     private FSharpOption<string> allocated_2094;
     private FSharpOption<string> allocated_2095;

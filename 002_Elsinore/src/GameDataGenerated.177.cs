@@ -13,6 +13,9 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
   /// The allocated_ fields are never assigned here, so each stays null and the dialogue lines that
   /// pass them get no value in those slots.
   /// </summary>
+  FSharpOption<string> allocated_163 = null;
+  FSharpOption<string> allocated_166 = null;
+  FSharpOption<string> allocated_1682 = null;
   FSharpOption<string> allocated_1923 = null;
   public void Invoke_FLAVOR_PoloniusUseless__SC_FLAVOR_PoloniusUseless__1() { 
     // Blocks marked No and Default differ only in their StageDirectionBlockType; which of them

@@ -16,9 +16,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// These optional strings are passed as the second and third arguments of DialogueAction; a
     /// null field and a FSharpOption None both stand for an absent value.
     /// </summary>
-    private FSharpOption<String> allocated_1363;
+    private FSharpOption<String> allocated_157;
     private FSharpOption<String> allocated_1412;
     private FSharpOption<String> allocated_1714;
+    private FSharpOption<String> allocated_1969;
     private FSharpOption<String> allocated_2192;
     private FSharpOption<String> allocated_2200;
 

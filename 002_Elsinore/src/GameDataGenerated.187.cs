@@ -22,6 +22,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
  private FSharpOption<string> allocated_547;
  private FSharpOption<string> allocated_591;
  private FSharpOption<string> allocated_635;
+ private FSharpOption<string> allocated_1364;
  private FSharpOption<string> allocated_1600;
  private FSharpOption<string> allocated_2229;
  private FSharpOption<string> allocated_2230;

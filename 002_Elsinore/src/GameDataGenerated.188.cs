@@ -15,6 +15,7 @@ using StageMarkerId = Elsinore.Game.StageMarkerId;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+  CompiledCnf allocated_1707;
   CompiledCnf allocated_2233;
   public void Invoke_GRACE_PostMutinyNoDeath__SC_GRACE_PostMutinyNoDeath__1()
   {

@@ -8,12 +8,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 
 
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_90;
 
 
 
 
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_444;
 
 
 

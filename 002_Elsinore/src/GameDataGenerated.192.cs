@@ -15,7 +15,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 /// this method only reads them.
 /// </summary>
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_755;
-private Microsoft.FSharp.Core.FSharpOption<string> allocated_1470;
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_1655;
 private Microsoft.FSharp.Core.FSharpOption<string> allocated_2254;
 

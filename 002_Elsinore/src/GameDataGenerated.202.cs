@@ -9,9 +9,10 @@ using CompiledCnf = Obbevo.CompiledCnf;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<String> allocated_613;
     FSharpOption<String> allocated_1410;
     FSharpOption<String> allocated_1437;
+    FSharpOption<String> allocated_1516;
+    FSharpOption<String> allocated_1540;
     CompiledCnf allocated_2271;
     FSharpOption<String> allocated_2316;
     FSharpOption<String> allocated_2317;

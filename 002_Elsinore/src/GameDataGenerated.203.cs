@@ -9,6 +9,24 @@ using System.Runtime.CompilerServices;
 using static Obbevo.Scripting.Ast;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+    /// <summary>
+    /// These fields are shared by every scene method and are only read here. A null
+    /// FSharpOption&lt;string&gt; is F#'s None, so a scene line that passes a null field goes out
+    /// with no tag.
+    /// </summary>
+    FSharpOption<string> allocated_429 = null;
+    FSharpOption<string> allocated_503 = null;
+    /// <summary>
+    /// CompiledCnf fields are conditions that base.holds tests. A null field reaches holds
+    /// unchanged, so whatever fills these must do so before a scene that tests it runs.
+    /// </summary>
+    CompiledCnf allocated_1340 = null;
+    CompiledCnf allocated_1500 = null;
+    CompiledCnf allocated_1637 = null;
+    CompiledCnf allocated_1638 = null;
+    CompiledCnf allocated_1760 = null;
+    FSharpOption<string> allocated_1803 = null;
+    CompiledCnf allocated_1904 = null;
     FSharpOption<string> allocated_2323 = null;
     FSharpOption<string> allocated_2324 = null;
     /// <summary>

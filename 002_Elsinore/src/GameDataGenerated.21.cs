@@ -11,8 +11,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// branch can only be reached when its field is set to a condition that can become true.
   /// </summary>
   Obbevo.CompiledCnf allocated_363;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_364;
-  Microsoft.FSharp.Core.FSharpOption<string> allocated_365;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_366;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_367;
   Obbevo.CompiledCnf allocated_368;

@@ -5,6 +5,11 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    /// <summary>
+    /// The CompiledCnf fields are only read through holds(...) to choose a branch. They never reach
+    /// a dialogue line.
+    /// </summary>
+    private CompiledCnf allocated_266;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_373;
     private CompiledCnf allocated_374;
     private CompiledCnf allocated_375;

@@ -21,8 +21,9 @@ using Convert = System.Convert;
 /// </summary>
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi,Elsinore.Game.IStageDirectionApi> {
   private Obbevo.CompiledCnf allocated_199;
-  private Microsoft.FSharp.Core.FSharpOption<string> allocated_381;
+  private Microsoft.FSharp.Core.FSharpOption<string> allocated_382;
   private Obbevo.CompiledCnf allocated_383;
+  private Microsoft.FSharp.Core.FSharpOption<string> allocated_384;
   private Obbevo.CompiledCnf allocated_385;
   private Microsoft.FSharp.Core.FSharpOption<string> allocated_386;
 

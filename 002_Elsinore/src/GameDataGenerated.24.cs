@@ -9,9 +9,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
 {
     private FSharpOption<string> allocated_409;
     private CompiledCnf allocated_410;
-    private FSharpOption<string> allocated_411;
     private CompiledCnf allocated_412;
-    private FSharpOption<string> allocated_413;
 
     /// <summary>
     /// Builds the Gertrude scene by appending stage and dialogue entries in call order, so their

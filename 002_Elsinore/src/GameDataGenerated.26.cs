@@ -6,7 +6,6 @@ using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_184;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_452;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_496;
     /// <summary>

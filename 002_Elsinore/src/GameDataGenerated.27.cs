@@ -10,8 +10,11 @@ using static Obbevo.Scripting.Ast.StageDirectionBlockType;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    private FSharpOption<string> allocated_107;
+    private FSharpOption<string> allocated_279;
     private FSharpOption<string> allocated_479;
     private FSharpOption<string> allocated_497;
+    private FSharpOption<string> allocated_498;
 
     // From 'quince_simonalives'
     public void Invoke_quince_simonalives()

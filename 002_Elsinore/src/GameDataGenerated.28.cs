@@ -12,9 +12,13 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// beside null in the other slots.
     /// </summary>
     CompiledCnf allocated_20;
-    CompiledCnf allocated_87;
+    CompiledCnf allocated_65;
+    CompiledCnf allocated_309;
+    CompiledCnf allocated_310;
+    CompiledCnf allocated_311;
     FSharpOption<string> allocated_313;
     CompiledCnf allocated_317;
+    FSharpOption<string> allocated_331;
     FSharpOption<string> allocated_501;
     CompiledCnf allocated_504;
 

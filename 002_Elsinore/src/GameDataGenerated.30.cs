@@ -1,7 +1,9 @@
 #nullable enable
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
-    private Microsoft.FSharp.Core.FSharpOption<string> allocated_112;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_91;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_184;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_218;
     private Obbevo.CompiledCnf allocated_513;
 
     /// <summary>

@@ -7,10 +7,12 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
-    FSharpOption<string> allocated_252 = null;
+    FSharpOption<string> allocated_148 = null;
+    FSharpOption<string> allocated_158 = null;
     CompiledCnf allocated_526 = null;
     FSharpOption<string> allocated_527 = null;
     FSharpOption<string> allocated_528 = null;
+    FSharpOption<string> allocated_529 = null;
     /// <summary>
     /// Stages the queen's scene about the mother's death. Each step is queued through addStage or
     /// addDialogue and plays in call order, so moving a call changes what the player sees and when.

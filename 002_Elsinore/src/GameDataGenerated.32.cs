@@ -11,6 +11,7 @@ using StageDirectionBlockType = Obbevo.Scripting.Ast.StageDirectionBlockType;
 /// </summary>
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    private CompiledCnf allocated_146;
     private FSharpOption<string> allocated_538;
     private CompiledCnf allocated_539;
     private CompiledCnf allocated_540;

@@ -5,12 +5,14 @@ using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.CodeGenerator;
 using Elsinore.Game;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+  FSharpOption<string> allocated_262;
+  CompiledCnf allocated_283;
+  FSharpOption<string> allocated_330;
   FSharpOption<string> allocated_560;
   FSharpOption<string> allocated_561;
   CompiledCnf allocated_562;
   CompiledCnf allocated_563;
   FSharpOption<string> allocated_564;
-  FSharpOption<string> allocated_565;
   CompiledCnf allocated_566;
   CompiledCnf allocated_567;
   /// <summary>

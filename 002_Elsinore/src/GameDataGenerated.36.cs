@@ -10,10 +10,16 @@ using static Obbevo.Scripting.Ast.StageDirectionBlockType;
 using System.Linq;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+	CompiledCnf allocated_72;
+	FSharpOption<string> allocated_113;
 	FSharpOption<string> allocated_125;
+	CompiledCnf allocated_155;
+	FSharpOption<string> allocated_252;
+	FSharpOption<string> allocated_444;
 	CompiledCnf allocated_485;
 	FSharpOption<string> allocated_537;
 	FSharpOption<string> allocated_541;
+	FSharpOption<string> allocated_558;
 	FSharpOption<string> allocated_570;
 	FSharpOption<string> allocated_571;
 	CompiledCnf allocated_572;

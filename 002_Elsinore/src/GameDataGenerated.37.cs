@@ -9,12 +9,20 @@ using System.Linq;
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
   /// <summary>
+  /// Every option field starts as null, which is how F# represents None. A field that is never
+  /// assigned leaves its mood or voice cue empty, the same as the explicit null casts passed below.
+  /// </summary>
+  private FSharpOption<string> allocated_203 = null;
+  private FSharpOption<string> allocated_206 = null;
+  private FSharpOption<string> allocated_411 = null;
+  /// <summary>
   /// CompiledCnf fields are passed to holds() to choose branches. Like the option fields, they
   /// start as null here.
   /// </summary>
   private Obbevo.CompiledCnf allocated_548 = null;
   private FSharpOption<string> allocated_574 = null;
   private FSharpOption<string> allocated_575 = null;
+  private Obbevo.CompiledCnf allocated_576 = null;
   private FSharpOption<string> allocated_577 = null;
   private Obbevo.CompiledCnf allocated_578 = null;
 

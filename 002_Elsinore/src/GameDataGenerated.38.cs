@@ -9,7 +9,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     /// Each allocated_ field is an F# option, so a null here or a null argument to DialogueAction
     /// is the F# None, the same as passing no value.
     /// </summary>
-    private FSharpOption<string> allocated_174;
+    private FSharpOption<string> allocated_387;
+    private FSharpOption<string> allocated_502;
     private FSharpOption<string> allocated_584;
     private FSharpOption<string> allocated_585;
     private FSharpOption<string> allocated_586;

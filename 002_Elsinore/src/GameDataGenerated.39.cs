@@ -2,9 +2,19 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    /// <summary>
+    /// Condition tested by holds in the Laertes scene; its result picks which closing lines Laertes
+    /// speaks.
+    /// </summary>
+    private Obbevo.CompiledCnf @allocated_74;
+    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_78;
+    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_104;
+    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_324;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_441;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_612;
+    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_613;
     private Microsoft.FSharp.Core.FSharpOption<string> @allocated_614;
+    private Microsoft.FSharp.Core.FSharpOption<string> @allocated_615;
     /// <summary>
     /// Scene: Ophelia tells Hamlet about Bernardo's stage role. Staging follows a fixed frame: save
     /// both characters, focus and face, move Ophelia in, play the talk, then restore both in

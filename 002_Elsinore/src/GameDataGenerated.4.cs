@@ -15,7 +15,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 {
     private CompiledCnf allocated_3;
     private CompiledCnf allocated_4;
-    private CompiledCnf allocated_5;
     private CompiledCnf allocated_6;
     private CompiledCnf allocated_7;
     private CompiledCnf allocated_8;

@@ -9,11 +9,20 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using UnityEngine;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+    FSharpOption<string> allocated_67;
+    FSharpOption<string> allocated_183;
+    FSharpOption<string> allocated_191;
+    FSharpOption<string> allocated_213;
+    FSharpOption<string> allocated_364;
+    FSharpOption<string> allocated_365;
     CompiledCnf allocated_418;
     CompiledCnf allocated_619;
     CompiledCnf allocated_620;
     FSharpOption<string> allocated_621;
+    CompiledCnf allocated_622;
     CompiledCnf allocated_623;
+    CompiledCnf allocated_624;
+    CompiledCnf allocated_625;
     public void Invoke_irma_spyinelsinore() {
         assertLogic(1253);
         // Both participants' state is saved before any camera, look or move direction is queued.

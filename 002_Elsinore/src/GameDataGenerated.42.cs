@@ -17,7 +17,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     private FSharpOption<string> allocated_646;
     private FSharpOption<string> allocated_647;
     private FSharpOption<string> allocated_648;
-    private CompiledCnf allocated_649;
 
     /// <summary>
     /// Every scene here follows one shape: assert an entry fact, save both characters' state, frame

@@ -15,6 +15,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     private FSharpOption<string> allocated_92;
     private CompiledCnf allocated_424;
     private FSharpOption<string> allocated_457;
+    private CompiledCnf allocated_649;
     private FSharpOption<string> allocated_650;
     private CompiledCnf allocated_652;
     private CompiledCnf allocated_653;

@@ -9,8 +9,6 @@ using static Obbevo.Scripting.RuntimeAction;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     #region Variables
-    CompiledCnf allocated_134;
-    FSharpOption<string> allocated_162;
     FSharpOption<string> allocated_299;
     CompiledCnf allocated_323;
     FSharpOption<string> allocated_656;

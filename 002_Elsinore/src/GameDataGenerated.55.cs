@@ -19,7 +19,6 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 	private Atom allocated_670;
 	private Obbevo.CompiledCnf allocated_671;
 	private Atom allocated_672;
-	private Obbevo.CompiledCnf allocated_673;
 	private Atom allocated_674;
 	private Obbevo.CompiledCnf allocated_675;
 	private Atom allocated_676;

@@ -5,6 +5,7 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : global::Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<global::Elsinore.Game.IScriptApi, global::Elsinore.Game.IStageDirectionApi>
     {
+        FSharpOption<string> allocated_468;
         FSharpOption<string> allocated_639;
         FSharpOption<string> allocated_734;
         FSharpOption<string> allocated_735;

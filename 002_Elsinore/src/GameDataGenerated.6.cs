@@ -10,9 +10,9 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 	/// Invoke method runs.
 	/// </summary>
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_68;
+	private Microsoft.FSharp.Core.FSharpOption<string> allocated_70;
 	private Microsoft.FSharp.Core.FSharpOption<string> allocated_71;
 
-	private CompiledCnf allocated_73;
 
 
 	private CompiledCnf allocated_75;

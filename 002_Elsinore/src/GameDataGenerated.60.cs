@@ -10,6 +10,10 @@ using Elsinore;
 using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+    FSharpOption<string> allocated_139 = null;
+    CompiledCnf allocated_254 = null;
+    FSharpOption<string> allocated_294 = null;
+    FSharpOption<string> allocated_413 = null;
     FSharpOption<string> allocated_744 = null;
     CompiledCnf allocated_745 = null;
     CompiledCnf allocated_746 = null;

@@ -16,6 +16,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
     /// it. allocated_377, for example, is used for the same opening line in both poison scenes.
     /// </summary>
     FSharpOption<string> allocated_433;
+    FSharpOption<string> allocated_750;
     FSharpOption<string> allocated_751;
 
     /// <summary>

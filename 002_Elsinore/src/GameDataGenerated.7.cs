@@ -8,10 +8,17 @@ using UnityEngine;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    private CompiledCnf allocated_73;
     private FSharpOption<string> allocated_86;
+    private CompiledCnf allocated_87;
+    private CompiledCnf allocated_88;
+    private FSharpOption<string> allocated_90;
     private CompiledCnf allocated_93;
     private FSharpOption<string> allocated_94;
+    private FSharpOption<string> allocated_95;
     private FSharpOption<string> allocated_96;
+    private FSharpOption<string> allocated_99;
+    private FSharpOption<string> allocated_100;
 
     /// <summary>
     /// Stages one conversation in a fixed shape: save both characters' pre-scene state, frame and

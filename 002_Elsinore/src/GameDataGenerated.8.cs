@@ -2,8 +2,12 @@ using Obbevo.Scripting;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
+	private Obbevo.CompiledCnf allocated_101;
 	private FSharpOption<string> allocated_103;
+	private FSharpOption<string> allocated_105;
+	private Obbevo.CompiledCnf allocated_110;
 	private Obbevo.CompiledCnf allocated_111;
+	private FSharpOption<string> allocated_112;
 	private FSharpOption<string> allocated_114;
 	private Obbevo.CompiledCnf allocated_115;
 	private Obbevo.CompiledCnf allocated_116;

@@ -20,6 +20,7 @@ private FSharpOption<String> allocated_1466;
 private FSharpOption<String> allocated_1467;
 private FSharpOption<String> allocated_1468;
 private FSharpOption<String> allocated_1469;
+private FSharpOption<String> allocated_1470;
 private CompiledCnf allocated_1471;
 
 

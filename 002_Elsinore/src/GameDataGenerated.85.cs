@@ -7,6 +7,8 @@ using Elsinore.Game;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
   private FSharpOption<string> allocated_488;
+  private FSharpOption<string> allocated_637;
+  private FSharpOption<string> allocated_1473;
   private FSharpOption<string> allocated_1489;
   private FSharpOption<string> allocated_1490;
   /// <summary>

@@ -12,7 +12,6 @@ public partial class GameDataGenerated :
   /// These option fields are passed as extra dialogue data. Nothing in this file assigns them, so
   /// each one holds whatever the base class or other code sets it to.
   /// </summary>
-  FSharpOption<string> allocated_517;
   FSharpOption<string> allocated_1491;
   FSharpOption<string> allocated_1492;
   public void Invoke_SPINE_DinnerNight1__SC_SPINE_DinnerNight1__0()

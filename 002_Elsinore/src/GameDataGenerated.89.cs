@@ -11,7 +11,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.
 	/// A field that is never assigned holds null, which is the runtime form of an F# None option.
 	/// Any that are not assigned before the scene runs therefore behave as None.
 	/// </summary>
-	FSharpOption<string> allocated_259;
 	FSharpOption<string> allocated_1503;
 	FSharpOption<string> allocated_1504;
 	FSharpOption<string> allocated_1505;

@@ -7,12 +7,16 @@ using Elsinore.Game;
 using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
+    CompiledCnf allocated_24;
+    FSharpOption<string> allocated_124;
     FSharpOption<string> allocated_127;
     CompiledCnf allocated_128;
+    CompiledCnf allocated_129;
     CompiledCnf allocated_130;
     CompiledCnf allocated_131;
     CompiledCnf allocated_132;
     CompiledCnf allocated_133;
+    CompiledCnf allocated_134;
     FSharpOption<string> allocated_135;
     /// <summary>
     /// Plays the prince's ghost scene: saves both characters' state, frames the prince, branches on

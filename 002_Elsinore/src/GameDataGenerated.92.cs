@@ -4,6 +4,7 @@ using static Obbevo.Scripting.Ast;
 using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_259;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1457;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1527;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1528;

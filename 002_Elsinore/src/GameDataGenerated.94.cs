@@ -10,6 +10,8 @@ using Microsoft.FSharp.Core;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     private FSharpOption<string>? allocated_1512;
+    private FSharpOption<string>? allocated_1541;
+    private FSharpOption<string>? allocated_1543;
     private FSharpOption<string>? allocated_1551;
     private CompiledCnf? allocated_1552;
     private FSharpOption<string>? allocated_1553;

@@ -7,6 +7,7 @@ using Microsoft.FSharp.Core;
 
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+    private FSharpOption<string> allocated_1539;
 
     public void Invoke_Spine_HamletAndGertrude_PlusBernardo__SC_SPINE_HamletAndGertrude_PlusBernardo__0()
     {

@@ -7,11 +7,15 @@ using AnimParamId = Elsinore.Game.AnimParamId;
 public partial class GameDataGenerated :
   Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
 {
+  FSharpOption<string> allocated_106;
+  FSharpOption<string> allocated_160;
+  FSharpOption<string> allocated_207;
   /// <summary>
   /// allocated_335 and allocated_1565 are CompiledCnf conditions tested with holds. The
   /// FSharpOption&lt;string&gt; fields are passed into dialogue actions.
   /// </summary>
   Obbevo.CompiledCnf allocated_335;
+  FSharpOption<string> allocated_416;
   Obbevo.CompiledCnf allocated_1565;
 
   /// <summary>

@@ -12,6 +12,7 @@ public partial class GameDataGenerated:GeneratedInterpreterBase<IScriptApi, ISta
 {
    private FSharpOption<String> allocated_482;
    private FSharpOption<String> allocated_1291;
+   private FSharpOption<String> allocated_1363;
    private FSharpOption<String> allocated_1452;
    private FSharpOption<String> allocated_1486;
    private FSharpOption<String> allocated_1566;

@@ -7,6 +7,8 @@ using static Obbevo.Scripting.CodeGenerator;
 
 public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
 
+  private FSharpOption<string> allocated_423;
+  private FSharpOption<string> allocated_743;
 
   /// <summary>
   /// First section of the confrontation: queues Brit's opening line, re-arms "$section1" as a

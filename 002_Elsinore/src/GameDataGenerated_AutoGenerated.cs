@@ -13,6 +13,8 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     /// Optional string values shared by the dialogue lines; the same field is reused across many
     /// lines, so changing one value changes every line that passes it.
     /// </summary>
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_256;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_415;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_632;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_753;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_1259;

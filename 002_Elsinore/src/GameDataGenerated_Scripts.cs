@@ -9,6 +9,7 @@ using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
     FSharpOption<string> allocated_638;
+    FSharpOption<string> allocated_782;
     FSharpOption<string> allocated_1476;
     FSharpOption<string> allocated_2054;
 

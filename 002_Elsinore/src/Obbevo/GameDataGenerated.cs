@@ -16,12 +16,20 @@ using AssertCondition = Obbevo.CompiledCnf;
 
 public partial class GameDataGenerated:Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>
 {
+  TruthCondition allocated_141;
+  TruthCondition allocated_150;
+  TruthCondition allocated_154;
+  FSharpOption<String> allocated_161;
+  FSharpOption<String> allocated_162;
   FSharpOption<String> allocated_165;
   TruthCondition allocated_167;
   TruthCondition allocated_168;
   TruthCondition allocated_169;
   TruthCondition allocated_170;
   TruthCondition allocated_171;
+  TruthCondition allocated_172;
+  FSharpOption<String> allocated_173;
+  FSharpOption<String> allocated_174;
 
   /// <summary>
   /// Plays the scene where Ophelia tells Polonius her life is threatened. Which lines are spoken

@@ -865,9 +865,10 @@ namespace Elsinore.Game
                     GroundCnf obsCond = ei.primitiveEvent.Observers[i].Item2;
                     // The character's current event, or -1 when free.
                     int priObs = state.charToEvent[c];
-                    // An observer is taken from its current event unless that event is Important.
-                    // It is taken only when the observer's own condition holds.
-                    if ((priObs < 0 || !state.eventInfos[priObs].primitiveEvent.Importance.Equals(EventImportance.Important))
+                    // An observer is taken from its current event unless that event is Important
+                    // or is this event (kept from an earlier tick). It is taken only when the
+                    // observer's own condition holds.
+                    if (priObs != ei.index && (priObs < 0 || !state.eventInfos[priObs].primitiveEvent.Importance.Equals(EventImportance.Important))
                         && Logic.evaluateConjunction(logic, obsCond))
                     {
                         state.charToEvent[c] = ei.index;

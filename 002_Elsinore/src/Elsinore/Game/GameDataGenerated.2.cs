@@ -4,7 +4,6 @@
 
 
 
-        private Obbevo.CompiledCnf allocated_266;
 
         private Obbevo.CompiledCnf allocated_1185;
 

@@ -1,7 +1,6 @@
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
         
-        Microsoft.FSharp.Core.FSharpOption<string> allocated_203;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_1743;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_1762;
         Microsoft.FSharp.Core.FSharpOption<string> allocated_1970;

@@ -16,15 +16,11 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
   /// None is stored as null, so passing the literal null in a DialogueAction means the same as an
   /// unset option.
   /// </summary>
-  FSharpOption<string> allocated_89;
-  FSharpOption<string> allocated_415;
   FSharpOption<string> allocated_706;
   FSharpOption<string> allocated_1232;
   FSharpOption<string> allocated_1270;
-  FSharpOption<string> allocated_1547;
   FSharpOption<string> allocated_1627;
   FSharpOption<string> allocated_1730;
-  FSharpOption<string> allocated_1884;
   /// <summary>
   /// The CompiledCnf fields are the conditions tested with holds to choose a branch.
   /// </summary>

@@ -3,15 +3,11 @@ using Microsoft.FSharp.Core;
 
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
-        private FSharpOption<string> allocated_104;
-        private FSharpOption<string> allocated_208;
         private FSharpOption<string> allocated_221;
         private FSharpOption<string> allocated_243;
         private FSharpOption<string> allocated_304;
         private Obbevo.CompiledCnf allocated_308;
         private FSharpOption<string> allocated_377;
-        private FSharpOption<string> allocated_429;
-        private FSharpOption<string> allocated_529;
         private Obbevo.CompiledCnf allocated_603;
         private FSharpOption<string> allocated_605;
         private FSharpOption<string> allocated_606;

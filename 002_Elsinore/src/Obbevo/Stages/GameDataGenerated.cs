@@ -10,6 +10,7 @@ using CharacterId = Elsinore.Game.CharacterId;
 using AnimParamId = Elsinore.Game.AnimParamId;
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi> {
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_175;
+    private Microsoft.FSharp.Core.FSharpOption<string> allocated_176;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_179;
     private Microsoft.FSharp.Core.FSharpOption<string> allocated_180;
     private Obbevo.CompiledCnf allocated_181;

@@ -19,12 +19,15 @@ using static Obbevo.Scripting.CodeGenerator;
     
     
     
+    private FSharpOption<string> allocated_177;
     
+    private FSharpOption<string> allocated_195;
     
     
     
     private FSharpOption<string> allocated_327;
     
+    private FSharpOption<string> allocated_407;
     
     
     private FSharpOption<string> allocated_535;

@@ -6,6 +6,11 @@ using UnityEngine;
 using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi> {
 /// <summary>
+/// These are per-instance optional strings passed into DialogueAction. The numeric suffixes are
+/// reused across scenes, so one field can tag lines in several methods.
+/// </summary>
+private Microsoft.FSharp.Core.FSharpOption<string> allocated_14;
+/// <summary>
 /// A compiled condition that holds() checks when a scene branches.
 /// </summary>
 private Obbevo.CompiledCnf allocated_774;

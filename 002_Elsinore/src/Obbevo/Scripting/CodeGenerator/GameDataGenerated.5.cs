@@ -5,6 +5,7 @@ using System.Dynamic;
 #pragma warning disable 162, 219, 1685
     public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.GeneratedInterpreterBase<Elsinore.Game.IScriptApi, Elsinore.Game.IStageDirectionApi>
     {
+        private Obbevo.CompiledCnf allocated_1564;
         private Obbevo.CompiledCnf allocated_1905;
         private Obbevo.CompiledCnf allocated_1906;
         private Obbevo.CompiledCnf allocated_1907;

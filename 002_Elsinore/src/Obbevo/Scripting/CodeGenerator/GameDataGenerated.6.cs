@@ -2,7 +2,15 @@ using Elsinore.Game;
 using UnityEngine;
 using static Obbevo.Scripting.CodeGenerator;
 public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi,IStageDirectionApi> {
+  Microsoft.FSharp.Core.FSharpOption<string> allocated_517;
+  /// <summary>
+  /// Condition tested with holds() in step 8; only when it holds does Bernardo leave first and
+  /// Othello make his private invitation.
+  /// </summary>
+  Obbevo.CompiledCnf allocated_643;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_1301;
+  Microsoft.FSharp.Core.FSharpOption<string> allocated_2055;
+  Microsoft.FSharp.Core.FSharpOption<string> allocated_2056;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2060;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2061;
   Microsoft.FSharp.Core.FSharpOption<string> allocated_2062;
