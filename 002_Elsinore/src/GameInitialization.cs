@@ -346,7 +346,7 @@ public class GameInitialization : MonoBehaviour
             cachedFileLines = new Dictionary<Tuple<GameMode, string>, string[]>();
 
         string[] lines;
-        var key = Tuple.Create(mode, err.Location.Filename);
+        var key = Tuple.Create(mode, err.location.Filename);
 
         // A file that cannot be found is not cached, so it is searched for again on every error.
         if (!cachedFileLines.TryGetValue(key, out lines))
@@ -354,7 +354,7 @@ public class GameInitialization : MonoBehaviour
             if (efiles == null)
                 efiles = GameRunner.LoadContent(Miscellany.ReadEntireFile, GameRunner.DirectoryOfGameMode(mode) + "/");
 
-            var f = efiles.AllFiles.FirstOrDefault(fd => fd.Name == err.Location.Filename);
+            var f = efiles.AllFiles.FirstOrDefault(fd => fd.Name == err.location.Filename);
 
             if (f != null)
             {
@@ -369,7 +369,7 @@ public class GameInitialization : MonoBehaviour
         }
 
         Action<object> logFunction;
-        switch (err.Severity)
+        switch (err.severity)
         {
             case Severity.Error: logFunction = UnityEngine.Debug.LogError; break;
             case Severity.Warning: logFunction = UnityEngine.Debug.LogWarning; break;
@@ -388,10 +388,10 @@ public class GameInitialization : MonoBehaviour
         {
             logFunction(err.FullMessage);
 
-            if (err.Exception != null)
+            if (err.InnerException != null)
             {
-                logFunction(err.Exception.Message);
-                logFunction(err.Exception.StackTrace);
+                logFunction(err.InnerException.Message);
+                logFunction(err.InnerException.StackTrace);
             }
         }
     }

@@ -718,7 +718,7 @@ public class ImTheBoss : MonoBehaviour
 
         if (!Info.IsNonMainGame)
         {
-            info.VisibleTime = Info.Time.Time;
+            info.VisibleTime = Info.Time.gameClock;
         }
     }
 

@@ -70,9 +70,20 @@ namespace UnityEngine {
         public static void OpenURL(string url) => Debug.Log("OpenURL " + url);
     }
 
+    public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
+
+    public struct Resolution {
+        public int width;
+        public int height;
+    }
+
+    /// <summary>One fixed screen; a resolution or mode set is kept and read back.</summary>
     public static class Screen {
-        public static int width => 1920;
-        public static int height => 1080;
+        public static int width { get; private set; } = 1920;
+        public static int height { get; private set; } = 1080;
+        public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
+        public static Resolution[] resolutions => new[] { new Resolution { width = 1280, height = 720 }, new Resolution { width = 1920, height = 1080 } };
+        public static void SetResolution(int w, int h, FullScreenMode mode) { width = w; height = h; fullScreenMode = mode; }
     }
 
     public static class SystemInfo {
@@ -89,8 +100,12 @@ namespace UnityEngine {
         public static int processorFrequency => 0;
     }
 
+    /// <summary>Three levels; the level set is kept and read back.</summary>
     public static class QualitySettings {
-        public static int GetQualityLevel() => 0;
+        static int level;
+        public static string[] names => new[] { "Low", "Medium", "High" };
+        public static int GetQualityLevel() => level;
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges) => level = index;
     }
 
     public enum KeyCode { A, C, F, H, J, V, X, Y, Z, UpArrow }

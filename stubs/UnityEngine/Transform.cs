@@ -44,6 +44,7 @@ namespace UnityEngine {
 
         public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up);
         public void LookAt(Transform target) => LookAt(target.position);
+        public void LookAt(Vector3 worldPosition, Vector3 worldUp) => rotation = Quaternion.LookRotation(worldPosition - position, worldUp);
 
         public void SetParent(Transform p) => SetParent(p, true);
 

@@ -41,6 +41,7 @@ namespace Obbevo
     [Serializable]
     public enum LogLevel
     {
+      Verbose,
       Debug,
       Info,
       Warning,

@@ -339,7 +339,7 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Orders by bhg, then bhh, then bhi, then bhj. bhf is never compared, so animations that
+        /// Orders by bhg, then StartStates, then EndState, then Layer. bhf is never compared, so animations that
         /// differ only in bhf compare equal.
         /// </summary>
         internal static int CompareAnimations(Animation @this, Animation obj, Unit unitVar)
@@ -366,7 +366,7 @@ namespace Serialization
             {
                 return num;
             }
-            num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.bhh, obj.bhh);
+            num2 = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(LanguagePrimitives.GenericComparer, @this.StartStates, obj.StartStates);
             if (num2 < 0)
             {
                 return num2;
@@ -376,9 +376,9 @@ namespace Serialization
                 return num2;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bhi = @this.bhi;
+            var bhi = @this.EndState;
             var arg0 = bhi;
-            var bhi2 = obj.bhi;
+            var bhi2 = obj.EndState;
             var arg1 = bhi2;
             num3 = arg0.CompareTo(arg1, comparer);
             if (num3 < 0)
@@ -390,8 +390,8 @@ namespace Serialization
                 return num3;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bhj = @this.bhj;
-            var num4 = obj.bhj;
+            var bhj = @this.Layer;
+            var num4 = obj.Layer;
             if (bhj < num4)
             {
                 return -1;
@@ -426,7 +426,7 @@ namespace Serialization
             {
                 return arg;
             }
-            bhg = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.bhh, objTemp.bhh);
+            bhg = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.StartStates, objTemp.StartStates);
             if (bhg < 0)
             {
                 return bhg;
@@ -435,9 +435,9 @@ namespace Serialization
             {
                 return bhg;
             }
-            var bhi = @this.bhi;
+            var bhi = @this.EndState;
             var arg2 = bhi;
-            var bhi2 = objTemp.bhi;
+            var bhi2 = objTemp.EndState;
             var arg3 = bhi2;
             num = arg2.CompareTo(arg3, comp);
             if (num < 0)
@@ -448,8 +448,8 @@ namespace Serialization
             {
                 return num;
             }
-            var bhj = @this.bhj;
-            var num2 = objTemp.bhj;
+            var bhj = @this.Layer;
+            var num2 = objTemp.Layer;
             if (bhj < num2)
             {
                 return -1;
@@ -917,9 +917,9 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bjr = @this.Scene;
+            var bjr = @this.ObserveScene;
             var item = bjr;
-            var bjr2 = obj.Scene;
+            var bjr2 = obj.ObserveScene;
             var other = bjr2;
             var num2 = item.CompareTo(other, comparer);
             if (num2 < 0)
@@ -940,8 +940,8 @@ namespace Serialization
                 return num3;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bjt = @this.bjt;
-            var num4 = obj.bjt;
+            var bjt = @this.TextureIndex;
+            var num4 = obj.TextureIndex;
             if (bjt < num4)
             {
                 return -1;
@@ -989,9 +989,9 @@ namespace Serialization
                 return num2;
             }
             var comparer = comp;
-            var bjr = @this.Scene;
+            var bjr = @this.ObserveScene;
             var arg00 = bjr;
-            var bjr2 = objTemp.Scene;
+            var bjr2 = objTemp.ObserveScene;
             var other = bjr2;
             num = arg00.CompareTo(other, comparer);
             if (num < 0)
@@ -1011,8 +1011,8 @@ namespace Serialization
             {
                 return num;
             }
-            var bjt = @this.bjt;
-            var num3 = objTemp.bjt;
+            var bjt = @this.TextureIndex;
+            var num3 = objTemp.TextureIndex;
             if (bjt < num3)
             {
                 return -1;
@@ -4569,7 +4569,7 @@ namespace Serialization
 
             public override bool Invoke(PetData x)
             {
-                return x.Owner.Equals(id, LanguagePrimitives.GenericEqualityComparer);
+                return x.Character.Equals(id, LanguagePrimitives.GenericEqualityComparer);
             }
         }
 
@@ -4582,7 +4582,7 @@ namespace Serialization
 
             public override CharacterId Invoke(PetData petData)
             {
-                return petData.Owner;
+                return petData.Character;
             }
         }
 
@@ -4595,7 +4595,7 @@ namespace Serialization
 
             public override SceneId Invoke(PetData petData)
             {
-                return petData.Scene;
+                return petData.ObserveScene;
             }
         }
 

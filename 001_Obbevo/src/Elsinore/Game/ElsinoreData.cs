@@ -279,11 +279,11 @@ namespace Elsinore.Game {
   public sealed class Animation : IComparable<Animation>, IComparable, IStructuralComparable {
     public readonly AnimParamId Param;
     public readonly int bhg;
-    public readonly AnimStateId[] bhh;
-    public readonly AnimStateId bhi;
-    public readonly int bhj;
+    public readonly AnimStateId[] StartStates;
+    public readonly AnimStateId EndState;
+    public readonly int Layer;
 
-    public Animation(AnimParamId param, int bhg, AnimStateId[] bhh, AnimStateId bhi, int bhj) { Param = param; this.bhg = bhg; this.bhh = bhh; this.bhi = bhi; this.bhj = bhj; }
+    public Animation(AnimParamId param, int bhg, AnimStateId[] startStates, AnimStateId endState, int layer) { Param = param; this.bhg = bhg; StartStates = startStates; EndState = endState; Layer = layer; }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
     public static Animation Parse(Dictionary<object, JsonValue> mm, JsonValue json)
@@ -291,15 +291,15 @@ namespace Elsinore.Game {
         JsonLoad.tryJLoadDefaultVal(mm, json, "bhg", 0, new H.IntFromJson()),
         JsonLoad.tryJLoadArrayEmpty(mm, json, "states", new H.AnimStateIdParser()),
         new AnimStateId(string.Intern(JsonLoad.jload(mm, json, "endstate", new H.StringFromJsonTwelfth()))),
-        JsonLoad.tryJLoadDefaultVal(mm, json, "bhj", 0, new H.IntFromJsonAlt()));
+        JsonLoad.tryJLoadDefaultVal(mm, json, "layer", 0, new H.IntFromJsonAlt()));
 
     public JsonValue ToJson() => JsonValue.NewObject(JObject.ofSeq(new[] {
       Tuple.Create("param", JsonValue.NewString(Param.Name)), Tuple.Create("bhg", JsonValue.NewInt(bhg)),
-      Tuple.Create("states", JsonLoad.jArrayFromArray(new H.AnimStateIdToJson(), bhh)),
-      Tuple.Create("endstate", new H.AnimStateIdToJson().Invoke(bhi)), Tuple.Create("bhj", JsonValue.NewInt(bhj)) }));
+      Tuple.Create("states", JsonLoad.jArrayFromArray(new H.AnimStateIdToJson(), StartStates)),
+      Tuple.Create("endstate", new H.AnimStateIdToJson().Invoke(EndState)), Tuple.Create("layer", JsonValue.NewInt(Layer)) }));
 
     /// <summary>The states named by the animation: its listed states, then its end state.</summary>
-    public IEnumerable<AnimStateId> AnimStateIds => bhh.Append(bhi);
+    public IEnumerable<AnimStateId> AnimStateIds => StartStates.Append(EndState);
 
     public int CompareTo(Animation o) => o == null ? 1 : H.CompareAnimations(this, o, null);
     public int CompareTo(object o) => CompareTo((Animation)o);
@@ -632,33 +632,33 @@ namespace Elsinore.Game {
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class PetData : IComparable<PetData>, IComparable {
-    public readonly CharacterId Owner;
+    public readonly CharacterId Character;
     public readonly PetType Type;
     public readonly string Name;
-    public readonly SceneId Scene;
+    public readonly SceneId ObserveScene;
     public readonly PetLocation[] Locations;
-    public readonly int bjt;
+    public readonly int TextureIndex;
 
-    public PetData(CharacterId owner, PetType type, string name, SceneId scene, PetLocation[] locations, int bjt) {
-      Owner = owner; Type = type; Name = name; Scene = scene; Locations = locations; this.bjt = bjt;
+    public PetData(CharacterId character, PetType type, string name, SceneId observeScene, PetLocation[] locations, int textureIndex) {
+      Character = character; Type = type; Name = name; ObserveScene = observeScene; Locations = locations; TextureIndex = textureIndex;
     }
 
     /// <summary>Locations are sorted by time.</summary>
     [CompilationArgumentCounts(new int[] { 1, 1 })]
     public static PetData Parse(Dictionary<object, JsonValue> mm, JsonValue json)
-      => new PetData(new CharacterId(string.Intern(JsonLoad.jload(mm, json, "owner", new H.StringFromJsonTwentyNinth()))), JsonLoad.jload(mm, json, "type", new H.PetTypeParser()),
+      => new PetData(new CharacterId(string.Intern(JsonLoad.jload(mm, json, "character", new H.StringFromJsonTwentyNinth()))), JsonLoad.jload(mm, json, "type", new H.PetTypeParser()),
         JsonLoad.jload(mm, json, "name", new H.StringFromJsonThirtieth()), new SceneId(string.Intern(JsonLoad.jload(mm, json, "scene", new H.StringFromJsonThirtieth()))),
         ArrayModule.SortBy(new H.PetLocationDlSelector(), JsonLoad.tryJLoadArrayEmpty(mm, json, "locations", new H.PetLocationParser(mm))),
-        JsonLoad.tryJLoadDefaultVal(mm, json, "bjt", 0, new H.IntFromJsonSecond()));
+        JsonLoad.tryJLoadDefaultVal(mm, json, "texture", 0, new H.IntFromJsonSecond()));
 
     public JsonValue ToJson() => JsonValue.NewObject(JObject.ofSeq(new[] {
-      Tuple.Create("owner", JsonValue.NewString(Owner.Name)), Tuple.Create("type", JsonLoad.jsonFromEnum(Type)), Tuple.Create("name", JsonValue.NewString(Name)),
-      Tuple.Create("scene", JsonValue.NewString(Scene.Name)), Tuple.Create("locations", JsonLoad.jArrayFromArray(new H.PetLocationToJson(), Locations)),
-      Tuple.Create("bjt", JsonValue.NewInt(bjt)) }));
+      Tuple.Create("character", JsonValue.NewString(Character.Name)), Tuple.Create("type", JsonLoad.jsonFromEnum(Type)), Tuple.Create("name", JsonValue.NewString(Name)),
+      Tuple.Create("scene", JsonValue.NewString(ObserveScene.Name)), Tuple.Create("locations", JsonLoad.jArrayFromArray(new H.PetLocationToJson(), Locations)),
+      Tuple.Create("texture", JsonValue.NewInt(TextureIndex)) }));
 
     public int CompareTo(PetData o) {
       if (o == null) return 1;
-      int n = string.CompareOrdinal(Owner.Name, o.Owner.Name);
+      int n = string.CompareOrdinal(Character.Name, o.Character.Name);
       return n < 0 ? n : H.ComparePetData(this, o, n, null);
     }
     public int CompareTo(object o) => CompareTo((PetData)o);

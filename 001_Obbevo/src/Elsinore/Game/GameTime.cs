@@ -25,7 +25,8 @@ namespace Elsinore.Game
     /// <summary>Whole minutes, rounded down: 90.7 gives 90, -0.5 gives -1.</summary>
     public int MinutesFromEpoch => (int)Math.Floor(minutes);
 
-    int Day => (int)Math.Floor(MinutesFromEpoch / 1440.0);
+    /// <summary>The day since the epoch, from 0.</summary>
+    public int Day => (int)Math.Floor(MinutesFromEpoch / 1440.0);
 
     int MinuteOfDay => MinutesFromEpoch - Day * 1440;
 
@@ -74,6 +75,12 @@ namespace Elsinore.Game
     }
 
     public static GameTime FromLoopMinute(int loop, int minute) => new GameTime(loop, minute);
+
+    /// <summary>The same loop, the given minutes later.</summary>
+    public GameTime Advance(float minutes) => new GameTime(Loop, TotalMinutesF + minutes);
+
+    /// <summary>The same loop at the given minute.</summary>
+    public GameTime AdvanceTo(float minutes) => new GameTime(Loop, minutes);
 
     public float TotalMinutesF => gameClock.minutes;
 

@@ -346,7 +346,7 @@ namespace Elsinore.Game
                 return;
             }
             string message = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<string, FSharpFunc<EventState, string>>>(
-                new PrintfFormat<FSharpFunc<string, FSharpFunc<EventState, string>>, Unit, string, string, Tuple<string, EventState>>("Cannot trigger '%s', Event is not awaiting trigger, is %A."))
+                new PrintfFormat<FSharpFunc<string, FSharpFunc<EventState, string>>, Unit, string, string, Tuple<string, EventState>>("Cannot trigger '%s', Event is not awaiting trigger, is %O."))
                 .Invoke(eid.ToString()).Invoke(ev);
             throw new InvalidOperationException(message);
         }
@@ -363,7 +363,7 @@ namespace Elsinore.Game
                 return;
             }
             string message = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<string, FSharpFunc<EventState, string>>>(
-                new PrintfFormat<FSharpFunc<string, FSharpFunc<EventState, string>>, Unit, string, string, Tuple<string, EventState>>("Cannot trigger '%s', Event is not pending/assembling/awaiting trigger, is %A."))
+                new PrintfFormat<FSharpFunc<string, FSharpFunc<EventState, string>>, Unit, string, string, Tuple<string, EventState>>("Cannot trigger '%s', Event is not pending/assembling/awaiting trigger, is %O."))
                 .Invoke(eid.ToString()).Invoke(ev);
             throw new InvalidOperationException(message);
         }

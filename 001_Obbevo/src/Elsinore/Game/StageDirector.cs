@@ -10,8 +10,11 @@ using static Obbevo.IO.Json;
 
 namespace Elsinore.Game
 {
-  /// <summary>Where a stage direction may stand: in a scene's sequence, in its set-up, or only for a while.</summary>
-  public enum StageDirectionUsage { Sequence, Setup, Temporary }
+  /// <summary>
+  /// Where a stage direction may stand: the script API marks its directions Sequence, Setup or
+  /// Temporary; a direction object runs in any scene (All) or only in background scenes.
+  /// </summary>
+  public enum StageDirectionUsage { Sequence, Setup, Temporary, All, BackgroundOnly }
 
   [AttributeUsage(AttributeTargets.Method)]
   public sealed class StageDirectionUsageAttribute : Attribute
@@ -38,10 +41,10 @@ namespace Elsinore.Game
     public bool IsBackground { get { return _tag == Tags.Background; } }
     public bool IsModal { get { return _tag == Tags.Modal; } }
 
-    /// <summary>Temporary directions are undone when a modal scene ends, so only modal scenes take them.</summary>
+    /// <summary>A direction limited to background use may not run in a modal scene.</summary>
     public bool CompatibleWithStageDirectionUsage(StageDirectionUsage usage)
     {
-      return IsModal || usage != StageDirectionUsage.Temporary;
+      return IsBackground || usage != StageDirectionUsage.BackgroundOnly;
     }
 
     public static SceneRunType Parse(JsonValue json)
