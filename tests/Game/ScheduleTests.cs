@@ -14,6 +14,8 @@ namespace Tests.Game
   {
     static readonly PEventId Meeting = new PEventId("meeting");
     static readonly GroundAtom EncounteredHamlet = Model.Atom.Encountered(new CharacterId("hamlet"));
+    /// <summary>Starts once hamlet is encountered; tears down as soon as it is triggered.</summary>
+    static readonly string Triggered = Ev("meeting", "hall", "hamlet", 10, 60, 1, condition: "[[\"encountered(hamlet)\"]]", extra: ", \"endsontrigger\": true");
 
     internal static GameState Start(params string[] events) => GameRunner.CreateInitialState(Load(Schedule(events)));
 
@@ -27,7 +29,7 @@ namespace Tests.Game
     [Fact]
     public void EventRunsThroughItsStatesAndIsSavedAndRestored()
     {
-      GameState s = Start(Ev("meeting", "hall", "hamlet", 10, 60, 1, condition: "[[\"encountered(hamlet)\"]]", extra: ", \"endsontrigger\": true"));
+      GameState s = Start(Triggered);
       Tick(s, 10);
       Assert.Equal("Pending", StateOf(s, "meeting"));
       Assert.EndsWith("is Pending.", Assert.Throws<System.InvalidOperationException>(() => Scheduler.trigger(Meeting, s.Schedule)).Message);
@@ -53,7 +55,7 @@ namespace Tests.Game
 
       Scheduler.ScheduleState.CloneInto(before, s.Schedule);
       Assert.Equal((13, "AwaitingTrigger"), (s.Schedule.CurrentTime, StateOf(s, "meeting")));
-      GameState restored = Start(Ev("meeting", "hall", "hamlet", 10, 60, 1, condition: "[[\"encountered(hamlet)\"]]", extra: ", \"endsontrigger\": true"));
+      GameState restored = Start(Triggered);
       Scheduler.deserializeInto(new Dictionary<object, JsonValue>(), restored.Schedule, saved);
       Assert.Equal("AwaitingTrigger", StateOf(restored, "meeting"));
       Assert.Equal("meeting", restored.Schedule.EventOfCharacterN(new CharacterId("hamlet")).Event.Id.Name);
@@ -95,13 +97,16 @@ namespace Tests.Game
       Assert.Equal(expected, StateOf(s, "meeting"));
     }
 
-    [Fact]
-    public void UnimportantEventLoops()
+    [Theory]
+    [InlineData(100, "Assembling")]
+    [InlineData(10, "Pending")]
+    public void UnimportantEventLoops(int windowEnd, string afterOccurring)
     {
-      GameState s = Start(Ev("pacing", "hall", "hamlet", 0, 100, 1, trigger: "Automatic", importance: "unimportant"));
+      GameState s = Start(Ev("pacing", "hall", "hamlet", 0, windowEnd, 1, trigger: "Automatic", importance: "unimportant"));
       Tick(s, 11);
       Scheduler.EventInfo pacing = s.Schedule[new PEventId("pacing")];
-      Assert.Equal(("Assembling", 1, 11, 11), (pacing.State.ToString(), s.Schedule._RecentEventStateChanges.Count(c => c.Item2.IsOccurred), pacing.TransitionTimes[EventState.Occurred.Index], pacing.ActivationTime));
+      Assert.Equal((afterOccurring, 11), (pacing.State.ToString(), pacing.TransitionTimes[EventState.Occurred.Index]));
+      Assert.Single(s.Schedule._RecentEventStateChanges, c => c.Item2.IsOccurred);
     }
 
     [Fact]

@@ -146,12 +146,12 @@ namespace Elsinore.Game
 
     public static StageDirector CreateOneOnOne(GameState state, SceneId scene, InterpreterResult[] results, CharacterId npc)
     {
-      return Create(state, scene, SceneRunType.Modal, null, new[] { npc }, results);
+      return Create(state, scene, SceneRunType.Background, null, new[] { npc }, results);
     }
 
     public static StageDirector CreateNonScene(GameState state, InterpreterResult[] results)
     {
-      return Create(state, default(SceneId), SceneRunType.Modal, null, new CharacterId[0], results);
+      return Create(state, default(SceneId), SceneRunType.Background, null, new CharacterId[0], results);
     }
 
     public JsonValue ToJson(Func<object, JsonValue> formatStageDirection)

@@ -1,0 +1,5 @@
+public partial class ObjectTracker
+{
+    /// <summary>A character's movement as the tracker hands it out (named by PlayerMove; unused).</summary>
+    public sealed class MovementInfo { }
+}

@@ -1,0 +1,88 @@
+using Elsinore;
+using Elsinore.Game;
+using UnityEngine;
+using Xunit;
+using static Obbevo.IO.Json;
+
+namespace Tests.Game002
+{
+  [Collection("Engine")]
+  public class DirectionsTests
+  {
+    public static TheoryData<ISerializableStageDirection> Saved => new TheoryData<ISerializableStageDirection>
+    {
+      new MoveDirection(new CharacterId("ophelia"), new UnknownMarkerId("grounds"), MoveUtils.RunState.Sneak, false, 1.5f, true),
+      new PlaySoundDirection(new SoundEventId("Play_Bell"), null, true),
+      new ChangeMusicDirection(new MusicStateId("M_Tension"), true, false),
+      new SetEnvironmentStateDirection(new EnvironmentId("great_hall_stage")),
+      new PlayAnimationDirection(new CharacterId("hamlet"), new AnimParamId("am_nod")),
+    };
+
+    // A saved direction comes back from its text through the loader of its category, as the
+    // stage directors of a quick save do, and saves the same again.
+    [Theory]
+    [MemberData(nameof(Saved))]
+    public void ADirectionComesBackFromItsSaveThroughItsCategorysLoader(ISerializableStageDirection direction)
+    {
+      var go = new GameObject("Stage");
+      var manager = go.AddComponent<StageDirectionManager>();
+      var text = manager.StageDirectionToJson(direction).ToString();
+
+      var loaded = manager.JsonToStageDirection(Parse(text));
+
+      Assert.IsType(direction.GetType(), loaded);
+      Assert.Equal(text, manager.StageDirectionToJson(loaded).ToString());
+      go.SetActive(false);
+      Object.Destroy(go);
+    }
+
+    // A delay in a modal scene counts real seconds: at 2 seconds a game minute, half a minute
+    // finishes on the frame loop once a second has passed, and the manager then calls back.
+    [Fact]
+    public void ADelayPlayedByTheManagerFinishesOnTheFrameLoopAfterItsRealTime()
+    {
+      var scene = MainScene.Build();
+      try
+      {
+        var tracker = ObjectTracker.Instance;
+        typeof(ImTheBoss).GetField("gameParameters", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+          .SetValue(tracker.Boss, new GameParameters { NormalRealSecondsPerGameMinute = 2f });
+        tracker.Info.RealSecondsPerGameMinute = 2f;
+        var modal = StageDirector.Create(tracker.Info.State, default(SceneId), SceneRunType.Modal, null, new Obbevo.Scripting.InterpreterResult[0]);
+        var finished = false;
+
+        tracker.GetComponent<StageDirectionManager>().StartStageDirection(modal, new DelayDirection(0.5f), () => finished = true);
+        for (int i = 0; i < 45; i++) Loop.Frame(0.02f);
+        Assert.False(finished);
+        for (int i = 0; i < 10; i++) Loop.Frame(0.02f);
+        Assert.True(finished);
+      }
+      finally { MainScene.Destroy(scene); }
+    }
+
+    // The stage part of a quick save keeps where each character stands and faces, and restoring
+    // it puts them back (the movement loader).
+    [Fact]
+    public void RestoringAQuickSavePutsTheCharactersBackWhereTheyStood()
+    {
+      var scene = MainScene.Build();
+      try
+      {
+        var tracker = ObjectTracker.Instance;
+        var player = tracker.Player;
+        var manager = tracker.GetComponent<StageDirectionManager>();
+        player.Teleport(new Vector3(3, 0, 4));
+        player.transform.rotation = Quaternion.Euler(0, 90, 0);
+        var saved = manager.QuickSave();
+
+        player.Teleport(Vector3.zero);
+        player.transform.rotation = Quaternion.identity;
+        manager.RestoreQuickSave(saved);
+
+        Assert.Equal(new Vector3(3, 0, 4), player.transform.position);
+        Assert.Equal(90f, player.transform.rotation.eulerAngles.y, 2);
+      }
+      finally { MainScene.Destroy(scene); }
+    }
+  }
+}
