@@ -10,7 +10,7 @@ public static class GeneratedData
      /// </summary>
      public static void GetData(Dictionary<GameMode, GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>> dict)
     {
-        dict.Add(GameMode.MainGame, new GameDataGenerated());
+        dict.Add(GameMode.TheBeach, new GameDataGenerated());
         dict.Add(GameMode.Tutorial, new TutorialDataGenerated());
         dict.Add(GameMode.PerfectDay, new PerfectDayDataGenerated());
     }

@@ -57,7 +57,7 @@ namespace Tests.SceneData
     {
       var dict = new Dictionary<GameMode, CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>>();
       GeneratedData.GetData(dict);
-      var game = Assert.IsType<GameDataGenerated>(dict[GameMode.MainGame]);
+      var game = Assert.IsType<GameDataGenerated>(dict[GameMode.TheBeach]);
       var scenes = (Dictionary<string, System.Action>)typeof(CodeGenerator.GeneratedInterpreterBase<IScriptApi, IStageDirectionApi>)
         .GetField("sceneMapping", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
       var methods = typeof(GameDataGenerated).GetMethods().Where(m => m.Name.StartsWith("Invoke_")).Select(m => m.Name).OrderBy(n => n).ToArray();

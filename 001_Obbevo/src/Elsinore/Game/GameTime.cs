@@ -63,7 +63,7 @@ namespace Elsinore.Game
   /// <summary>A moment of play: which loop (replay of the day) and the clock within it.</summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
-  public sealed class GameTime
+  public readonly struct GameTime
   {
     public readonly int Loop;
     public readonly GameClock gameClock;

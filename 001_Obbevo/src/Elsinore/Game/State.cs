@@ -141,5 +141,6 @@ namespace Elsinore.Game
     DemoCd = 9,
     DemoNoUi = 10,
     Main = 11,
+    TheBeach = 12,
   }
 }

@@ -1,0 +1,311 @@
+// The start: does the engine's part for the game. No engine scenes exist, so this builds the
+// objects the loading scene and the main scene would hold (blank where the engine would load art),
+// drives the engine stand-in's frame loop, plays a number of game minutes and quits through the
+// game's own quit path, which saves progress. Run it in the folder holding config.json and
+// Content/ (002_Elsinore).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Elsinore.Ui;
+using ConsoleRunner = Obbevo.Console.ConsoleRunner;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    /// <summary>Passes the game's log events on to its log file and prints them.</summary>
+    sealed class Printer : Elsinore.Logging.ILogger
+    {
+        readonly Elsinore.Logging.ILogger file;
+        public Printer(Elsinore.Logging.ILogger file) { this.file = file; }
+
+        public void LogEvent(Elsinore.Logging.EventData e)
+        {
+            Console.WriteLine("[{0}] {1} {2}", e.GameTime, e.TypeId, e.Detail);
+            file.LogEvent(e);
+        }
+
+        public void Flush() => file.Flush();
+        public void Close() => file.Close();
+    }
+
+    public static class Program
+    {
+        const float FrameSeconds = 0.1f;
+        const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        /// <summary>usage: Host [--minutes N] (game minutes to play, default 10)</summary>
+        public static int Main(string[] args)
+        {
+            var minutes = 10;
+            var i = Array.IndexOf(args, "--minutes");
+            if (i >= 0 && (i + 1 >= args.Length || !int.TryParse(args[i + 1], out minutes)))
+            {
+                Console.Error.WriteLine("usage: Host [--minutes N]");
+                return 2;
+            }
+
+            ImTheBoss boss = null;
+            UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
+            {
+                if (scene.name == "Scenes/main") boss = BuildMainScene();
+                else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
+            };
+            BuildLoadingScene();
+            // What happens in play (event states, scenes run, logic changes) is printed as the game logs it.
+            Elsinore.Logging.Logger = Elsinore.Logging.ElsinoreLogger.NewWithLogger(new Printer(GameInitialization.Logger));
+
+            // The loading screen compiles the content and loads the save, then asks for the main scene.
+            var loading = System.Diagnostics.Stopwatch.StartNew();
+            while (boss == null)
+            {
+                if (loading.Elapsed.TotalMinutes > 10 || Loop.QuitRequested) return Fail("the loading screen did not load the main scene");
+                Loop.Frame(FrameSeconds);
+            }
+
+            Loop.Frame(FrameSeconds);
+            if (!boss.IsGameInitialized) return Fail("the game did not start");
+            // A saved game opens on the title screen: the player chooses to go on.
+            var title = Object.FindObjectOfType<SplashScreenUI>();
+            if (title != null && title.isActiveAndEnabled)
+                foreach (var button in new[] { "ContinueButton", "StartTutorialButton" }.Select(b => (ElsinoreButton)Get(title, b)))
+                    if (button.gameObject.activeSelf) { Debug.Log("host: choosing " + button.name); button.OnClick.Invoke(); break; }
+            var start = boss.Info.Time.TotalMinutesF;
+            Debug.LogFormat("host: game started at loop {0}, minute {1}", boss.Info.Time.Loop, start);
+            for (var frames = 0; boss.Info.Time.TotalMinutesF < start + minutes && !Loop.QuitRequested; frames++)
+            {
+                if (frames > 1000 * (minutes + 1)) return Fail("game time stands still");
+                Loop.Frame(FrameSeconds);
+            }
+
+            // The loop's history as the log screen shows it (the dialogue the player saw), then, as the
+            // pause menu's quit does: save, then ask the application to quit.
+            Debug.Log("host: history\n" + string.Join("\n", boss.GetComponent<HistoryTracker>().HistoryText));
+            Debug.LogFormat("host: quitting at loop {0}, minute {1}", boss.Info.Time.Loop, boss.Info.Time.TotalMinutesF);
+            boss.PrepareQuitAndAttemptSave();
+            Application.Quit();
+            Loop.Quit();
+            return 0;
+        }
+
+        static int Fail(string why)
+        {
+            Console.Error.WriteLine("host: " + why);
+            Loop.Quit();
+            return 1;
+        }
+
+        /// <summary>The loading scene: the persistent object, the boot object and the loading screen with its logo video.</summary>
+        static void BuildLoadingScene()
+        {
+            var global = new GameObject("Global");
+            global.SetActive(false);
+            global.AddComponent<GlobalSingletonifier>();
+            global.AddComponent<SaveLoad>();
+            global.AddComponent<SoundManager>();
+
+            var boot = new GameObject("GameInitialization");
+            boot.SetActive(false);
+            boot.AddComponent<GameInitialization>();
+
+            var loading = new GameObject("LoadingScreen");
+            loading.SetActive(false);
+            var screen = loading.AddComponent<LoadingScreen>();
+            var logo = Child(loading, "Logo");
+            Set(screen, "logoPlayer", logo.AddComponent<UnityEngine.Video.VideoPlayer>());
+            logo.AddComponent<AkEvent>();
+
+            var scene = new[] { global, boot, loading };
+            Wire(scene);
+            foreach (var g in scene) g.SetActive(true);
+        }
+
+        static readonly Type[] Canvases =
+        {
+            typeof(TutorialPromptUI), typeof(ExplorationUI), typeof(DialogueUI), typeof(MapUI), typeof(JournalUI),
+            typeof(DebugUI), typeof(PresentUI), typeof(TimelineUI), typeof(NpcActionUI), typeof(ConfirmationDialog),
+            typeof(ObjectCloseupUI), typeof(SplashScreenUI), typeof(GameOverUI), typeof(EndingSceneUI),
+            typeof(EndingSelectUI), typeof(PauseUI), typeof(PreferencesUI), typeof(LogUI), typeof(OverlayDialogBoxUI),
+        };
+
+        static readonly Type[] Managers =
+        {
+            typeof(ObjectTracker), typeof(ImTheBoss), typeof(ScheduleManager), typeof(ScriptApiManager),
+            typeof(StageDirectionManager), typeof(InfoManager), typeof(SceneManager), typeof(SmalltalkManager),
+            typeof(HistoryTracker), typeof(SetPieces), typeof(GuiTracker),
+        };
+
+        /// <summary>
+        /// The main scene as far as the game's start needs it, under one root that is activated
+        /// last, so every object is live before the first Awake, as in a scene load: the main
+        /// object with the boss and its sibling managers (woken first), the GUI (its canvases
+        /// closed; Initialize opens them), the player, camera, event system, pets and ending book.
+        /// </summary>
+        static ImTheBoss BuildMainScene()
+        {
+            var root = new GameObject("Scenes/main");
+            root.SetActive(false);
+            var main = Obj(root, "Main", Managers);
+            var gui = Obj(root, "AllTheGui", typeof(AllTheGui), typeof(CharacterSpriteLoader));
+            foreach (var name in new[] { "SceneFadeCanvas", "FadeCanvas", "FadeCanvasOnUi" }) Obj(gui, name, typeof(FadeUI)).SetActive(false);
+            foreach (var t in Canvases) Obj(gui, t.Name, t).SetActive(false);
+            Obj(root, "Console", typeof(ConsoleRunner)).SetActive(false);
+            Obj(root, "Main Camera", typeof(Camera), typeof(PhysicsRaycaster), typeof(IsometricCamera)).tag = "MainCamera";
+            Obj(root, "EventSystem", typeof(EventSystem));
+            Obj(root, "PetManager", typeof(PetManager));
+
+            // Rooms, stage markers and characters as the content names them; the avatar is the player.
+            var svld = GlobalSingletonifier.instance.GetComponent<SaveLoad>();
+            var mode = svld.IsData ? svld.Data.GameMode : GameInitialization.GameConfig.StartingState;
+            var names = Elsinore.GameRunner.CreateInitialState(GameInitialization.GameDataForMode(mode)).Data.Names;
+            StageMarker start = null;
+            foreach (var (room, markers) in names.Locations.Select(l => (l.Id.Name, l.bgg)).Append(("limbo", new Elsinore.Game.StageMarkerId[0])))
+            {
+                var r = Obj(root, room, typeof(RoomMarker));
+                foreach (var marker in markers) start = start ?? Obj(r, marker.Name, typeof(StageMarker)).GetComponent<StageMarker>();
+                start = start ?? Obj(r, room + "_start", typeof(StageMarker)).GetComponent<StageMarker>();
+            }
+            var book = Obj(start.transform.parent.gameObject, "EndingBook", typeof(BoxCollider), typeof(EndingBookObject));
+            Obj(book, "Mesh", typeof(MeshRenderer));
+            var player = Character(root, names.Avatar.Name, typeof(PlayerMove));
+            player.GetComponent<PlayerMove>().StartLocation = start;
+            foreach (var actor in names.Actors) Character(root, actor.Id.Name, typeof(CharacterBehavior));
+
+            Wire(root);
+            var boss = main.GetComponent<ImTheBoss>();
+            // The design parameters asset is not here: a game minute takes a real second, ten times less in fast-forward.
+            var parameters = (GameParameters)Get(boss, "gameParameters");
+            parameters.NormalRealSecondsPerGameMinute = 1f;
+            parameters.FastForwardRealSecondsPerGameMinute = 0.1f;
+            root.SetActive(true);
+            return boss;
+        }
+
+        static GameObject Character(GameObject parent, string name, Type kind)
+        {
+            var g = Obj(parent, name, typeof(CharacterMovement), kind);
+            Obj(g, "Model", typeof(Animator));
+            Obj(g, "Props", typeof(PropManager));
+            Obj(Obj(g, "event_icon_container", typeof(Billboard)), "Icon", typeof(MeshRenderer));
+            return g;
+        }
+
+        static GameObject Obj(GameObject parent, string name, params Type[] components)
+        {
+            var g = Child(parent, name);
+            foreach (var t in components) Add(g, t);
+            return g;
+        }
+
+        /// <summary>The objects built so far; the game's own components found there are shared, not made again.</summary>
+        static readonly List<GameObject> Roots = new List<GameObject>();
+
+        /// <summary>Holds the blank prefabs that assets and settings objects point to; never active.</summary>
+        static GameObject Assets
+        {
+            get
+            {
+                if (!assets) { assets = new GameObject("Assets"); assets.SetActive(false); Object.DontDestroyOnLoad(assets); }
+                return assets;
+            }
+        }
+        static GameObject assets;
+
+        static GameObject Child(GameObject parent, string name)
+        {
+            var g = new GameObject(name);
+            g.transform.SetParent(parent.transform);
+            return g;
+        }
+
+        /// <summary>Adds the component with the ones it requires, and the parts the game's code looks up in a blank of that kind.</summary>
+        static Component Add(GameObject g, Type t)
+        {
+            foreach (var r in t.GetCustomAttributesData().Where(a => a.AttributeType == typeof(RequireComponent)).Select(a => (Type)a.ConstructorArguments[0].Value))
+                if (!g.GetComponents<Component>().Any(r.IsInstanceOfType)) Add(g, r);
+            var c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(g, null);
+            if (c is Selectable s) s.targetGraphic = (Image)Add(g, typeof(Image));
+            if (c is ElsinoreButton) Add(g, typeof(TextContainer));
+            if (c is FadeUI) Add(g, typeof(CanvasGroup));
+            if (c is MiniMap || c is ObservationBubbleUI) Add(g, typeof(ElsinoreButton));
+            if (c is Scrollbar bar) bar.handleRect = (RectTransform)Add(Child(g, "Handle"), typeof(RectTransform));
+            if (c is DebugUI) Obj(g, "FPSCounterText", typeof(Text));
+            if (c is DialogBox) Obj(Child(g, "Ornamentation"), "TopRight", typeof(RawImage));
+            return c;
+        }
+
+        static FieldInfo Field(object target, string name)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, Fields) is FieldInfo f) return f;
+            throw new ArgumentException(name);
+        }
+
+        static object Get(object target, string field) => Field(target, field).GetValue(target);
+        static void Set(object target, string field, object value) => Field(target, field).SetValue(target, value);
+
+        /// <summary>
+        /// Fills what the engine would load from the scene file: every serialized field still empty
+        /// of every component in the tree gets a blank of its kind: a component the scene already
+        /// has for the game's own manager types, else a new child object carrying one; a new
+        /// object or asset; an empty list; an empty string.
+        /// </summary>
+        static void Wire(params GameObject[] roots)
+        {
+            Roots.AddRange(roots);
+            foreach (var c in roots.SelectMany(g => g.GetComponentsInChildren<MonoBehaviour>(true)).ToList()) Fill(c, c.gameObject, 0);
+        }
+
+        static void Fill(object target, GameObject owner, int depth)
+        {
+            for (var t = target.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+                foreach (var f in t.GetFields(Fields))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
+                    var value = f.GetValue(target);
+                    if (value == null && (value = Blank(f.FieldType, f.Name, owner, depth)) != null) f.SetValue(target, value);
+                    else if (value != null && depth < 6 && Plain(f.FieldType))
+                    {
+                        Fill(value, f.FieldType.IsValueType ? owner : Assets, depth + 1);
+                        if (f.FieldType.IsValueType) f.SetValue(target, value);
+                    }
+                }
+        }
+
+        static bool Plain(Type t) =>
+            (t.IsClass || t.IsValueType && !t.IsEnum && t.Assembly == typeof(ImTheBoss).Assembly) && t != typeof(string) && !typeof(Component).IsAssignableFrom(t) && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t);
+
+        static object Blank(Type type, string name, GameObject owner, int depth)
+        {
+            if (type == typeof(string)) return "";
+            if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+            if (typeof(IList).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(type);
+            if (depth > 6 || type.IsAbstract && type != typeof(Graphic) || type.IsInterface || type.IsValueType) return null;
+            if (type == typeof(GameObject) || type == typeof(Transform))
+            {
+                // A holder with one blank child, where the scene would have the model.
+                var holder = Child(owner, name);
+                Child(holder, "Model");
+                return type == typeof(Transform) ? (object)holder.transform : holder;
+            }
+            if (type == typeof(Graphic)) type = typeof(Image);
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                var existing = Roots.Where(g => g).SelectMany(g => g.GetComponentsInChildren<Component>(true)).FirstOrDefault(type.IsInstanceOfType);
+                if (existing != null && !(existing is UIBehaviour) && existing.GetType().Assembly != typeof(Object).Assembly) return existing;
+                var c = Add(Child(owner, name), type);
+                foreach (var m in c.GetComponentsInChildren<MonoBehaviour>(true)) Fill(m, m.gameObject, depth + 1);
+                return c;
+            }
+            if (typeof(Object).IsAssignableFrom(type) && !typeof(ScriptableObject).IsAssignableFrom(type)) return Activator.CreateInstance(type);
+            if (!Plain(type) || type.GetConstructor(Type.EmptyTypes) == null || !type.IsDefined(typeof(SerializableAttribute)) && !typeof(ScriptableObject).IsAssignableFrom(type)) return null;
+            var o = Activator.CreateInstance(type);
+            Fill(o, Assets, depth + 1);
+            return o;
+        }
+    }
+}
