@@ -49,25 +49,8 @@ namespace Host
                 return 2;
             }
 
-            ImTheBoss boss = null;
-            UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
-            {
-                if (scene.name == "Scenes/main") boss = BuildMainScene();
-                else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
-            };
-            BuildLoadingScene();
-            // What happens in play (event states, scenes run, logic changes) is printed as the game logs it.
-            Elsinore.Logging.Logger = Elsinore.Logging.ElsinoreLogger.NewWithLogger(new Printer(GameInitialization.Logger));
-
-            // The loading screen compiles the content and loads the save, then asks for the main scene.
-            var loading = System.Diagnostics.Stopwatch.StartNew();
-            while (boss == null)
-            {
-                if (loading.Elapsed.TotalMinutes > 10 || Loop.QuitRequested) return Fail("the loading screen did not load the main scene");
-                Loop.Frame(FrameSeconds);
-            }
-
-            Loop.Frame(FrameSeconds);
+            var boss = Boot();
+            if (boss == null) return Fail("the loading screen did not load the main scene");
             if (!boss.IsGameInitialized) return Fail("the game did not start");
             // A saved game opens on the title screen: the player chooses to go on.
             var title = Object.FindObjectOfType<SplashScreenUI>();
@@ -90,6 +73,32 @@ namespace Host
             Application.Quit();
             Loop.Quit();
             return 0;
+        }
+
+        /// <summary>
+        /// Builds the loading scene and runs frames until the loading screen has compiled the content,
+        /// loaded the save and asked for the main scene, which is then built; null when it never asks.
+        /// </summary>
+        public static ImTheBoss Boot()
+        {
+            ImTheBoss boss = null;
+            UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
+            {
+                if (scene.name == "Scenes/main") boss = BuildMainScene();
+                else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
+            };
+            BuildLoadingScene();
+            // What happens in play (event states, scenes run, logic changes) is printed as the game logs it.
+            Elsinore.Logging.Logger = Elsinore.Logging.ElsinoreLogger.NewWithLogger(new Printer(GameInitialization.Logger));
+
+            var loading = System.Diagnostics.Stopwatch.StartNew();
+            while (boss == null)
+            {
+                if (loading.Elapsed.TotalMinutes > 10 || Loop.QuitRequested) return null;
+                Loop.Frame(FrameSeconds);
+            }
+            Loop.Frame(FrameSeconds);
+            return boss;
         }
 
         static int Fail(string why)
