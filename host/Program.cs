@@ -81,12 +81,14 @@ namespace Host
         /// </summary>
         public static ImTheBoss Boot()
         {
-            ImTheBoss boss = null;
-            UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
+            boss = null;
+            // Once per process: Boot may run again (tests), and every later load of the main scene is built too.
+            if (!hooked) UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
             {
                 if (scene.name == "Scenes/main") boss = BuildMainScene();
                 else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
             };
+            hooked = true;
             BuildLoadingScene();
             // What happens in play (event states, scenes run, logic changes) is printed as the game logs it.
             Elsinore.Logging.Logger = Elsinore.Logging.ElsinoreLogger.NewWithLogger(new Printer(GameInitialization.Logger));
@@ -100,6 +102,9 @@ namespace Host
             Loop.Frame(FrameSeconds);
             return boss;
         }
+
+        static ImTheBoss boss;
+        static bool hooked;
 
         static int Fail(string why)
         {
@@ -185,6 +190,28 @@ namespace Host
             foreach (var actor in names.Actors) Character(root, actor.Id.Name, typeof(CharacterBehavior));
 
             Wire(root);
+            // The map's pieces (scene art): one floor holding a button for each room.
+            foreach (var l in names.Locations) Obj(((Transform)Get(root.GetComponentInChildren<MapUI>(true).GetComponent<MapBase>(), "map")).GetChild(0).gameObject, l.Id.Name, typeof(ElsinoreButton), typeof(MapRoomLocation));
+            // The pet manager's prefabs (a character with a skinned model) and a coat for each kind.
+            var pets = root.GetComponentInChildren<PetManager>(true);
+            foreach (var prefab in new[] { "CatPrefab", "DogPrefab" })
+            {
+                var pet = Character(Assets, prefab, typeof(PetBehavior));
+                pet.transform.GetChild(0).gameObject.AddComponent<SkinnedMeshRenderer>().material = new Material();
+                foreach (var m in pet.GetComponentsInChildren<MonoBehaviour>(true)) Fill(m, m.gameObject, 1);
+                Set(pets, prefab, pet);
+            }
+            pets.CatTextures = pets.DogTextures = new Texture[] { new Texture2D() };
+            // The game over's pages hold their parts, which fade in through canvas groups (scene art).
+            var over = root.GetComponentInChildren<GameOverUI>(true);
+            Transform Part(string field) => ((Component)Get(over, field)).transform;
+            var buttons = Obj(Part("EndingUnlockPage").gameObject, "Buttons", typeof(CanvasGroup)).transform;
+            foreach (var f in new[] { "ConfirmEndingButton", "CancelEndingButton" }) Part(f).SetParent(buttons);
+            foreach (var f in new[] { "FateUnlockedHeader", "EndingUnlockTexture", "EndingTitleWhat", "EndingTitleFor", "EndingDescription" }) Part(f).SetParent(Part("EndingUnlockPage"));
+            foreach (var f in new[] { "EndingUnlockPage", "FateUnlockedHeader", "EndingUnlockTexture", "EndingTitleWhat", "EndingTitleFor", "EndingDescription" }) Part(f).gameObject.AddComponent<CanvasGroup>();
+            foreach (var f in new[] { "NormalEndingDescription", "ContinueButton" }) Part(f).SetParent(Part("NormalEndingPage"));
+            // The console's canvas starts closed, as in the scene (an open one takes every input).
+            root.GetComponentInChildren<Obbevo.Console.ConsoleUi>(true).gameObject.SetActive(false);
             var boss = main.GetComponent<ImTheBoss>();
             // The design parameters asset is not here: a game minute takes a real second, ten times less in fast-forward.
             var parameters = (GameParameters)Get(boss, "gameParameters");
@@ -210,8 +237,8 @@ namespace Host
             return g;
         }
 
-        /// <summary>The objects built so far; the game's own components found there are shared, not made again.</summary>
-        static readonly List<GameObject> Roots = new List<GameObject>();
+        /// <summary>The components the scenes were built with (not the blanks filled in); the game's own found there are shared, not made again.</summary>
+        static readonly List<Component> Placed = new List<Component>();
 
         /// <summary>Holds the blank prefabs that assets and settings objects point to; never active.</summary>
         static GameObject Assets
@@ -238,8 +265,13 @@ namespace Host
                 if (!g.GetComponents<Component>().Any(r.IsInstanceOfType)) Add(g, r);
             var c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(g, null);
             if (c is Selectable s) s.targetGraphic = (Image)Add(g, typeof(Image));
-            if (c is ElsinoreButton) Add(g, typeof(TextContainer));
+            if (c is Selectable || c is DialogBox) Add(g, typeof(CanvasGroup));
+            if (c is ElsinoreButton || c is UiToggle) Add(g, typeof(TextContainer));
+            if (c is UiToggle) Add(g, typeof(TitleAndDescriptionContainer));
+            if (c is LeadItem || c is TitleAndDescriptionContainer) Add(g, typeof(LayoutElement));
             if (c is FadeUI) Add(g, typeof(CanvasGroup));
+            if ((c is LayoutGroup || c is Graphic) && !(g.transform is RectTransform)) Add(g, typeof(RectTransform));
+            if (c is LayoutGroup) Add(g, typeof(UiToggleGroup));
             if (c is MiniMap || c is ObservationBubbleUI) Add(g, typeof(ElsinoreButton));
             if (c is Scrollbar bar) bar.handleRect = (RectTransform)Add(Child(g, "Handle"), typeof(RectTransform));
             if (c is DebugUI) Obj(g, "FPSCounterText", typeof(Text));
@@ -265,7 +297,7 @@ namespace Host
         /// </summary>
         static void Wire(params GameObject[] roots)
         {
-            Roots.AddRange(roots);
+            Placed.AddRange(roots.SelectMany(g => g.GetComponentsInChildren<Component>(true)));
             foreach (var c in roots.SelectMany(g => g.GetComponentsInChildren<MonoBehaviour>(true)).ToList()) Fill(c, c.gameObject, 0);
         }
 
@@ -293,7 +325,7 @@ namespace Host
             if (type == typeof(string)) return "";
             if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
             if (typeof(IList).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(type);
-            if (depth > 6 || type.IsAbstract && type != typeof(Graphic) || type.IsInterface || type.IsValueType) return null;
+            if (depth > 6 || type.IsAbstract && type != typeof(Graphic) && type != typeof(LayoutGroup) || type.IsInterface || type.IsValueType) return null;
             if (type == typeof(GameObject) || type == typeof(Transform))
             {
                 // A holder with one blank child, where the scene would have the model.
@@ -302,9 +334,10 @@ namespace Host
                 return type == typeof(Transform) ? (object)holder.transform : holder;
             }
             if (type == typeof(Graphic)) type = typeof(Image);
+            if (type == typeof(LayoutGroup)) type = typeof(VerticalLayoutGroup);
             if (typeof(Component).IsAssignableFrom(type))
             {
-                var existing = Roots.Where(g => g).SelectMany(g => g.GetComponentsInChildren<Component>(true)).FirstOrDefault(type.IsInstanceOfType);
+                var existing = Placed.Where(p => p).FirstOrDefault(type.IsInstanceOfType);
                 if (existing != null && !(existing is UIBehaviour) && existing.GetType().Assembly != typeof(Object).Assembly) return existing;
                 var c = Add(Child(owner, name), type);
                 foreach (var m in c.GetComponentsInChildren<MonoBehaviour>(true)) Fill(m, m.gameObject, depth + 1);

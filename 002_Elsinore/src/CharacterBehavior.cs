@@ -71,7 +71,7 @@ public class CharacterBehavior : MonoBehaviour, IIdentifiable<CharacterId>, ISce
         // -1000 minutes puts the last busy time far in the past, so WasBusy(2) is false until the
         // character is actually busy.
         LastTimeBusy = new GameTime(0, -1000f);
-        assemblingIcon.transform.GetComponentInChildren<MeshRenderer>().enabled = false;
+        assemblingIcon.transform.GetComponentInChildren<MeshRenderer>(true).enabled = false;
         gameObject.layer = LayerMask.NameToLayer("Character");
         setAssemblingForEvent(false);
         curEventNavAreaMask = 0;

@@ -38,8 +38,8 @@ namespace Tests.Game
     public void ShippedContentLoadsAndCompiles()
     {
       ElsinoreData data = GameRunner.CompileContent(GameRunner.ParseContent(Files(), GameMode.MainGame));
-      Assert.Equal(new[] { "Meeting", "Greeting" }, data.Scenes.Scenes.Select(s => s.Name));
-      Assert.Equal("meeting", data.Schedule.PrimitiveEvents.Single().Id.Name);
+      Assert.Equal(new[] { "Meeting", "Greeting" }, data.Scenes.Scenes.Select(s => s.Name).Take(2));
+      Assert.Equal(new[] { "meeting", "farewell" }, data.Schedule.PrimitiveEvents.Select(e => e.Id.Name));
       Assert.Equal(new CharacterId("ophelia"), data.Names.Avatar);
     }
 

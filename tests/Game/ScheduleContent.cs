@@ -8,7 +8,8 @@ namespace Tests.Game
 {
   /// <summary>
   /// The shipped MainGame content, loaded and compiled by GameRunner, with its schedule.json (and,
-  /// where given, scenes.elsinore) replaced by a test's own text.
+  /// where given, scenes.elsinore) replaced by a test's own text; the other scene files (smalltalk,
+  /// present, observation, ending scenes) name the shipped schedule's ids, so they are left empty.
   /// </summary>
   static class ScheduleContent
   {
@@ -18,7 +19,8 @@ namespace Tests.Game
     {
       string dir = Path.Combine(Repo(), "002_Elsinore", GameRunner.DirectoryOfGameMode(GameMode.MainGame)) + "/";
       var files = new ElsinoreFileData(GameRunner.LoadContent(File.ReadAllText, dir).AllFiles
-        .Select(f => f.Name == "schedule.json" ? new FileData(f.Name, schedule) : f.Name == "scenes.elsinore" && scenes != null ? new FileData(f.Name, scenes) : f).ToArray());
+        .Select(f => f.Name == "schedule.json" ? new FileData(f.Name, schedule) : f.Name == "scenes.elsinore" && scenes != null ? new FileData(f.Name, scenes)
+          : f.Name.StartsWith("scenes_") && f.Name != "scenes_declarations.elsinore" ? new FileData(f.Name, "") : f).ToArray());
       ElsinoreData data = GameRunner.CompileContent(GameRunner.ParseContent(files, GameMode.MainGame));
       return new ElsinoreDataEx(data, new[] { data }, files, null);
     }

@@ -187,8 +187,8 @@ namespace Tests.Game002
       ((IActivatableModalCanvas) ui).Activate();
 
       Assert.True(TimelineUI.LastCalculatedGameState.Schedule.CurrentTime > state.Schedule.CurrentTime);
-      var row = Assert.Single(rows.GetComponentsInChildren<HorizontalLayoutGroup>());
-      Assert.Equal(new CharacterId("hamlet"), row.GetComponentInChildren<CharacterPortrait>().Character);
+      // A row for each character but the player (Horatio's is empty); Hamlet's holds the meeting.
+      var row = rows.GetComponentsInChildren<HorizontalLayoutGroup>().Single(r => r.GetComponentInChildren<CharacterPortrait>().Character == new CharacterId("hamlet"));
       Assert.Null(ui.GetTimelineIcon(isPastIcon: true));
       Assert.Same(row.transform, ui.GetTimelineIcon(isPastIcon: false).transform.parent);
       MainScene.Destroy(scene, root);

@@ -280,7 +280,7 @@ namespace Elsinore.Ui {
                 var gui = this.gui;
                 gui.boss.AddPendingAction(DeferredAction.NewUiAction(() => {
                     ObjectTracker.Instance.Player.GetComponent<PlayerMove>().CancelTarget();
-                    gui.boss.GetComponent<SmalltalkManager>().ActivateSmalltalk(npc, usePersonalScene: true);                
+                    gui.boss.GetComponent<SmalltalkManager>().ActivateSmalltalk(npc, usePersonalScene: false);                
                     return true;
                 }));
             }
