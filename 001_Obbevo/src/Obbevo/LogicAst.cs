@@ -22,7 +22,7 @@ namespace Obbevo
       return new Ast.AtomicLiteral(new Ast.Atom(Ast.EmptyMeta, atom.Name, atom.Args.Select(ungroundTermOf).ToArray()), lit.bbw);
     }
 
-    static Ast.Term ungroundTermOf(GroundTerm t)
+    internal static Ast.Term ungroundTermOf(GroundTerm t)
     {
       var f = t as GroundTerm.Function;
       var tt = f == null ? Ast.TermT.NewConstant(((GroundTerm.Constant)t).item) : Ast.TermT.NewFunction(f.item1, f.item2.Select(ungroundTermOf).ToArray());

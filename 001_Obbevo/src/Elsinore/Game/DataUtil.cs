@@ -42,9 +42,10 @@ namespace Elsinore.Game
 		}
 		internal static Expression ParseAt(TextLocation loc, string str)
 		{
+			// The text starts one column after the recorded begin, the JSON string's opening quote.
 			// The end passed to the parser is one column past the recorded end position, so the
 			// parser's span covers the last character of the JSON string.
-			return Parser.ParseExpression(str, loc.beginPos, new TextPosition(loc.endPos.line, loc.endPos.column + 1));
+			return Parser.ParseExpression(str, new TextPosition(loc.beginPos.line, loc.beginPos.column + 1), new TextPosition(loc.endPos.line, loc.endPos.column + 1));
 		}
 		public static Expression parseExpression(FSharpOption<ParseResult> jpr, JsonValue jval)
 		{

@@ -829,7 +829,8 @@ namespace Elsinore.Game {
     /// <summary>
     /// The facts that can ever hold: those the game itself sets (Model.Atom over the data's ids)
     /// and those the scripts assert or retract, a forall body once for every fact that matches
-    /// its condition. Counters are the game's two and those the scripts increment.
+    /// its condition, and the counter_(c, n) facts compiled counter comparisons test. Counters are
+    /// the game's two and those the scripts increment or compare.
     /// </summary>
     static Logic.LogicDomain DomainOf(ElsinoreData[] group) {
       var atoms = new List<GroundAtom> { Model.Atom.GameOver, Model.Atom.PlayerBusy, Model.Atom.HaveEndingBook, Model.Atom.TownUnlocked, Model.Atom.ForceConfirmEnding, Model.Atom.SceneAccessedFromEndingUi };
@@ -852,6 +853,17 @@ namespace Elsinore.Game {
               atoms.AddRange(new[] { Model.Atom.LeadActivated(typ, l.Id, ln.Id), Model.Atom.LeadObsolesced(typ, l.Id, ln.Id), Model.Atom.LeadActive(typ, l.Id, ln.Id) });
       }
       var known = new HashSet<GroundAtom>(atoms);
+      // A compiled counter comparison tests counter_(c, n) facts: they and their counter c.
+      foreach (ElsinoreData d in group)
+        foreach (Ast.Scene scene in d.Scenes.Scenes)
+          AstManipulation.iterInternalExpressions(FSharpFunc<Ast.Expression, Unit>.FromConverter(e => {
+            if (e.Expr is Ast.ExpressionT.LogicExpression le && le.Item2.ces == u.ae.Logic.CounterPredicate.Name) {
+              GroundAtom a = le.Item2.AsGround;
+              if (known.Add(a)) atoms.Add(a);
+              if (a.Args.Head is GroundTerm.Function c) counters.Add(new GroundAtom(c.Item1, ListModule.OfArray(c.Item2)));
+            }
+            return null;
+          }), scene);
       // A forall can only run its body for facts that can hold, which scripts may add: repeat
       // until no pass adds a fact.
       for (int before = -1; before != known.Count; ) {

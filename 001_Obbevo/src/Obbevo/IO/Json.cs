@@ -148,7 +148,11 @@ namespace Obbevo.IO
     [Serializable]
     public class JsonException : Exception
     {
+      /// <summary>Where malformed text went wrong, and what it lacked; null for a value of the wrong kind.</summary>
+      public readonly TextLocation Location;
+      public readonly string Reason;
       public JsonException(string message, Exception inner) : base(message, inner) { }
+      public JsonException(TextLocation location, string reason) : base($"{location}: {reason}", null) { Location = location; Reason = reason; }
     }
 
     /// <summary>A value met where another kind was expected; Value lets loaders find its place in the file.</summary>

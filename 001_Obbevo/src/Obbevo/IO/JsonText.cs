@@ -84,7 +84,7 @@ namespace Obbevo.IO
 
       TextPosition Here => new TextPosition(line, pos - lineStart + 1);
 
-      Exception Error(string msg) => new JsonException($"{file}({Here}): {msg}", null);
+      Exception Error(string msg) => new JsonException(new TextLocation(Here, Here, file), msg);
 
       char Peek => pos < text.Length ? text[pos] : '\0';
 

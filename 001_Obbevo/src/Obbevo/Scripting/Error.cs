@@ -35,7 +35,7 @@ namespace Obbevo.Scripting
 
   /// <summary>Results the game builds itself, beside those of compiled scenes.</summary>
   [CompilationMapping(SourceConstructFlags.Module)]
-  public static class CompilerPasses
+  public static partial class CompilerPasses
   {
     /// <summary>A stage direction that starts once the results at the given indices are done.</summary>
     public static InterpreterResult makeStageDirection(StageAction action, int[] blocks)
