@@ -7,7 +7,7 @@ namespace Rewired
     public enum UpdateLoopType { Update }
     public enum InputActionEventType { ButtonJustReleased }
 
-    /// <summary>What an input event delegate receives; no event happens here, so nothing fills it.</summary>
+    /// <summary>What an input event delegate receives; the game's delegates read nothing of it.</summary>
     public struct InputActionEventData { }
 
     /// <summary>A source currently giving input to an action; there never is one here.</summary>

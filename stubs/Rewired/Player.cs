@@ -1,5 +1,6 @@
 // Stands in for Rewired's Player (the input library is not on these machines): no device here gives
-// input, so every button query reads false, every axis 0 and every axis mode Absolute.
+// input; an action is pressed through Press (by the host or a test), and the button queries and the
+// ButtonJustReleased delegates see it frame by frame. Every axis reads 0 and every axis mode Absolute.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,14 +13,34 @@ namespace Rewired
 
         public readonly ControllerHelper controllers = new ControllerHelper();
 
-        /// <summary>No input event ever happens here, so the delegate is never called.</summary>
-        public void AddInputEventDelegate(Action<InputActionEventData> callback, UpdateLoopType updateLoop, InputActionEventType eventType, int actionId) { }
-        public void RemoveInputEventDelegate(Action<InputActionEventData> callback) { }
+        HashSet<int> pressed = new HashSet<int>(), held = new HashSet<int>(), prev = new HashSet<int>();
+        readonly List<(Action<InputActionEventData> callback, int actionId)> released = new List<(Action<InputActionEventData>, int)>();
 
-        public bool GetAnyButton() => false;
-        public bool GetAnyButtonDown() => false;
-        public bool GetAnyButtonPrev() => false;
-        public bool GetAnyButtonUp() => false;
+        public Player() { Loop.InputUpdate += Update; }
+
+        /// <summary>Presses the action: it is down on the next frame, held while pressed again each
+        /// frame, and up on the first frame it is not.</summary>
+        public void Press(int actionId) => pressed.Add(actionId);
+
+        /// <summary>Rewired's input update, before the scripts' Update: the frame's buttons, then the
+        /// ButtonJustReleased delegates of the actions that went up.</summary>
+        void Update()
+        {
+            prev = held;
+            held = pressed;
+            pressed = new HashSet<int>();
+            foreach (var (callback, actionId) in released.ToArray())
+                if (GetButtonUp(actionId)) callback(new InputActionEventData());
+        }
+
+        /// <summary>ButtonJustReleased is the only event type there is.</summary>
+        public void AddInputEventDelegate(Action<InputActionEventData> callback, UpdateLoopType updateLoop, InputActionEventType eventType, int actionId) => released.Add((callback, actionId));
+        public void RemoveInputEventDelegate(Action<InputActionEventData> callback) => released.RemoveAll(d => d.callback == callback);
+
+        public bool GetAnyButton() => held.Count > 0;
+        public bool GetAnyButtonDown() => !held.IsSubsetOf(prev);
+        public bool GetAnyButtonPrev() => prev.Count > 0;
+        public bool GetAnyButtonUp() => !prev.IsSubsetOf(held);
         public bool GetAnyNegativeButton() => false;
         public bool GetAnyNegativeButtonDown() => false;
         public bool GetAnyNegativeButtonPrev() => false;
@@ -60,7 +81,7 @@ namespace Rewired
         public float GetAxisTimeActive(string actionName) => 0f;
         public float GetAxisTimeInactive(int actionId) => 0f;
         public float GetAxisTimeInactive(string actionName) => 0f;
-        public bool GetButton(int actionId) => false;
+        public bool GetButton(int actionId) => held.Contains(actionId);
         public bool GetButton(string actionName) => false;
         public bool GetButtonDoublePressDown(int actionId) => false;
         public bool GetButtonDoublePressDown(int actionId, float speed) => false;
@@ -74,7 +95,7 @@ namespace Rewired
         public bool GetButtonDoublePressUp(int actionId, float speed) => false;
         public bool GetButtonDoublePressUp(string actionName) => false;
         public bool GetButtonDoublePressUp(string actionName, float speed) => false;
-        public bool GetButtonDown(int actionId) => false;
+        public bool GetButtonDown(int actionId) => held.Contains(actionId) && !prev.Contains(actionId);
         public bool GetButtonDown(string actionName) => false;
         public bool GetButtonLongPress(int actionId) => false;
         public bool GetButtonLongPress(string actionName) => false;
@@ -82,7 +103,7 @@ namespace Rewired
         public bool GetButtonLongPressDown(string actionName) => false;
         public bool GetButtonLongPressUp(int actionId) => false;
         public bool GetButtonLongPressUp(string actionName) => false;
-        public bool GetButtonPrev(int actionId) => false;
+        public bool GetButtonPrev(int actionId) => prev.Contains(actionId);
         public bool GetButtonPrev(string actionName) => false;
         public bool GetButtonRepeating(int actionId) => false;
         public bool GetButtonRepeating(string actionName) => false;
@@ -112,7 +133,7 @@ namespace Rewired
         public bool GetButtonTimedPressUp(int actionId, float time, float expireIn) => false;
         public bool GetButtonTimedPressUp(string actionName, float time) => false;
         public bool GetButtonTimedPressUp(string actionName, float time, float expireIn) => false;
-        public bool GetButtonUp(int actionId) => false;
+        public bool GetButtonUp(int actionId) => prev.Contains(actionId) && !held.Contains(actionId);
         public bool GetButtonUp(string actionName) => false;
         public IList<InputActionSourceData> GetCurrentInputSources(int actionId) => NoSources;
         public IList<InputActionSourceData> GetCurrentInputSources(string actionName) => NoSources;

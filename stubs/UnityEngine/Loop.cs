@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine {
     /// <summary>
-    /// The engine's player loop, driven by the host: each Frame starts pending behaviours, runs
+    /// The engine's player loop, driven by the host: each Frame updates input, starts pending behaviours, runs
     /// Update, resumes coroutines, runs LateUpdate, resumes end-of-frame coroutines, then carries
     /// out Destroy calls and scene loads.
     /// </summary>
@@ -17,12 +17,16 @@ namespace UnityEngine {
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
+        /// <summary>The input library's update, run at the start of each frame.</summary>
+        internal static event Action InputUpdate;
+
         /// <summary>Set by Application.Quit; the host then calls Quit.</summary>
         public static bool QuitRequested { get; internal set; }
 
         /// <summary>Runs one frame of deltaTime real seconds.</summary>
         public static void Frame(float deltaTime) {
             Time.Advance(deltaTime);
+            InputUpdate?.Invoke();
             foreach (var mb in Behaviours()) if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; Send(mb, "Start"); }
             foreach (var mb in Behaviours()) if (mb.started && mb.isActiveAndEnabled) Send(mb, "Update");
             RunCoroutines(Phase.Update);
