@@ -5,11 +5,13 @@
 // Content/ (002_Elsinore).
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Elsinore.Ui;
 using ConsoleRunner = Obbevo.Console.ConsoleRunner;
+using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -38,7 +40,11 @@ namespace Host
         const float FrameSeconds = 0.1f;
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-        /// <summary>usage: Host [--minutes N] (game minutes to play, default 10)</summary>
+        /// <summary>
+        /// usage: Host [--minutes N] (game minutes to play, default 10). Each line of the standard
+        /// input names an action of the game's input (RewiredConsts.Action: Journal, Map, Log,
+        /// Pause, Confirm, Cancel, Console, ...), pressed in turn while the game plays.
+        /// </summary>
         public static int Main(string[] args)
         {
             var minutes = 10;
@@ -49,8 +55,8 @@ namespace Host
                 return 2;
             }
 
-            var boss = Boot();
-            if (boss == null) return Fail("the loading screen did not load the main scene");
+            Boot();
+            if (boss == null) return Fail("the loading screen did not load the main scene" + (loadingStopped != null ? ": it stopped: " + loadingStopped : ""));
             if (!boss.IsGameInitialized) return Fail("the game did not start");
             // A saved game opens on the title screen: the player chooses to go on.
             var title = Object.FindObjectOfType<SplashScreenUI>();
@@ -59,10 +65,24 @@ namespace Host
                     if (button.gameObject.activeSelf) { Debug.Log("host: choosing " + button.name); button.OnClick.Invoke(); break; }
             var start = boss.Info.Time.TotalMinutesF;
             Debug.LogFormat("host: game started at loop {0}, minute {1}", boss.Info.Time.Loop, start);
-            for (var frames = 0; boss.Info.Time.TotalMinutesF < start + minutes && !Loop.QuitRequested; frames++)
+            var keys = new ConcurrentQueue<string>();
+            new System.Threading.Thread(() => { for (string line; (line = Console.In.ReadLine()) != null;) if (line.Trim().Length > 0) keys.Enqueue(line.Trim()); }) { IsBackground = true }.Start();
+            // Played until the minutes are over; after the main scene has gone (the credits), until the game quits.
+            for (var frames = 0; (!boss || boss.Info.Time.TotalMinutesF < start + minutes) && !Loop.QuitRequested; frames++)
             {
-                if (frames > 1000 * (minutes + 1)) return Fail("game time stands still");
+                if (boss && frames > 1000 * (minutes + 1)) return Fail("game time stands still");
+                // The named actions, pressed a second (ten frames) apart.
+                if (frames % 10 == 0 && keys.TryDequeue(out var key))
+                    if (typeof(RewiredConsts.Action).GetField(key, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase) is FieldInfo action)
+                        Rewired.ReInput.players.GetPlayer(0).Press((int)action.GetValue(null));
+                    else Debug.LogWarningFormat("host: no action {0}", key);
                 Loop.Frame(FrameSeconds);
+            }
+            // The main scene gone, the game itself quit (the credits' end).
+            if (!boss)
+            {
+                Loop.Quit();
+                return 0;
             }
 
             // The loop's history as the log screen shows it (the dialogue the player saw), then, as the
@@ -77,34 +97,44 @@ namespace Host
 
         /// <summary>
         /// Builds the loading scene and runs frames until the loading screen has compiled the content,
-        /// loaded the save and asked for the main scene, which is then built; null when it never asks.
+        /// loaded the save and asked for the main scene, which is then built; null when it never asks
+        /// (its loading coroutine stopped on an exception, kept in loadingStopped).
         /// </summary>
         public static ImTheBoss Boot()
         {
             boss = null;
-            // Once per process: Boot may run again (tests), and every later load of the main scene is built too.
+            loadingStopped = null;
+            // Once per process: Boot may run again (tests), and every later load of a scene is built too.
             if (!hooked) UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
             {
                 if (scene.name == "Scenes/main") boss = BuildMainScene();
+                else if (scene.name == "Scenes/credits") BuildCreditsScene();
+                else if (scene.name == "Scenes/nightmare" || scene.name == "Scenes/book") BuildMovieScene(scene.name);
                 else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
             };
             hooked = true;
+            // An exception out of the loading screen's coroutine ends it: the main scene is never asked for.
+            Application.LogCallback stopped = (message, stack, type) => { if (type == LogType.Exception && stack.Contains("LoadingScreen.load()")) loadingStopped = message; };
+            Application.logMessageReceivedThreaded += stopped;
             BuildLoadingScene();
             // What happens in play (event states, scenes run, logic changes) is printed as the game logs it.
             Elsinore.Logging.Logger = Elsinore.Logging.ElsinoreLogger.NewWithLogger(new Printer(GameInitialization.Logger));
 
             var loading = System.Diagnostics.Stopwatch.StartNew();
-            while (boss == null)
+            while (boss == null && loadingStopped == null)
             {
-                if (loading.Elapsed.TotalMinutes > 10 || Loop.QuitRequested) return null;
+                if (loading.Elapsed.TotalMinutes > 10 || Loop.QuitRequested) break;
                 Loop.Frame(FrameSeconds);
             }
+            Application.logMessageReceivedThreaded -= stopped;
+            if (boss == null) return null;
             Loop.Frame(FrameSeconds);
             return boss;
         }
 
         static ImTheBoss boss;
         static bool hooked;
+        static string loadingStopped;
 
         static int Fail(string why)
         {
@@ -113,7 +143,7 @@ namespace Host
             return 1;
         }
 
-        /// <summary>The loading scene: the persistent object, the boot object and the loading screen with its logo video.</summary>
+        /// <summary>The loading scene: the persistent object (with the music's emitter), the boot object and the loading screen with its logo video.</summary>
         static void BuildLoadingScene()
         {
             var global = new GameObject("Global");
@@ -121,6 +151,7 @@ namespace Host
             global.AddComponent<GlobalSingletonifier>();
             global.AddComponent<SaveLoad>();
             global.AddComponent<SoundManager>();
+            Child(global, "WwiseMusic");
 
             var boot = new GameObject("GameInitialization");
             boot.SetActive(false);
@@ -167,20 +198,21 @@ namespace Host
             var gui = Obj(root, "AllTheGui", typeof(AllTheGui), typeof(CharacterSpriteLoader));
             foreach (var name in new[] { "SceneFadeCanvas", "FadeCanvas", "FadeCanvasOnUi" }) Obj(gui, name, typeof(FadeUI)).SetActive(false);
             foreach (var t in Canvases) Obj(gui, t.Name, t).SetActive(false);
-            Obj(root, "Console", typeof(ConsoleRunner)).SetActive(false);
-            Obj(root, "Main Camera", typeof(Camera), typeof(PhysicsRaycaster), typeof(IsometricCamera)).tag = "MainCamera";
-            Obj(root, "EventSystem", typeof(EventSystem));
+            var console = Obj(root, "Console", typeof(ConsoleRunner), typeof(ElsinoreConsole));
+            Set(console.GetComponent<ConsoleRunner>(), "implementation", console.GetComponent<ElsinoreConsole>());
+            Obj(root, "Main Camera", typeof(Camera), typeof(PhysicsRaycaster), typeof(IsometricCamera), typeof(AkAudioListener)).tag = "MainCamera";
+            Obj(root, "EventSystem", typeof(EventSystem), typeof(Rewired.Integration.UnityUI.RewiredStandaloneInputModule));
             Obj(root, "PetManager", typeof(PetManager));
 
-            // Rooms, stage markers and characters as the content names them; the avatar is the player.
-            var svld = GlobalSingletonifier.instance.GetComponent<SaveLoad>();
-            var mode = svld.IsData ? svld.Data.GameMode : GameInitialization.GameConfig.StartingState;
-            var names = Elsinore.GameRunner.CreateInitialState(GameInitialization.GameDataForMode(mode)).Data.Names;
+            // Rooms (named to the player as the content names them), stage markers and characters; the avatar is the player.
+            var data = Content();
+            var names = data.Names;
             StageMarker start = null;
             foreach (var (room, markers) in names.Locations.Select(l => (l.Id.Name, l.bgg)).Append(("limbo", new Elsinore.Game.StageMarkerId[0])))
             {
                 var r = Obj(root, room, typeof(RoomMarker));
-                foreach (var marker in markers) start = start ?? Obj(r, marker.Name, typeof(StageMarker)).GetComponent<StageMarker>();
+                r.GetComponent<RoomMarker>().playerFacingName = room;
+                foreach (var marker in markers.Select(m => Obj(r, m.Name, typeof(StageMarker)).GetComponent<StageMarker>()).ToList()) start = start ?? marker;
                 start = start ?? Obj(r, room + "_start", typeof(StageMarker)).GetComponent<StageMarker>();
             }
             var book = Obj(start.transform.parent.gameObject, "EndingBook", typeof(BoxCollider), typeof(EndingBookObject));
@@ -188,6 +220,8 @@ namespace Host
             var player = Character(root, names.Avatar.Name, typeof(PlayerMove));
             player.GetComponent<PlayerMove>().StartLocation = start;
             foreach (var actor in names.Actors) Character(root, actor.Id.Name, typeof(CharacterBehavior));
+            // The characters' models (scene art) run the content's first animation controller.
+            foreach (var m in root.GetComponentsInChildren<CharacterMovement>(true)) Set(m, "animController", data.Animations.FirstOrDefault()?.Controller.Name);
 
             Wire(root);
             // The map's pieces (scene art): one floor holding a button for each room.
@@ -210,6 +244,18 @@ namespace Host
             foreach (var f in new[] { "FateUnlockedHeader", "EndingUnlockTexture", "EndingTitleWhat", "EndingTitleFor", "EndingDescription" }) Part(f).SetParent(Part("EndingUnlockPage"));
             foreach (var f in new[] { "EndingUnlockPage", "FateUnlockedHeader", "EndingUnlockTexture", "EndingTitleWhat", "EndingTitleFor", "EndingDescription" }) Part(f).gameObject.AddComponent<CanvasGroup>();
             foreach (var f in new[] { "NormalEndingDescription", "ContinueButton" }) Part(f).SetParent(Part("NormalEndingPage"));
+            // The preferences' rows sit on their tabs.
+            var prefs = root.GetComponentInChildren<PreferencesUI>(true);
+            foreach (var (rows, tab) in new[] { ("gameUi", "gameplayTab"), ("graphicsUi", "graphicsTab"), ("audioUi", "audioTab") })
+                foreach (var f in Get(prefs, rows).GetType().GetFields()) ((Component)f.GetValue(Get(prefs, rows))).transform.SetParent(((Component)Get(prefs, tab)).transform);
+            // The journal's bio portraits are buttons; the tutorial's callout is a picture with a text and a click area.
+            var portrait = ((Component)Get(root.GetComponentInChildren<JournalUI>(true).CharactersTab, "buttonPrefab")).gameObject;
+            var callout = root.GetComponentInChildren<TutorialPromptUI>(true).ButtonCalloutPrefab;
+            foreach (var (g, t) in new[] { (portrait, typeof(ElsinoreButton)), (callout, typeof(Image)), (callout, typeof(TextContainer)), (Child(callout, "ClickArea"), typeof(ImageAlphaRaycastFilter)) })
+            {
+                Add(g, t);
+                foreach (var m in g.GetComponents<MonoBehaviour>()) Fill(m, g, 1);
+            }
             // The console's canvas starts closed, as in the scene (an open one takes every input).
             root.GetComponentInChildren<Obbevo.Console.ConsoleUi>(true).gameObject.SetActive(false);
             var boss = main.GetComponent<ImTheBoss>();
@@ -219,6 +265,50 @@ namespace Host
             parameters.FastForwardRealSecondsPerGameMinute = 0.1f;
             root.SetActive(true);
             return boss;
+        }
+
+        /// <summary>The content of the mode played: the save's, else the starting mode (debug.json's override, else config.json's).</summary>
+        static Elsinore.Game.ElsinoreData Content()
+        {
+            var svld = GlobalSingletonifier.instance.GetComponent<SaveLoad>();
+            var mode = svld.IsData ? svld.Data.GameMode : Elsinore.Miscellany.GetOpt(GameInitialization.DebugConfig.OverrideStartingState, GameInitialization.GameConfig.StartingState);
+            return Elsinore.GameRunner.CreateInitialState(GameInitialization.GameDataForMode(mode)).Data;
+        }
+
+        /// <summary>
+        /// The credits scene: the credits player (with its music event and state) on a canvas holding
+        /// the credits' text, the still that fades, and for each of the content's endings its picture,
+        /// in a closed frame.
+        /// </summary>
+        static void BuildCreditsScene()
+        {
+            var root = new GameObject("Scenes/credits");
+            root.SetActive(false);
+            var credits = Obj(root, "Credits", typeof(Canvas), typeof(CreditsPlayer), typeof(AkEvent), typeof(AkState));
+            var player = credits.GetComponent<CreditsPlayer>();
+            Set(player, "TextField", Obj(credits, "Text", typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>());
+            Set(player, "StillFadeImage", Obj(credits, "Still", typeof(Image)).GetComponent<Image>());
+            var frame = Child(credits, "Endings");
+            frame.SetActive(false);
+            Image Picture(string ending)
+            {
+                var picture = Obj(Child(frame, ending), "Picture", typeof(Image));
+                picture.SetActive(false);
+                return picture.GetComponent<Image>();
+            }
+            Set(player, "Endings", Content().Endings.List.Select(e => new CreditsPlayer.EndingData { Id = e.Id.Name, Image = Picture(e.Id.Name) }).ToArray());
+            Wire(root);
+            root.SetActive(true);
+        }
+
+        /// <summary>A movie scene (the nightmare, the book): the movie player with its video; it loads the main scene when done.</summary>
+        static void BuildMovieScene(string name)
+        {
+            var root = new GameObject(name);
+            root.SetActive(false);
+            Obj(root, "Movie", typeof(UnityEngine.Video.VideoPlayer), typeof(MoviePlayer));
+            Wire(root);
+            root.SetActive(true);
         }
 
         static GameObject Character(GameObject parent, string name, Type kind)
@@ -270,10 +360,14 @@ namespace Host
             if (c is UiToggle) Add(g, typeof(TitleAndDescriptionContainer));
             if (c is LeadItem || c is TitleAndDescriptionContainer) Add(g, typeof(LayoutElement));
             if (c is FadeUI) Add(g, typeof(CanvasGroup));
-            if ((c is LayoutGroup || c is Graphic) && !(g.transform is RectTransform)) Add(g, typeof(RectTransform));
+            if ((c is LayoutGroup || c is Graphic || c is Canvas) && !(g.transform is RectTransform)) Add(g, typeof(RectTransform));
             if (c is LayoutGroup) Add(g, typeof(UiToggleGroup));
             if (c is MiniMap || c is ObservationBubbleUI) Add(g, typeof(ElsinoreButton));
             if (c is Scrollbar bar) bar.handleRect = (RectTransform)Add(Child(g, "Handle"), typeof(RectTransform));
+            if (c is Slider slider) slider.handleRect = (RectTransform)Add(Child(g, "Handle"), typeof(RectTransform));
+            if (c is ScrollRect scroll) scroll.verticalScrollbar = (Scrollbar)Add(Child(g, "Scrollbar"), typeof(Scrollbar));
+            if (c is ImageAlphaRaycastFilter) Add(g, typeof(Image));
+            if (c is TutorialPromptUI) Add(g, typeof(Canvas));
             if (c is DebugUI) Obj(g, "FPSCounterText", typeof(Text));
             if (c is DialogBox) Obj(Child(g, "Ornamentation"), "TopRight", typeof(RawImage));
             return c;

@@ -36,6 +36,7 @@ namespace Tests.Game002
     {
       File.Copy(Path.Combine(Shipped(), "config.json"), Path.Combine(work, "config.json"));
       Copy(Path.Combine(Shipped(), "Content"), Path.Combine(work, "Content"));
+      Copy(Path.Combine(Shipped(), "Resources"), Path.Combine(work, "Resources"));
       File.WriteAllText(Path.Combine(work, "debug.json"), "{\"overrideSaveFolder\": \"" + Saves + "\"}");
       Directory.CreateDirectory(Saves);
       var prefs = Preferences.Default;

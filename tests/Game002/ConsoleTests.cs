@@ -1,4 +1,7 @@
+using System.Reflection;
 using Elsinore.Ui;
+using Obbevo.Console;
+using TMPro;
 using UnityEngine;
 using Xunit;
 using Console = Obbevo.Console.Console;
@@ -23,6 +26,23 @@ namespace Tests.Game002
       Assert.Equal("holds?   met(hamlet)", console.GetHistoryItem(1));
 
       MainScene.Destroy(scene, consoleObject);
+    }
+
+    // In debug mode the console key opens the scene's console, whose typed command runs on the game.
+    [Fact]
+    public void TheConsoleKeyOpensTheScenesConsoleWhichRunsATypedCommand()
+    {
+      using var game = new LoopGame();
+      var canvas = ObjectTracker.Instance.transform.parent.GetComponentInChildren<ConsoleUi>(true);
+      object Part(string field) => typeof(ConsoleUi).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas);
+      Rewired.ReInput.players.GetPlayer(0).Press(RewiredConsts.Action.Console);
+      Assert.True(game.Until(() => canvas.isActiveAndEnabled, 3));
+
+      ((TMP_InputField)Part("input")).onSubmit.Invoke("holds? met(hamlet)");
+      game.Frames(2);
+
+      Assert.EndsWith("> holds? met(hamlet)\nFalse", ((TextMeshProUGUI)Part("output")).text);
+      Assert.Empty(game.Exceptions);
     }
   }
 }

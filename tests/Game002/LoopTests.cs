@@ -23,7 +23,7 @@ namespace Tests.Game002
       using var game = new LoopGame();
       Assert.True(game.Until(() => game.Gui.IsExplorationUiActive));
       var state = game.Boss.Info.State;
-      // Unlocked, its tutorial seen (the host's blank tutorial callout cannot show).
+      // Unlocked, its tutorial seen.
       state.Logic.Assert(Model.Atom.LoopResetUiEnabled, Model.EmptyOrigin(state));
       state.Logic.Assert(Model.Atom.LoopResetUiNotified, Model.EmptyOrigin(state));
       Assert.True(game.Until(() => state.Logic.FactsOf(Met).Length == 1, 300));
@@ -79,8 +79,9 @@ namespace Tests.Game002
       Assert.True(again.Until(() => again.Boss.Info.Time.TotalMinutesF > saved + 1));
     }
 
-    // The corner buttons open the journal (its three tabs), the map and the log; each closes
-    // back to exploration.
+    // The corner buttons open the journal (its three tabs), the map (which asks to go to a room
+    // by its name) and the log; each closes back to exploration. The pause menu's preferences
+    // show their rows.
     [Fact]
     public void TheScreensOpenFromExplorationAndCloseBackToIt()
     {
@@ -108,6 +109,7 @@ namespace Tests.Game002
       player.Teleport(hall + new Vector3(3, 0, 0));
       Assert.Equal(3, Vector3.Distance(player.transform.position, hall), 3);
       map.GetComponentsInChildren<ElsinoreButton>().Single(b => b.name == "hall").OnClick.Invoke();
+      Assert.Contains("Go to hall?", map.GetComponentsInChildren<TextMeshProUGUI>().Select(t => t.text));
       game.Click(map, "Yes");
       Assert.True(game.Until(() => game.Gui.IsExplorationUiActive, 10));
       Assert.True(game.Until(() => Vector3.Distance(player.transform.position, hall) < 0.1f, 100));
@@ -117,12 +119,40 @@ namespace Tests.Game002
       Assert.True(game.Until(() => log.isActiveAndEnabled, 5));
       ((IModalControl)log).CloseButton.OnClick.Invoke();
       Assert.True(game.Until(() => !log.isActiveAndEnabled && game.Gui.IsExplorationUiActive, 10));
+
+      buttons.Pause.Button.OnClick.Invoke();
+      var pause = game.Canvas<PauseUI>();
+      Assert.True(game.Until(() => pause.isActiveAndEnabled, 5));
+      LoopGame.Button(pause, "PreferencesButton").OnClick.Invoke();
+      var prefs = game.Canvas<PreferencesUI>();
+      Assert.True(game.Until(() => prefs.isActiveAndEnabled, 5));
+      var rows = (PreferencesUI.GamePreferenceUI)typeof(PreferencesUI).GetField("gameUi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(prefs);
+      Assert.True(rows.TextSpeed.isActiveAndEnabled);
+      Assert.Empty(game.Exceptions);
+    }
+
+    // The scene holds what the sound manager and the tutorial prompt look up: a sound of no place
+    // plays on the camera's listener, music on its emitter; the prompt points at its button.
+    [Fact]
+    public void SoundsHaveTheirListenerAndMusicEmitterAndATutorialPromptShows()
+    {
+      using var game = new LoopGame();
+      Assert.True(game.Until(() => game.Gui.IsExplorationUiActive));
+      var sound = ObjectTracker.Instance.SoundManager;
+      sound.PlaySceneSound(null, "Play_Bell", null);
+      sound.PlayMusicSound(null, "Play_Bell");
+      Assert.NotEqual(0u, sound.GetMusicPlayingID());
+      game.Gui.SetTutorialButton(TutorialPromptUI.TutorialButtonType.Journal);
+      game.Gui.ActivateTutorialPrompt();
+      game.Frames(2);
+      Assert.True(game.Gui.IsTutorialPromptActive());
       Assert.Empty(game.Exceptions);
     }
 
     // With the ending book (and come from it), the farewell event's scene ends the game
     // offering its ending; choosing it resets the loop into the ending screen, which plays the
-    // ending scene and then goes to the credits, the save deleted.
+    // ending scene and then goes to the credits scene, the save deleted: the credits roll beside
+    // the ending's picture.
     [Fact]
     public void ChoosingAnEndingPlaysItsSceneThenTheCredits()
     {
@@ -149,6 +179,8 @@ namespace Tests.Game002
       var next = Part<UnityEngine.UI.Button>("FunctionalTextAdvanceButton");
       Assert.True(game.Until(() => { next.onClick.Invoke(); return CreditsPlayer.SelectedEnding.Equals(farewell); }, 200));
       Assert.False(System.IO.File.Exists(System.IO.Path.Combine(BootedGame.Saves, "progress.json")));
+      Assert.True(game.Until(() => Object.FindObjectOfType<CreditsPlayer>()?.GetComponentInChildren<TextMeshProUGUI>().text.Contains("Thanks for playing!") == true, 20));
+      Assert.Equal("farewell", Object.FindObjectOfType<CreditsPlayer>().GetComponentsInChildren<UnityEngine.UI.Image>().Single(i => i.name == "Picture").transform.parent.name);
       Assert.Empty(game.Exceptions);
     }
   }

@@ -17,29 +17,62 @@ namespace Tests.Host
       foreach (var d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
-    // The start, in its own process (the engine stand-in is one per process), in a copy of the
-    // shipped folder whose debug.json points the saves at a scratch folder: the loading screen
-    // compiles the content, the game plays a few minutes and saves as it quits.
+    /// <summary>
+    /// The start, in its own process (the engine stand-in is one per process), for three game
+    /// minutes in a copy of the shipped folder whose debug.json (with the given settings) points
+    /// the saves at a scratch folder; the lines given are its standard input.
+    /// </summary>
+    static (int code, string output, string work) Start(string debug = "", string input = "")
+    {
+      var work = Directory.CreateTempSubdirectory("host").FullName;
+      File.Copy(Path.Combine(Shipped(), "config.json"), Path.Combine(work, "config.json"));
+      Copy(Path.Combine(Shipped(), "Content"), Path.Combine(work, "Content"));
+      File.WriteAllText(Path.Combine(work, "debug.json"), "{\"overrideSaveFolder\": \"" + Path.Combine(work, "saves") + "\"" + debug + "}");
+
+      var run = new ProcessStartInfo("dotnet") { WorkingDirectory = work, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+      foreach (var a in new[] { typeof(global::Host.Program).Assembly.Location, "--minutes", "3" }) run.ArgumentList.Add(a);
+      using var host = Process.Start(run);
+      host.StandardInput.Write(input);
+      host.StandardInput.Close();
+      var errors = host.StandardError.ReadToEndAsync();
+      var output = host.StandardOutput.ReadToEnd() + errors.Result;
+      host.WaitForExit();
+      return (host.ExitCode, output, work);
+    }
+
+    // The loading screen compiles the content, the game plays a few minutes and saves as it quits.
     [Fact]
     public void TheStartCompilesTheContentPlaysAndSavesOnQuitting()
     {
-      var work = Directory.CreateTempSubdirectory("host").FullName;
-      var saves = Path.Combine(work, "saves");
-      File.Copy(Path.Combine(Shipped(), "config.json"), Path.Combine(work, "config.json"));
-      Copy(Path.Combine(Shipped(), "Content"), Path.Combine(work, "Content"));
-      File.WriteAllText(Path.Combine(work, "debug.json"), "{\"overrideSaveFolder\": \"" + saves + "\"}");
+      var (code, output, work) = Start();
 
-      var run = new ProcessStartInfo("dotnet") { WorkingDirectory = work, RedirectStandardOutput = true, RedirectStandardError = true };
-      foreach (var a in new[] { typeof(global::Host.Program).Assembly.Location, "--minutes", "3" }) run.ArgumentList.Add(a);
-      using var host = Process.Start(run);
-      host.BeginErrorReadLine();
-      var output = host.StandardOutput.ReadToEnd();
-      host.WaitForExit();
-
-      Assert.True(host.ExitCode == 0, output);
+      Assert.True(code == 0, output);
       Assert.Contains("precompiling data for mode MainGame", output);
       Assert.Contains("loop started", output);
-      Assert.Contains("\"mode\":\"MainGame\"", File.ReadAllText(Path.Combine(saves, "progress.json")));
+      Assert.Contains("\"mode\":\"MainGame\"", File.ReadAllText(Path.Combine(work, "saves", "progress.json")));
+      Directory.Delete(work, true);
+    }
+
+    // The actions named on the standard input are pressed in turn: the journal opens and closes.
+    [Fact]
+    public void TheActionsNamedOnTheStandardInputArePressed()
+    {
+      var (code, output, work) = Start(input: "journal\nCancel\n");
+
+      Assert.True(code == 0, output);
+      Assert.Contains("JournalOpened", output);
+      Directory.Delete(work, true);
+    }
+
+    // A mode with no content: the loading screen stops on the missing files, and so does the start.
+    [Fact]
+    public void AModeWithoutContentStopsTheStartNamingTheMissingContent()
+    {
+      var (code, output, work) = Start(debug: ", \"overrideStartingState\": \"Tutorial\"");
+
+      Assert.Equal(1, code);
+      Assert.Contains("host: the loading screen did not load the main scene: it stopped: DirectoryNotFoundException", output);
+      Assert.Contains("Content/Tutorial/", output);
       Directory.Delete(work, true);
     }
   }
