@@ -94,6 +94,7 @@ namespace Tests.Game
     [Theory]
     [InlineData("{\"version\": 1, \"mode\": \"MainGame\", \"loop\": ", GameRunner.ProgressError.BadFormat)]
     [InlineData("{\"version\": 1, \"mode\": \"NoSuchMode\", \"loop\": 1, \"logic\": []}", GameRunner.ProgressError.BadFormat)]
+    [InlineData("{\"version\": 1, \"mode\": \"MainGame\", \"loop\": 1, \"logic\": [5]}", GameRunner.ProgressError.BadFormat)]
     [InlineData("{\"version\": 0}", GameRunner.ProgressError.FromPreviousVersion)]
     [InlineData(null, GameRunner.ProgressError.CouldNotOpenFile)]
     public void UnusableSaveGivesItsError(string saved, GameRunner.ProgressError expected)
@@ -103,13 +104,15 @@ namespace Tests.Game
     }
 
     [Theory]
-    [InlineData(-1, false)]   // another mid-loop format
-    [InlineData(0, true)]     // a schedule of other events
-    public void MidLoopSaveThatNoLongerFitsIsOutdated(int versionOffset, bool otherSchedule)
+    [InlineData(-1, null)]             // another mid-loop format
+    [InlineData(0, "[]")]              // a schedule of other events
+    [InlineData(0, "\"state\":99,\"was\":")]  // an event state the game does not know
+    public void MidLoopSaveThatNoLongerFitsIsOutdated(int versionOffset, string edit)
     {
       ElsinoreDataEx gameData = GameData();
       GameState state = GameRunner.CreateInitialState(gameData);
-      JsonValue schedule = otherSchedule ? arrayOfSeq(new JsonValue[0]) : Scheduler.serialize(state.Schedule);
+      string saved = Scheduler.serialize(state.Schedule).ToString();
+      JsonValue schedule = Parse(edit == null ? saved : edit == "[]" ? edit : saved.Replace("\"state\":", edit));
       var old = new GameRunner.WithinLoopSaveData(GameRunner.MidLoopDataVersion + versionOffset, schedule, 0f, new GameRunner.StageDirectionState[0], new JsonValue[0], new JsonValue[0]);
       var progress = GameRunner.ProgressFromState(null, state, FSharpOption<GameRunner.WithinLoopSaveData>.Some(old), GameMode.MainGame);
 

@@ -110,16 +110,23 @@ namespace Elsinore
       return Obj(("facts", arrayOfSeq(facts)), ("counters", JsonValue.NewObject(JObject.ofSeq(counters))));
     }
 
+    /// <summary>A saved logic state as read: its counters and facts by name, each fact with its
+    /// origin; a value of another shape throws JsonException.</summary>
+    static (Tuple<string, int>[] Counters, Tuple<string, Logic.Origin>[] Facts) ReadLogic(JsonValue json)
+      => (asObject(getField(json, "counters")).item.Select(c => Tuple.Create(c.Item1, asInt(c.Item2))).ToArray(),
+          arrayToArray(getField(json, "facts")).Select(arrayToArray).Select(f => Tuple.Create(asString(f[0]), new Logic.Origin(asString(f[1]), asInt(f[2]), asInt(f[3])))).ToArray());
+
     /// <summary>A saved logic state in the domain; facts and counters the domain lacks are dropped.</summary>
     static Logic.LogicState LogicFromJson(Logic.LogicDomain domain, JsonValue json, int loop)
     {
       var s = new Logic.LogicState(domain);
       var atoms = domain.atom2index.Keys.ToDictionary(a => a.ToString());
       var counters = domain.data.counters.ToDictionary(c => c.ToString());
-      foreach (var c in asObject(getField(json, "counters")).item.Where(c => counters.ContainsKey(c.Item1)))
-        for (int n = asInt(c.Item2); n > 0; n--) s.Increment(counters[c.Item1], new Logic.Origin("", 0, loop));
-      foreach (JsonValue[] f in arrayToArray(getField(json, "facts")).Select(arrayToArray).Where(f => atoms.ContainsKey(asString(f[0]))))
-        s.Assert(atoms[asString(f[0])], new Logic.Origin(asString(f[1]), asInt(f[2]), asInt(f[3])));
+      var saved = ReadLogic(json);
+      foreach (var c in saved.Counters.Where(c => counters.ContainsKey(c.Item1)))
+        for (int n = c.Item2; n > 0; n--) s.Increment(counters[c.Item1], new Logic.Origin("", 0, loop));
+      foreach (var f in saved.Facts.Where(f => atoms.ContainsKey(f.Item1)))
+        s.Assert(atoms[f.Item1], f.Item2);
       return s;
     }
 
@@ -141,7 +148,7 @@ namespace Elsinore
         WithinLoopSaveData w = data.InLoop.Value;
         if (w.Version != MidLoopDataVersion) return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData);
         try { Scheduler.deserializeInto(null, state.Schedule, w.Schedule); }
-        catch (Exception e) when (e is ArgumentException || e is JsonException) { return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData); }
+        catch (Exception e) when (e is ArgumentException || e is JsonException || e is IndexOutOfRangeException) { return Result<GameState, ProgressError>.NewErr(ProgressError.OutdatedData); }
         state.Schedule.CurrentTime = (int)w.TotalMinutes;
       }
       return Result<GameState, ProgressError>.NewOk(state);
@@ -184,7 +191,9 @@ namespace Elsinore
       {
         JsonValue j = Parse(text);
         if (asInt(getField(j, "version")) != ProgressDataVersion) return Result<ProgressData, ProgressError>.NewErr(ProgressError.FromPreviousVersion);
-        return Result<ProgressData, ProgressError>.NewOk(ProgressFromJson(j));
+        ProgressData p = ProgressFromJson(j);
+        foreach (JsonValue logic in p.Logic) ReadLogic(logic);
+        return Result<ProgressData, ProgressError>.NewOk(p);
       }
       catch (Exception e) when (e is JsonException || e is FormatException)
       {
