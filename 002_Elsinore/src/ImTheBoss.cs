@@ -192,6 +192,8 @@ public class ImTheBoss : MonoBehaviour
             state.SystemConfig = GameInitialization.LoadedSysConfig;
 
             info.State = state;
+            // The clock starts at the state's loop and minute; a continued loop keeps this loop.
+            info.Time = state.Time;
 
             info.ShouldShowTitleSplashOnStart = !SplashScreenUI.haveShownSplashScreen;
             info.ContinuingGame = false;

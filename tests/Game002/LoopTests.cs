@@ -3,6 +3,7 @@ using System.Reflection;
 using Elsinore;
 using Elsinore.Game;
 using Elsinore.Ui;
+using Microsoft.FSharp.Core;
 using Obbevo;
 using TMPro;
 using UnityEngine;
@@ -77,6 +78,21 @@ namespace Tests.Game002
       Assert.True(again.Until(() => again.Gui.IsExplorationUiActive));
       Assert.Single(again.Boss.Info.State.Logic.FactsOf(Met));
       Assert.True(again.Until(() => again.Boss.Info.Time.TotalMinutesF > saved + 1));
+    }
+
+    // A mid-loop save of loop 1 continues on loop 1's clock, and logs loop 1.
+    [Fact]
+    public void ContinuingALaterLoopRunsOnItsClock()
+    {
+      var data = BootedGame.Data;
+      var state = GameRunner.ResetGameStateForNextLoop(data, GameRunner.ResetGameStateForNextLoop(data, GameRunner.CreateInitialState(data)));
+      var inLoop = new GameRunner.WithinLoopSaveData(GameRunner.MidLoopDataVersion, Scheduler.serialize(state.Schedule), 5f, new GameRunner.StageDirectionState[0], new Obbevo.IO.Json.JsonValue[0], new Obbevo.IO.Json.JsonValue[0]);
+      GameRunner.SaveProgress(BootedGame.Saves, GameMode.MainGame, GameRunner.ProgressFromState(null, state, FSharpOption<GameRunner.WithinLoopSaveData>.Some(inLoop), GameMode.MainGame));
+
+      using var game = new LoopGame(keepSave: true);
+      LoopGame.Button(game.Canvas<SplashScreenUI>(), "ContinueButton").OnClick.Invoke();
+      Assert.True(game.Until(() => game.Boss.Info.Time.TotalMinutesF > 7));
+      Assert.Equal((1, 1), (game.Boss.Info.Time.Loop, Elsinore.Logging.Logger.GameTime.Loop));
     }
 
     // The corner buttons open the journal (its three tabs), the map and the log; each closes
