@@ -24,5 +24,19 @@ namespace Tests.Game002
 
       MainScene.Destroy(scene, consoleObject);
     }
+
+    // skiptime triggers the schedule's phony terminal event: time skips ahead until a scene.
+    [Fact]
+    public void SkipTimeSkipsAhead()
+    {
+      using var game = new LoopGame();
+      Assert.True(game.Until(() => game.Gui.IsExplorationUiActive));
+      var start = game.Boss.Info.Time.TotalMinutesF;
+      new Console(new GameObject("Console").AddComponent<ElsinoreConsole>()).ProcessCommand("skiptime");
+      game.Frames(1);
+      Assert.Equal(UiTimeMode.Skipping, game.Boss.Info.TimeMode);
+      Assert.True(game.Boss.Info.Time.TotalMinutesF > start + 60);
+      Assert.Empty(game.Exceptions);
+    }
   }
 }

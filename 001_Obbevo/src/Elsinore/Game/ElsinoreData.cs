@@ -812,6 +812,17 @@ namespace Elsinore.Game {
     public ElsinoreFileData FileData => fileData;
 
     /// <summary>
+    /// The phony terminal event, last in every mode's schedule (not in its content): no parent,
+    /// rooms, people or scenes, and no time window, so it never starts by itself. Forcing its
+    /// trigger makes the player attend a triggered event, so time skips forward until a scene is
+    /// triggered (an unimportant event that ends clears its trigger); it awaits for as long as a
+    /// loop can last and never tears down.
+    /// </summary>
+    public static readonly PrimitiveEvent PhonyTerminalEvent = new PrimitiveEvent(new PEventId("phony_terminal"), null, new RoomId[0], new TimeWindow[0],
+      new GroundCnf(new GroundLiteral[0][]), 1, 0, 0, new Duration(0, int.MaxValue / 2, 0), new CharacterId[0], new Tuple<CharacterId, GroundCnf>[0],
+      MapModule.Empty<CharacterId, ArrivalLocation>(), null, null, null, EventSuppressibility.NoProofRequired, EventImportance.Unimportant, EventTrigger.None, true, false, false, false);
+
+    /// <summary>
     /// The compiled form of a mode's data. The logic domain is shared by the modes of its group
     /// (group holds them all, this mode included), so a logic state moves between them unchanged.
     /// Schedule rooms are every room of every location; schedule characters are the actors.
@@ -822,7 +833,7 @@ namespace Elsinore.Game {
       this.config = config;
       domain = DomainOf(group);
       mapping = new DataLookup(data);
-      scheddata = new Scheduler.StaticScheduleData(data.Schedule.PrimitiveEvents, domain, data.Names.ActorIds,
+      scheddata = new Scheduler.StaticScheduleData(data.Schedule.PrimitiveEvents.Append(PhonyTerminalEvent).ToArray(), domain, data.Names.ActorIds,
         ArrayModule.Collect(new H.LocationRoomIds(), data.Names.Locations), ScenesThatCanAssert(data, domain), MapModule.Empty<SceneId, GroundCnf>());
     }
 
