@@ -51,6 +51,16 @@ namespace Tests.Game
       Assert.StartsWith("scenes.elsinore(", error.Message);
     }
 
+    // GameInitialization keeps a mode that failed to compile (its error shown) as null, and wraps it.
+    [Fact]
+    public void AModeThatFailedToCompileIsWrappedAsNull()
+    {
+      ElsinoreFileData files = Files();
+      ElsinoreData data = GameRunner.CompileContent(GameRunner.ParseContent(files, GameMode.MainGame));
+      Assert.Same(files, new ElsinoreDataEx(null, new ElsinoreData[] { null }, files, Config()).FileData);
+      Assert.Equal(-1, GameRunner.CreateInitialState(new ElsinoreDataEx(data, new[] { data, null }, files, Config())).Time.Loop);
+    }
+
     [Fact]
     public void NextLoopKeepsOnlyWhatThePlayerKnows()
     {

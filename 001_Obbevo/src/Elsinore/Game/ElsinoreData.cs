@@ -826,12 +826,15 @@ namespace Elsinore.Game {
     /// The compiled form of a mode's data. The logic domain is shared by the modes of its group
     /// (group holds them all, this mode included), so a logic state moves between them unchanged.
     /// Schedule rooms are every room of every location; schedule characters are the actors.
+    /// A mode that failed to compile is a null entry (its error has been shown): the domain is
+    /// the rest of the group's, and a failed mode's own data holds only its files and config.
     /// </summary>
     public ElsinoreDataEx(ElsinoreData data, ElsinoreData[] group, ElsinoreFileData files, GameConfig config) {
       fileData = files;
       this.data = data;
       this.config = config;
-      domain = DomainOf(group);
+      domain = DomainOf(group.Where(d => d != null).ToArray());
+      if (data == null) return;
       mapping = new DataLookup(data);
       scheddata = new Scheduler.StaticScheduleData(data.Schedule.PrimitiveEvents.Append(PhonyTerminalEvent).ToArray(), domain, data.Names.ActorIds,
         ArrayModule.Collect(new H.LocationRoomIds(), data.Names.Locations), ScenesThatCanAssert(data, domain), MapModule.Empty<SceneId, GroundCnf>());
