@@ -51,6 +51,16 @@ namespace Tests.Game
       Assert.StartsWith("scenes.elsinore(", error.Message);
     }
 
+    // GameInitialization keeps a mode that failed to compile (its error shown) as null, and wraps it.
+    [Fact]
+    public void AModeThatFailedToCompileIsWrappedAsNull()
+    {
+      ElsinoreFileData files = Files();
+      ElsinoreData data = GameRunner.CompileContent(GameRunner.ParseContent(files, GameMode.MainGame));
+      Assert.Same(files, new ElsinoreDataEx(null, new ElsinoreData[] { null }, files, Config()).FileData);
+      Assert.Equal(-1, GameRunner.CreateInitialState(new ElsinoreDataEx(data, new[] { data, null }, files, Config())).Time.Loop);
+    }
+
     [Fact]
     public void NextLoopKeepsOnlyWhatThePlayerKnows()
     {
@@ -94,6 +104,7 @@ namespace Tests.Game
     [Theory]
     [InlineData("{\"version\": 1, \"mode\": \"MainGame\", \"loop\": ", GameRunner.ProgressError.BadFormat)]
     [InlineData("{\"version\": 1, \"mode\": \"NoSuchMode\", \"loop\": 1, \"logic\": []}", GameRunner.ProgressError.BadFormat)]
+    [InlineData("{\"version\": 1, \"mode\": \"MainGame\", \"loop\": 1, \"logic\": [5]}", GameRunner.ProgressError.BadFormat)]
     [InlineData("{\"version\": 0}", GameRunner.ProgressError.FromPreviousVersion)]
     [InlineData(null, GameRunner.ProgressError.CouldNotOpenFile)]
     public void UnusableSaveGivesItsError(string saved, GameRunner.ProgressError expected)
@@ -103,13 +114,15 @@ namespace Tests.Game
     }
 
     [Theory]
-    [InlineData(-1, false)]   // another mid-loop format
-    [InlineData(0, true)]     // a schedule of other events
-    public void MidLoopSaveThatNoLongerFitsIsOutdated(int versionOffset, bool otherSchedule)
+    [InlineData(-1, null)]             // another mid-loop format
+    [InlineData(0, "[]")]              // a schedule of other events
+    [InlineData(0, "\"state\":99,\"was\":")]  // an event state the game does not know
+    public void MidLoopSaveThatNoLongerFitsIsOutdated(int versionOffset, string edit)
     {
       ElsinoreDataEx gameData = GameData();
       GameState state = GameRunner.CreateInitialState(gameData);
-      JsonValue schedule = otherSchedule ? arrayOfSeq(new JsonValue[0]) : Scheduler.serialize(state.Schedule);
+      string saved = Scheduler.serialize(state.Schedule).ToString();
+      JsonValue schedule = Parse(edit == null ? saved : edit == "[]" ? edit : saved.Replace("\"state\":", edit));
       var old = new GameRunner.WithinLoopSaveData(GameRunner.MidLoopDataVersion + versionOffset, schedule, 0f, new GameRunner.StageDirectionState[0], new JsonValue[0], new JsonValue[0]);
       var progress = GameRunner.ProgressFromState(null, state, FSharpOption<GameRunner.WithinLoopSaveData>.Some(old), GameMode.MainGame);
 
