@@ -20,8 +20,18 @@ public class CharacterMovement : MonoBehaviour, IIdentifiable<CharacterId>
     [SerializeField] string animController;
     public CharacterMovementSettings MoveSettings;
     Animator animator;
-    /// <summary>The animator on the character's model (below it).</summary>
-    public Animator Animator => animator != null ? animator : (animator = GetComponentInChildren<Animator>());
+    /// <summary>The animator on the character's model (below it), playing the controller named
+    /// animController as the content lists it.</summary>
+    public Animator Animator
+    {
+        get
+        {
+            if (animator == null) animator = GetComponentInChildren<Animator>();
+            if (animator != null && (animator.runtimeAnimatorController == null || animator.runtimeAnimatorController.name != animController))
+                animator.runtimeAnimatorController = controllerOf(animList);
+            return animator;
+        }
+    }
     public Transform Head;
     /// <summary>Metres per second at walking speed.</summary>
     public float WalkSpeed = 1.4f;
@@ -391,6 +401,8 @@ public class CharacterMovement : MonoBehaviour, IIdentifiable<CharacterId>
     {
         var dt = lastUpdateTime.HasValue ? Time.time - lastUpdateTime.Value : 0f;
         lastUpdateTime = Time.time;
+        // The animator is found on Initialize, once the content is loaded.
+        if (animator != null) CacheCurrentAnimInfo();
         if (warpFadeLeft > 0f) { warpFadeLeft -= dt; return; }
         if (!Path.IsActive) return;
         if (moveDelay > 0f) { moveDelay -= dt; return; }
@@ -511,12 +523,30 @@ public class CharacterMovement : MonoBehaviour, IIdentifiable<CharacterId>
 
     public int LayerCount => Animator != null ? Animator.layerCount : 0;
 
+    /// <summary>Reads the state each animator layer is in (a state no animation names reads as invalid).</summary>
     public void CacheCurrentAnimInfo()
     {
-        if (animLayers.Length == LayerCount) return;
-        animLayers = Enumerable.Range(0, LayerCount)
-            .Select(i => new AnimLayerState { curStateId = idleOf(i), nextStateId = InvalidAnimStateId })
-            .ToArray();
+        if (animLayers.Length != LayerCount)
+            animLayers = Enumerable.Range(0, LayerCount).Select(i => new AnimLayerState { nextStateId = InvalidAnimStateId }).ToArray();
+        for (var i = 0; i < animLayers.Length; i++)
+        {
+            var info = Animator.GetCurrentAnimatorStateInfo(i);
+            animLayers[i].curStateId = IdleLoops.Concat(animList?.AnimStateIds ?? new AnimStateId[0]).Concat(forcedStates)
+                .Where(s => info.IsName(s.Name)).DefaultIfEmpty(InvalidAnimStateId).First();
+            animLayers[i].curStateInfo.normalizedTime = info.normalizedTime;
+        }
+    }
+
+    readonly HashSet<AnimStateId> forcedStates = new HashSet<AnimStateId>();
+
+    /// <summary>The content's animations of the controller as an animator controller: the layers
+    /// enter their idle loops, force-idle returns each to it from any state.</summary>
+    RuntimeAnimatorController controllerOf(CharAnimList list)
+    {
+        var c = new RuntimeAnimatorController(animController, IdleLoops.Select(s => s.Name).ToArray());
+        for (var i = 0; i < IdleLoops.Length; i++) c.AddAnimation(AnimParamForceIdle.Name, i, new string[0], IdleLoops[i].Name);
+        foreach (var a in list?.Animations ?? new Elsinore.Game.Animation[0]) c.AddAnimation(a.Param.Name, a.Layer, a.StartStates.Select(s => s.Name).ToArray(), a.EndState.Name);
+        return c;
     }
 
     static AnimStateId idleOf(int layer) => IdleLoops[System.Math.Min(layer, IdleLoops.Length - 1)];
@@ -548,20 +578,15 @@ public class CharacterMovement : MonoBehaviour, IIdentifiable<CharacterId>
         }
         if (Animator != null) Animator.SetTrigger(param.Name);
         CacheCurrentAnimInfo();
-        if (anim == null) { for (var i = 0; i < animLayers.Length; i++) animLayers[i].curStateId = idleOf(i); }
-        else if (anim.Layer < animLayers.Length) animLayers[anim.Layer].curStateId = anim.EndState;
         return true;
     }
 
     public void ForceAnimationState(AnimStateId state, int layer, float transitionInterp, float forceToNormTime = 0f)
     {
+        if (layer >= LayerCount) return;
+        forcedStates.Add(state);
+        Animator.Play(state.Name, layer, forceToNormTime);
         CacheCurrentAnimInfo();
-        if (layer >= animLayers.Length) return;
-        var l = animLayers[layer];
-        l.curStateId = state;
-        l.inTransition = false;
-        l.nextStateId = InvalidAnimStateId;
-        l.curStateInfo.normalizedTime = forceToNormTime;
     }
 
     public bool IsAnimatorInStateNamed(string state, int layer) => GetCachedAnimState(layer)?.curStateId.Name == state;

@@ -1,4 +1,5 @@
-// Stands in for the engine (not on these machines): assets, rendering, physics and animation; plain holders.
+// Stands in for the engine (not on these machines): assets, rendering, physics and animation; plain
+// holders, and an animator keeping the state of its layers.
 using System;
 
 namespace UnityEngine {
@@ -65,11 +66,58 @@ namespace UnityEngine {
     public class ParticleSystemRenderer : Renderer { }
     public class ParticleSystem : Component { public void Play() { } }
 
-    /// <summary>No animation controller here: no layers, triggers are dropped.</summary>
+    /// <summary>An animator controller; the assets are not here, so its user describes it: the entry
+    /// state of each layer, and the animations a trigger plays on a layer from some states (none
+    /// listed: from any), each ending in a state. An animation's clip is a blank second.</summary>
+    public class RuntimeAnimatorController : Object {
+        internal readonly string[] layers;
+        internal readonly System.Collections.Generic.List<(string trigger, int layer, string[] from, string to)> animations =
+            new System.Collections.Generic.List<(string, int, string[], string)>();
+        public RuntimeAnimatorController(string name, params string[] entryStates) { this.name = name; layers = entryStates; }
+        public void AddAnimation(string trigger, int layer, string[] fromStates, string endState) => animations.Add((trigger, layer, fromStates, endState));
+    }
+
+    /// <summary>Keeps the state each layer of its controller is in (no controller: no layers, and
+    /// triggers are dropped). A trigger starts the animation it plays from the layer's state: the
+    /// layer is in a state of the trigger's name for the clip's length, then in the animation's end
+    /// state; a trigger nothing plays from the layer's state is dropped. Time is game time.</summary>
     public class Animator : Behaviour {
-        public int layerCount => 0;
-        public void SetTrigger(string name) { }
-        public void Rebind() { }
+        const float ClipLength = 1f;
+        RuntimeAnimatorController controller;
+        (string state, float since, string then)[] layers = new (string, float, string)[0];
+
+        /// <summary>Setting it starts every layer at its entry state.</summary>
+        public RuntimeAnimatorController runtimeAnimatorController { get => controller; set { controller = value; Rebind(); } }
+        public int layerCount => layers.Length;
+        public void Rebind() => layers = controller == null ? new (string, float, string)[0] : Array.ConvertAll(controller.layers, s => (s, Time.time, (string)null));
+
+        public void SetTrigger(string name) {
+            for (var i = 0; i < layers.Length; i++) {
+                var now = Current(i).state;
+                var a = controller.animations.Find(x => x.trigger == name && x.layer == i && (x.from.Length == 0 || Array.IndexOf(x.from, now) >= 0));
+                if (a.trigger != null) layers[i] = (name, Time.time, a.to);
+            }
+        }
+
+        /// <summary>Puts the layer in the state at once, at the given point of its clip.</summary>
+        public void Play(string stateName, int layer, float normalizedTime) => layers[layer] = (stateName, Time.time - normalizedTime * ClipLength, null);
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) {
+            var l = Current(layer);
+            return new AnimatorStateInfo { name = l.state, normalizedTime = (Time.time - l.since) / ClipLength };
+        }
+
+        (string state, float since, string then) Current(int layer) {
+            var l = layers[layer];
+            if (l.then != null && Time.time >= l.since + ClipLength) layers[layer] = l = (l.then, l.since + ClipLength, null);
+            return l;
+        }
+    }
+
+    public struct AnimatorStateInfo {
+        internal string name;
+        public float normalizedTime { get; internal set; }
+        public bool IsName(string name) => this.name == name;
     }
 
     public class Collider : Component {

@@ -15,6 +15,8 @@ namespace UnityEngine {
         internal enum Phase { Update, EndOfFrame }
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
+        /// <summary>Behaviours enabled and not yet started, in the order they were enabled: their Start runs in that order.</summary>
+        static readonly List<MonoBehaviour> toStart = new List<MonoBehaviour>();
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         /// <summary>The input library's update, run at the start of each frame.</summary>
@@ -27,7 +29,11 @@ namespace UnityEngine {
         public static void Frame(float deltaTime) {
             Time.Advance(deltaTime);
             InputUpdate?.Invoke();
-            foreach (var mb in Behaviours()) if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; Send(mb, "Start"); }
+            for (var i = 0; i < toStart.Count; i++) {
+                var mb = toStart[i];
+                if (!mb.started && !mb.destroyed && mb.isActiveAndEnabled) { mb.started = true; Send(mb, "Start"); }
+            }
+            toStart.RemoveAll(mb => mb.started || mb.destroyed);
             foreach (var mb in Behaviours()) if (mb.started && mb.isActiveAndEnabled) Send(mb, "Update");
             RunCoroutines(Phase.Update);
             foreach (var mb in Behaviours()) if (mb.started && mb.isActiveAndEnabled) Send(mb, "LateUpdate");
@@ -67,6 +73,7 @@ namespace UnityEngine {
         /// <summary>Calls the script's parameterless method of that name, if any; an IEnumerator
         /// result runs as a coroutine. Exceptions are logged, as the engine does.</summary>
         internal static void Send(MonoBehaviour mb, string message) {
+            if (message == "OnEnable" && !mb.started && !toStart.Contains(mb)) toStart.Add(mb);
             var key = (mb.GetType(), message);
             if (!messages.TryGetValue(key, out var m)) {
                 for (var t = mb.GetType(); m == null && t != typeof(Behaviour); t = t.BaseType)

@@ -27,7 +27,8 @@ namespace UnityEngine {
 
     /// <summary>Prints to the console and raises Application.logMessageReceivedThreaded.</summary>
     public static class Debug {
-        public static bool isDebugBuild => true;
+        /// <summary>A player's build, not a development build.</summary>
+        public static bool isDebugBuild => false;
 
         static void Emit(LogType type, string message, string stackTrace = "") {
             (type == LogType.Log ? Console.Out : Console.Error).WriteLine(stackTrace == "" ? message : message + "\n" + stackTrace);
@@ -55,9 +56,10 @@ namespace UnityEngine {
         public static string companyName => "Elsinore";
         public static string productName => "Elsinore";
 
+        /// <summary>The user's application data folder (made when missing), Elsinore/Elsinore in it.</summary>
         public static string persistentDataPath {
             get {
-                var dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), companyName, productName);
+                var dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), companyName, productName);
                 Directory.CreateDirectory(dir);
                 return dir;
             }

@@ -48,13 +48,17 @@ namespace UnityEngine {
 
         public void SetParent(Transform p) => SetParent(p, true);
 
-        /// <summary>With worldPositionStays the world position and rotation are kept.</summary>
+        /// <summary>With worldPositionStays the world position and rotation are kept. A move that
+        /// makes the object active or inactive in the hierarchy wakes or disables it as SetActive does.</summary>
         public void SetParent(Transform p, bool worldPositionStays) {
             var pos = position; var rot = rotation;
+            var wasActive = gameObject.activeInHierarchy;
+            if (wasActive && p != null && !p.gameObject.activeInHierarchy) gameObject.Deactivate();
             parent_?.children.Remove(this);
             parent_ = p;
             p?.children.Add(this);
             if (worldPositionStays) { position = pos; rotation = rot; }
+            if (!wasActive && gameObject.activeInHierarchy) gameObject.Activate();
         }
 
         public void SetAsFirstSibling() { if (parent_ != null) { parent_.children.Remove(this); parent_.children.Insert(0, this); } }

@@ -36,6 +36,10 @@ namespace Tests.Game002
     {
       File.Copy(Path.Combine(Shipped(), "config.json"), Path.Combine(work, "config.json"));
       Copy(Path.Combine(Shipped(), "Content"), Path.Combine(work, "Content"));
+      // A nod for the courtiers' animation controller (the shipped content lists none).
+      var schedule = Path.Combine(work, "Content", "MainGame", "schedule.json");
+      File.WriteAllText(schedule, File.ReadAllText(schedule).Replace("\"closeups\"",
+        "\"animations\": [ { \"controller\": \"courtier\", \"animations\": [ { \"param\": \"am_nod\", \"states\": [ \"idle_loop\" ], \"endstate\": \"nod\" } ] } ],\n  \"closeups\""));
       File.WriteAllText(Path.Combine(work, "debug.json"), "{\"overrideSaveFolder\": \"" + Saves + "\"}");
       Directory.CreateDirectory(Saves);
       var prefs = Preferences.Default;

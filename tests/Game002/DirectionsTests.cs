@@ -60,6 +60,29 @@ namespace Tests.Game002
       finally { MainScene.Destroy(scene); }
     }
 
+    // A played animation holds its direction while the character plays it (a blank second of
+    // clip here), then ends with the character in the animation's end state.
+    [Fact]
+    public void APlayedAnimationEndsInItsEndStateAfterItsLength()
+    {
+      var scene = MainScene.Build();
+      try
+      {
+        var tracker = ObjectTracker.Instance;
+        var player = tracker.Player;
+        typeof(CharacterMovement).GetField("animController", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(player, "courtier");
+        var modal = StageDirector.Create(tracker.Info.State, default(SceneId), SceneRunType.Modal, null, new Obbevo.Scripting.InterpreterResult[0]);
+        var finished = false;
+
+        tracker.GetComponent<StageDirectionManager>().StartStageDirection(modal, new PlayAnimationDirection(player.Id, new AnimParamId("am_nod")), () => finished = true);
+        for (int i = 0; i < 45; i++) Loop.Frame(0.02f);
+        Assert.False(finished || player.IsAnimatorInStateNamed("nod", 0));
+        for (int i = 0; i < 10; i++) Loop.Frame(0.02f);
+        Assert.True(finished && player.IsAnimatorInStateNamed("nod", 0));
+      }
+      finally { MainScene.Destroy(scene); }
+    }
+
     // The stage part of a quick save keeps where each character stands and faces, and restoring
     // it puts them back (the movement loader).
     [Fact]

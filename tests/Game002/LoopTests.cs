@@ -77,6 +77,7 @@ namespace Tests.Game002
       Assert.True(again.Until(() => again.Gui.IsExplorationUiActive));
       Assert.Single(again.Boss.Info.State.Logic.FactsOf(Met));
       Assert.True(again.Until(() => again.Boss.Info.Time.TotalMinutesF > saved + 1));
+      Assert.Empty(again.Exceptions);
     }
 
     // The corner buttons open the journal (its three tabs), the map and the log; each closes
