@@ -78,6 +78,7 @@ namespace Tests.Game002
       Assert.True(again.Until(() => again.Gui.IsExplorationUiActive));
       Assert.Single(again.Boss.Info.State.Logic.FactsOf(Met));
       Assert.True(again.Until(() => again.Boss.Info.Time.TotalMinutesF > saved + 1));
+      Assert.Empty(again.Exceptions);
     }
 
     // A mid-loop save of loop 1 continues on loop 1's clock, and logs loop 1.
