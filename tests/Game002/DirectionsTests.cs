@@ -1,5 +1,7 @@
+using System.Linq;
 using Elsinore;
 using Elsinore.Game;
+using Obbevo.Scripting;
 using UnityEngine;
 using Xunit;
 using static Obbevo.IO.Json;
@@ -58,6 +60,46 @@ namespace Tests.Game002
         Assert.True(finished);
       }
       finally { MainScene.Destroy(scene); }
+    }
+
+    /// <summary>Plays the directions, one after another, as a scene the player watches (as the warp door does).</summary>
+    static ScheduleManager Watch(params IStageDirection[] directions)
+    {
+      var schedule = ObjectTracker.Instance.GetComponent<ScheduleManager>();
+      schedule.SetCurrentScene(directions.Select((d, i) => CompilerPasses.makeStageDirection(new StageAction(d), i == 0 ? new int[0] : new[] { i - 1 })).ToArray());
+      return schedule;
+    }
+
+    // The game clock stands while the player watches a scene; its delay counts real seconds (one
+    // a game minute here), so two minutes end the scene after two seconds.
+    [Fact]
+    public void ADelayInAWatchedSceneEndsAfterItsRealTime()
+    {
+      using var game = new LoopGame();
+      Assert.True(game.Until(() => game.Gui.IsExplorationUiActive));
+      var schedule = Watch(new DelayDirection(2f));
+      game.Frames(2);
+      var minute = game.Boss.Info.Time.TotalMinutesF;
+      game.Frames(16);
+      Assert.True(schedule.IsPlayerViewingScene);
+      Assert.True(game.Until(() => !schedule.IsPlayerViewingScene, 6));
+      Assert.Equal(minute, game.Boss.Info.Time.TotalMinutesF);
+      Assert.Empty(game.Exceptions);
+    }
+
+    // ForceMusic plays its state whatever the cues say; ClearForcedMusic sets the music to nothing.
+    [Fact]
+    public void ClearingForcedMusicEndsIt()
+    {
+      using var game = new LoopGame();
+      Assert.True(game.Until(() => game.Gui.IsExplorationUiActive));
+      IStageDirectionApi api = new StageDirectionApi(null);
+      Watch((IStageDirection)api.ForceMusic(new MusicStateId("M_Tension")));
+      game.Frames(2);
+      Assert.Equal("M_Tension", AkSoundEngine.GetState("M_Elsinore"));
+      Watch((IStageDirection)api.ClearForcedMusic());
+      game.Frames(2);
+      Assert.Equal("M_Nothing", AkSoundEngine.GetState("M_Elsinore"));
     }
 
     // The stage part of a quick save keeps where each character stands and faces, and restoring

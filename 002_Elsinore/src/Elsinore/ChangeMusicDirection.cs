@@ -35,6 +35,9 @@ namespace Elsinore
         {
             if (force)
             {
+                // Clearing sets the given state (M_Nothing) before dropping the forced one, as
+                // SplashScreenUI.Deactivate does.
+                if (!play) sound.SetMusicState(musicState.Name, false);
                 sound.SetUnconditionalMusic(play ? musicState.Name : null);
             }
             else if (play)

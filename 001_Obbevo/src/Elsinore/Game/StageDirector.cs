@@ -23,7 +23,10 @@ namespace Elsinore.Game
     public StageDirectionUsageAttribute(StageDirectionUsage usage) { Usage = usage; }
   }
 
-  /// <summary>How a scene's directions run: in game minutes beside the schedule, or modally in real seconds.</summary>
+  /// <summary>
+  /// How a scene's directions run: in game minutes beside the schedule (an event's scene nobody
+  /// watches), or modally in real seconds (a scene the player watches, while game time is stopped).
+  /// </summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.SumType)]
   public sealed class SceneRunType
@@ -41,10 +44,14 @@ namespace Elsinore.Game
     public bool IsBackground { get { return _tag == Tags.Background; } }
     public bool IsModal { get { return _tag == Tags.Modal; } }
 
-    /// <summary>A direction limited to background use may not run in a modal scene.</summary>
+    /// <summary>
+    /// Every direction may run in either kind: a watched (modal) scene fades, warps, stages, prompts
+    /// and shows objects (directions of BackgroundOnly usage) beside its delays, as the warp door's
+    /// scene and the endings do, and a background scene plays the same directions unwatched.
+    /// </summary>
     public bool CompatibleWithStageDirectionUsage(StageDirectionUsage usage)
     {
-      return IsBackground || usage != StageDirectionUsage.BackgroundOnly;
+      return true;
     }
 
     public static SceneRunType Parse(JsonValue json)
@@ -136,22 +143,28 @@ namespace Elsinore.Game
       return new StageDirector(scene, runType, eventInfo, characters, results, new bool[results.Length], new bool[results.Length]);
     }
 
-    /// <summary>An event's scene: its participants and the observers who are at the event take part.</summary>
+    /// <summary>
+    /// An event's scene: its participants and the observers who are at the event take part. The
+    /// scene played while the event awaits its trigger runs beside the schedule; its trigger and
+    /// main scenes are the ones the player is shown.
+    /// </summary>
     public static StageDirector CreateEvent(GameState state, Scheduler.ScheduleState schedule, SceneId scene, Scheduler.EventInfo eventInfo, InterpreterResult[] results)
     {
       var e = eventInfo.primitiveEvent;
       var observers = ArrayModule.Choose(new LogicHelpers.SceneCharacterFilter(schedule, eventInfo), e.Observers);
-      return Create(state, scene, SceneRunType.Background, eventInfo, e.Participants.Concat(observers).Distinct().ToArray(), results);
+      var background = e.AwaitingTriggerScene != null && e.AwaitingTriggerScene.Value == scene;
+      return Create(state, scene, background ? SceneRunType.Background : SceneRunType.Modal, eventInfo, e.Participants.Concat(observers).Distinct().ToArray(), results);
     }
 
+    /// <summary>A conversation or personal scene: the player watches it.</summary>
     public static StageDirector CreateOneOnOne(GameState state, SceneId scene, InterpreterResult[] results, CharacterId npc)
     {
-      return Create(state, scene, SceneRunType.Background, null, new[] { npc }, results);
+      return Create(state, scene, SceneRunType.Modal, null, new[] { npc }, results);
     }
 
     public static StageDirector CreateNonScene(GameState state, InterpreterResult[] results)
     {
-      return Create(state, default(SceneId), SceneRunType.Background, null, new CharacterId[0], results);
+      return Create(state, default(SceneId), SceneRunType.Modal, null, new CharacterId[0], results);
     }
 
     public JsonValue ToJson(Func<object, JsonValue> formatStageDirection)
