@@ -43,6 +43,15 @@ namespace Tests.Game
       Assert.Equal(new CharacterId("ophelia"), data.Names.Avatar);
     }
 
+    // A scene names a fade colour, and by the name an event shares with its primitive event, the event.
+    [Fact]
+    public void ScenesNameFadeColoursAndEvents()
+    {
+      var files = new ElsinoreFileData(Files().AllFiles.Select(f => f.Name == "scenes.elsinore"
+        ? new FileData(f.Name, f.Contents + "scene Ask { stage FadeTo(Black, 1.0); stage YesNoPrompt(meeting, \"Meet?\"); }") : f).ToArray());
+      Assert.Contains(GameRunner.CompileContent(GameRunner.ParseContent(files, GameMode.MainGame)).Scenes.Scenes, s => s.Name == "Ask");
+    }
+
     [Fact]
     public void ScriptErrorInContentThrows()
     {

@@ -159,9 +159,10 @@ namespace Elsinore.Game
       => results.SelectMany(r => r.LogicChanges).ToArray();
 
     /// <summary>
-    /// The names scripts can use for the data's ids, each bound to its id: characters, rooms, stage
-    /// markers, environments, music states, sound events, animation parameters, events, primitive
-    /// events, endings and close-ups. Where two ids share a name the later kind in this list wins.
+    /// The names scripts can use: the fade colours, then the data's ids, each bound to its id:
+    /// characters, rooms, stage markers, environments, music states, sound events, animation
+    /// parameters, primitive events, events, endings and close-ups. Where two share a name the later
+    /// kind in this list wins (an event over its primitive event of the same name).
     /// </summary>
     public static Tuple<string, object>[] builtInVariableSeq(ElsinoreData data)
     {
@@ -173,11 +174,12 @@ namespace Elsinore.Game
         .Concat(names.MusicStateIds.Cast<IId>())
         .Concat(names.bgq.Cast<IId>())
         .Concat(data.Animations.SelectMany(c => c.Animations).Select(a => (IId)a.Param))
-        .Concat(data.Schedule.Events.Select(e => (IId)e.Id))
         .Concat(data.Schedule.PrimitiveEvents.Select(e => (IId)e.Id))
+        .Concat(data.Schedule.Events.Select(e => (IId)e.Id))
         .Concat(data.Endings.List.Select(e => (IId)e.Id))
         .Concat(data.Closeups.List.Select(c => (IId)c.Id));
-      return ids.Select(id => Tuple.Create(id.Name, (object)id)).ToArray();
+      return Enum.GetValues(typeof(FadeColor)).Cast<object>().Select(c => Tuple.Create(c.ToString(), c))
+        .Concat(ids.Select(id => Tuple.Create(id.Name, (object)id))).ToArray();
     }
 
     public static FSharpMap<string, object> builtInVariables(ElsinoreData data) => MapModule.OfArray(builtInVariableSeq(data));
