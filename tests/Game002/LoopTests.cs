@@ -27,6 +27,9 @@ namespace Tests.Game002
       state.Logic.Assert(Model.Atom.LoopResetUiEnabled, Model.EmptyOrigin(state));
       state.Logic.Assert(Model.Atom.LoopResetUiNotified, Model.EmptyOrigin(state));
       Assert.True(game.Until(() => state.Logic.FactsOf(Met).Length == 1, 300));
+      // The meeting's scene makes the player aware of it: Hamlet's timeline shows it past.
+      var timeline = Timeline.CreateTimelines(DebugConfig.Default, state, null, new[] { new CharacterId("hamlet") }).Single().Item2;
+      Assert.Equal("meeting", Assert.IsType<TimelineType.Event>(Assert.Single(timeline).Type).Item.bmj.Name);
 
       game.Canvas<ExplorationUI>().GetButtons().Reset.Button.OnClick.Invoke();
       Assert.True(game.Until(() => game.Gui.CurrentlyActiveRootCanvas is GenericDialogBoxUI, 10));

@@ -82,6 +82,9 @@ namespace Tests.Game002
       Assert.True(game.Until(() => Line(game) == "Hamlet: A ghost? I will watch tonight.", 5));
       Next(game);
       Assert.True(game.Until(() => game.Gui.IsExplorationUiActive, 10));
+      // The scene records that Hamlet has seen it (the present screen refuses it again); the timeline shows it.
+      var timeline = Timeline.CreateTimelines(DebugConfig.Default, state, null, new[] { hamlet.Id }).Single().Item2;
+      Assert.Equal(new InformationId("ghost"), Assert.IsType<TimelineType.Present>(Assert.Single(timeline).Type).Item);
 
       // Hamlet stands in the hall (no doors lead out of limbo here), the player across it.
       tracker.CharacterMovement(hamlet.Id).Teleport(tracker.RoomMarker(new RoomId("hall")));
