@@ -107,7 +107,8 @@ namespace Host
             // Once per process: Boot may run again (tests), and every later load of a scene is built too.
             if (!hooked) UnityEngine.SceneManagement.SceneManager.activeSceneChanged += (_, scene) =>
             {
-                if (scene.name == "Scenes/main") boss = BuildMainScene();
+                // A mode whose content did not compile (its error shown) has nothing to play: loading stops there.
+                if (scene.name == "Scenes/main") { if (Content() != null) boss = BuildMainScene(); else loadingStopped = "the content did not compile"; }
                 else if (scene.name == "Scenes/credits") BuildCreditsScene();
                 else if (scene.name == "Scenes/nightmare" || scene.name == "Scenes/book") BuildMovieScene(scene.name);
                 else Debug.LogWarningFormat("host: scene {0} is not built here", scene.name);
@@ -267,12 +268,12 @@ namespace Host
             return boss;
         }
 
-        /// <summary>The content of the mode played: the save's, else the starting mode (debug.json's override, else config.json's).</summary>
+        /// <summary>The content of the mode played: the save's, else the starting mode (debug.json's override, else config.json's); null when it did not compile.</summary>
         static Elsinore.Game.ElsinoreData Content()
         {
             var svld = GlobalSingletonifier.instance.GetComponent<SaveLoad>();
             var mode = svld.IsData ? svld.Data.GameMode : Elsinore.Miscellany.GetOpt(GameInitialization.DebugConfig.OverrideStartingState, GameInitialization.GameConfig.StartingState);
-            return Elsinore.GameRunner.CreateInitialState(GameInitialization.GameDataForMode(mode)).Data;
+            return (Elsinore.Game.ElsinoreData)Get(GameInitialization.GameDataForMode(mode), "data");
         }
 
         /// <summary>

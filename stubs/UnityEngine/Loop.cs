@@ -28,6 +28,8 @@ namespace UnityEngine {
         /// <summary>Runs one frame of deltaTime real seconds.</summary>
         public static void Frame(float deltaTime) {
             Time.Advance(deltaTime);
+            // A scene load asked for between frames is carried out before this frame's updates.
+            SceneManagement.SceneManager.Advance();
             InputUpdate?.Invoke();
             for (var i = 0; i < toStart.Count; i++) {
                 var mb = toStart[i];

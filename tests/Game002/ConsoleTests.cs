@@ -42,6 +42,12 @@ namespace Tests.Game002
       game.Frames(2);
 
       Assert.EndsWith("> holds? met(hamlet)\nFalse", ((TextMeshProUGUI)Part("output")).text);
+
+      // erase: the main scene is loaded again, before any of the old one's updates.
+      var boss = game.Boss;
+      ((TMP_InputField)Part("input")).onSubmit.Invoke("erase");
+      game.Frames(2);
+      Assert.NotEqual(boss, ObjectTracker.Instance.Boss);
       Assert.Empty(game.Exceptions);
     }
 

@@ -20,14 +20,16 @@ namespace Tests.Host
     /// <summary>
     /// The start, in its own process (the engine stand-in is one per process), for three game
     /// minutes in a copy of the shipped folder whose debug.json (with the given settings) points
-    /// the saves at a scratch folder; the lines given are its standard input.
+    /// the saves at a scratch folder, with its content spoilt as given; the lines given are its
+    /// standard input.
     /// </summary>
-    static (int code, string output, string work) Start(string debug = "", string input = "")
+    static (int code, string output, string work) Start(string debug = "", string input = "", Action<string> spoil = null)
     {
       var work = Directory.CreateTempSubdirectory("host").FullName;
       File.Copy(Path.Combine(Shipped(), "config.json"), Path.Combine(work, "config.json"));
       Copy(Path.Combine(Shipped(), "Content"), Path.Combine(work, "Content"));
       File.WriteAllText(Path.Combine(work, "debug.json"), "{\"overrideSaveFolder\": \"" + Path.Combine(work, "saves") + "\"" + debug + "}");
+      spoil?.Invoke(Path.Combine(work, "Content", "MainGame"));
 
       var run = new ProcessStartInfo("dotnet") { WorkingDirectory = work, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
       foreach (var a in new[] { typeof(global::Host.Program).Assembly.Location, "--minutes", "3" }) run.ArgumentList.Add(a);
@@ -73,6 +75,19 @@ namespace Tests.Host
       Assert.Equal(1, code);
       Assert.Contains("host: the loading screen did not load the main scene: it stopped: DirectoryNotFoundException", output);
       Assert.Contains("Content/Tutorial/", output);
+      Directory.Delete(work, true);
+    }
+
+    // Content that does not compile: the game shows the error with its place, and the start stops.
+    [Fact]
+    public void ContentThatDoesNotCompileIsShownAndStopsTheStart()
+    {
+      var (code, output, work) = Start(spoil: c => File.AppendAllText(Path.Combine(c, "scenes.elsinore"), "\nscene Broken {\n  nobody: \"hi\";\n}\n"));
+
+      Assert.Equal(1, code);
+      Assert.Contains("MainGame scenes.elsinore(", output);
+      Assert.Contains("Typecheck Error 3009", output);
+      Assert.Contains("host: the loading screen did not load the main scene: it stopped: the content did not compile", output);
       Directory.Delete(work, true);
     }
   }
