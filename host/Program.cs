@@ -38,12 +38,16 @@ namespace Host
     public static class Program
     {
         const float FrameSeconds = 0.1f;
+        /// <summary>Frames between two lines of input: the dialogue drops a press that comes within ten frames of the one it last took.</summary>
+        const int PressFrames = 12;
         const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
         /// <summary>
         /// usage: Host [--minutes N] (game minutes to play, default 10). Each line of the standard
         /// input names an action of the game's input (RewiredConsts.Action: Journal, Map, Log,
-        /// Pause, Confirm, Cancel, Console, ...), pressed in turn while the game plays.
+        /// Pause, Confirm, Cancel, Console, ...), pressed in turn while the game plays; or is
+        /// "click NAME", the pointer on the active object named NAME; or, while the debug
+        /// console is open, a line typed into it.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -68,14 +72,23 @@ namespace Host
             var keys = new ConcurrentQueue<string>();
             new System.Threading.Thread(() => { for (string line; (line = Console.In.ReadLine()) != null;) if (line.Trim().Length > 0) keys.Enqueue(line.Trim()); }) { IsBackground = true }.Start();
             // Played until the minutes are over; after the main scene has gone (the credits), until the game quits.
-            for (var frames = 0; (!boss || boss.Info.Time.TotalMinutesF < start + minutes) && !Loop.QuitRequested; frames++)
+            for (int frames = 0, next = 0; (!boss || boss.Info.Time.TotalMinutesF < start + minutes) && !Loop.QuitRequested; frames++)
             {
                 if (boss && frames > 1000 * (minutes + 1)) return Fail("game time stands still");
-                // The named actions, pressed a second (ten frames) apart.
-                if (frames % 10 == 0 && keys.TryDequeue(out var key))
+                // The named actions and clicks a little over a second apart; a line typed into the console is answered at once.
+                if (frames >= next && keys.TryDequeue(out var key))
+                {
+                    next = frames + PressFrames;
                     if (typeof(RewiredConsts.Action).GetField(key, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase) is FieldInfo action)
                         Rewired.ReInput.players.GetPlayer(0).Press((int)action.GetValue(null));
+                    else if (key.StartsWith("click ")) Click(key.Substring(6).Trim());
+                    else if (Object.FindObjectOfType<Obbevo.Console.ConsoleUi>() is Obbevo.Console.ConsoleUi console && ((TMP_InputField)Get(console, "input")).isFocused)
+                    {
+                        TypeIntoConsole(console, key);
+                        next = frames + 1;
+                    }
                     else Debug.LogWarningFormat("host: no action {0}", key);
+                }
                 Loop.Frame(FrameSeconds);
             }
             // The main scene gone, the game itself quit (the credits' end).
@@ -136,6 +149,30 @@ namespace Host
         static ImTheBoss boss;
         static bool hooked;
         static string loadingStopped;
+
+        /// <summary>The engine's pointer on the active object of that name: its enabled components' down, up and click handlers, in turn.</summary>
+        static void Click(string name)
+        {
+            // Of the active objects so named, one the pointer acts on (a map's room before the room itself).
+            var target = Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).Where(g => g.name == name)
+                .OrderBy(g => g.GetComponents<Component>().Any(c => c is IPointerDownHandler || c is IPointerUpHandler || c is IPointerClickHandler) ? 0 : 1).FirstOrDefault();
+            if (target == null) { Debug.LogWarningFormat("host: nothing active named {0} to click", name); return; }
+            var pointer = new PointerEventData(EventSystem.current) { pointerId = PointerInputModule.kMouseLeftId };
+            IEnumerable<T> Handlers<T>() => target.GetComponents<Component>().Where(c => !(c is Behaviour b) || b.isActiveAndEnabled).OfType<T>().ToList();
+            foreach (var h in Handlers<IPointerDownHandler>()) h.OnPointerDown(pointer);
+            foreach (var h in Handlers<IPointerUpHandler>()) h.OnPointerUp(pointer);
+            foreach (var h in Handlers<IPointerClickHandler>()) h.OnPointerClick(pointer);
+        }
+
+        /// <summary>The line typed into the open console's field and submitted as Enter does; what the console prints for it is printed.</summary>
+        static void TypeIntoConsole(Obbevo.Console.ConsoleUi console, string line)
+        {
+            var input = (TMP_InputField)Get(console, "input");
+            input.text = line;
+            input.onSubmit.Invoke(input.text);
+            var shown = ((TextMeshProUGUI)Get(console, "output")).text;
+            Debug.Log("host: console\n" + shown.Substring(shown.LastIndexOf("> " + line)));
+        }
 
         static int Fail(string why)
         {
@@ -216,7 +253,7 @@ namespace Host
                 foreach (var marker in markers.Select(m => Obj(r, m.Name, typeof(StageMarker)).GetComponent<StageMarker>()).ToList()) start = start ?? marker;
                 start = start ?? Obj(r, room + "_start", typeof(StageMarker)).GetComponent<StageMarker>();
             }
-            var book = Obj(start.transform.parent.gameObject, "EndingBook", typeof(BoxCollider), typeof(EndingBookObject));
+            var book = Obj(start.transform.parent.gameObject, "EndingBook", typeof(BoxCollider), typeof(EndingBookObject), typeof(SceneInteractable));
             Obj(book, "Mesh", typeof(MeshRenderer));
             var player = Character(root, names.Avatar.Name, typeof(PlayerMove));
             player.GetComponent<PlayerMove>().StartLocation = start;
@@ -314,7 +351,9 @@ namespace Host
 
         static GameObject Character(GameObject parent, string name, Type kind)
         {
+            // What the player clicks in the scene forwards the press to it (not the avatar).
             var g = Obj(parent, name, typeof(CharacterMovement), kind);
+            if (typeof(ISceneInteractable).IsAssignableFrom(kind)) Add(g, typeof(SceneInteractable));
             Obj(g, "Model", typeof(Animator));
             Obj(g, "Props", typeof(PropManager));
             Obj(Obj(g, "event_icon_container", typeof(Billboard)), "Icon", typeof(MeshRenderer));

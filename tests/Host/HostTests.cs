@@ -66,6 +66,19 @@ namespace Tests.Host
       Directory.Delete(work, true);
     }
 
+    // A clicked character talks (each confirm a line, the lines in the history); a line typed into the open console is answered.
+    [Fact]
+    public void AClickedCharacterTalksAndTheOpenConsoleAnswersATypedLine()
+    {
+      var (code, output, work) = Start(input: "click horatio\nconfirm\nconfirm\nconfirm\nconsole\nholds? ownedInformation(ghost)\n");
+
+      Assert.True(code == 0, output);
+      Assert.Contains("<b>Horatio:</b> <indent=16%>They say a ghost walks the battlements.", output);
+      Assert.Contains("<b>Ophelia:</b> <indent=16%>A ghost?", output);
+      Assert.Contains("host: console\n> holds? ownedInformation(ghost)\nTrue", output);
+      Directory.Delete(work, true);
+    }
+
     // A mode with no content: the loading screen stops on the missing files, and so does the start.
     [Fact]
     public void AModeWithoutContentStopsTheStartNamingTheMissingContent()
