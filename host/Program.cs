@@ -351,8 +351,8 @@ namespace Host
 
         static GameObject Character(GameObject parent, string name, Type kind)
         {
-            // What the player clicks in the scene forwards the press to it (not the avatar).
             var g = Obj(parent, name, typeof(CharacterMovement), kind);
+            // A character the player can click (not the avatar) forwards the press to its behaviour.
             if (typeof(ISceneInteractable).IsAssignableFrom(kind)) Add(g, typeof(SceneInteractable));
             Obj(g, "Model", typeof(Animator));
             Obj(g, "Props", typeof(PropManager));

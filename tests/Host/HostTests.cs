@@ -66,7 +66,7 @@ namespace Tests.Host
       Directory.Delete(work, true);
     }
 
-    // A clicked character talks (each confirm a line, the lines in the history); a line typed into the open console is answered.
+    // A clicked character talks (confirms play its smalltalk into the history); a line typed into the open console is answered.
     [Fact]
     public void AClickedCharacterTalksAndTheOpenConsoleAnswersATypedLine()
     {
