@@ -159,17 +159,24 @@ namespace Host
             if (target == null) { Debug.LogWarningFormat("host: nothing active named {0} to click", name); return; }
             var pointer = new PointerEventData(EventSystem.current) { pointerId = PointerInputModule.kMouseLeftId };
             IEnumerable<T> Handlers<T>() => target.GetComponents<Component>().Where(c => !(c is Behaviour b) || b.isActiveAndEnabled).OfType<T>().ToList();
-            foreach (var h in Handlers<IPointerDownHandler>()) h.OnPointerDown(pointer);
-            foreach (var h in Handlers<IPointerUpHandler>()) h.OnPointerUp(pointer);
-            foreach (var h in Handlers<IPointerClickHandler>()) h.OnPointerClick(pointer);
+            // A handler's exception is logged, as the engine logs one, and the game goes on.
+            try
+            {
+                foreach (var h in Handlers<IPointerDownHandler>()) h.OnPointerDown(pointer);
+                foreach (var h in Handlers<IPointerUpHandler>()) h.OnPointerUp(pointer);
+                foreach (var h in Handlers<IPointerClickHandler>()) h.OnPointerClick(pointer);
+            }
+            catch (Exception e) { Debug.LogException(e); }
         }
 
-        /// <summary>The line typed into the open console's field and submitted as Enter does; what the console prints for it is printed.</summary>
+        /// <summary>The line typed into the open console's field and submitted as Enter does; what the console prints for it is printed (a line that threw is logged instead).</summary>
         static void TypeIntoConsole(Obbevo.Console.ConsoleUi console, string line)
         {
             var input = (TMP_InputField)Get(console, "input");
             input.text = line;
-            input.onSubmit.Invoke(input.text);
+            // A mistaken line's exception is logged, as the engine logs one; the console has no answer for it.
+            try { input.onSubmit.Invoke(input.text); }
+            catch (Exception e) { Debug.LogException(e); return; }
             var shown = ((TextMeshProUGUI)Get(console, "output")).text;
             Debug.Log("host: console\n" + shown.Substring(shown.LastIndexOf("> " + line)));
         }

@@ -66,15 +66,17 @@ namespace Tests.Host
       Directory.Delete(work, true);
     }
 
-    // A clicked character talks (confirms play its smalltalk into the history); a line typed into the open console is answered.
+    // A clicked character talks (confirms play its smalltalk into the history); a line typed into the open console is answered,
+    // after a mistaken one that is logged.
     [Fact]
     public void AClickedCharacterTalksAndTheOpenConsoleAnswersATypedLine()
     {
-      var (code, output, work) = Start(input: "click horatio\nconfirm\nconfirm\nconfirm\nconsole\nholds? ownedInformation(ghost)\n");
+      var (code, output, work) = Start(input: "click horatio\nconfirm\nconfirm\nconfirm\nconsole\nholds?\nholds? ownedInformation(ghost)\n");
 
       Assert.True(code == 0, output);
       Assert.Contains("<b>Horatio:</b> <indent=16%>They say a ghost walks the battlements.", output);
       Assert.Contains("<b>Ophelia:</b> <indent=16%>A ghost?", output);
+      Assert.Contains("IndexOutOfRangeException", output);
       Assert.Contains("host: console\n> holds? ownedInformation(ghost)\nTrue", output);
       Directory.Delete(work, true);
     }
