@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
@@ -224,10 +225,10 @@ namespace Elsinore.Game
 			float[] array2 = new float[array.Length];
 			for (int num = 0; num < array2.Length; num++)
 			{
-				// float.Parse and float.ToString both use the current culture, so the written and
-				// read text agree only under the same culture. A non-string element throws from
+				// float.Parse and float.ToString both use the invariant culture, so the written and
+				// read text agree under any culture. A non-string element throws from
 				// asString.
-				array2[num] = float.Parse(asString(array[num]));
+				array2[num] = float.Parse(asString(array[num]), CultureInfo.InvariantCulture);
 			}
 			// Elements beyond the third are parsed but ignored. Fewer than three elements throws
 			// IndexOutOfRangeException.
@@ -240,7 +241,7 @@ namespace Elsinore.Game
 			float[] array2 = new float[array.Length];
 			for (int num = 0; num < array2.Length; num++)
 			{
-				array2[num] = float.Parse(asString(array[num]));
+				array2[num] = float.Parse(asString(array[num]), CultureInfo.InvariantCulture);
 			}
 			// Elements beyond the fourth are ignored. Fewer than four elements throws
 			// IndexOutOfRangeException.
@@ -397,7 +398,7 @@ namespace Elsinore.Game
 			}
 			public override JsonValue Invoke(float f)
 			{
-				return JsonValue.NewString(f.ToString());
+				return JsonValue.NewString(f.ToString("R", CultureInfo.InvariantCulture));
 			}
 		}
 		internal sealed class QuatComponentToJson : FSharpFunc<float, JsonValue>
@@ -407,7 +408,7 @@ namespace Elsinore.Game
 			}
 			public override JsonValue Invoke(float f)
 			{
-				return JsonValue.NewString(f.ToString());
+				return JsonValue.NewString(f.ToString("R", CultureInfo.InvariantCulture));
 			}
 		}
 	}
