@@ -216,6 +216,22 @@ scene Ghost {
       Assert.True(ex.Error.location.beginPos.line >= StatementLine);
     }
 
+    [Fact]
+    public void AnActionSkippedOnAnErrorLeavesNoLinksOrLabelBehind()
+    {
+      var scene = Declarations + @"
+scene Ghost {
+  #look stage nowait LookAt(""hamlet"", ""ghost"");
+  #wave after(look, nowhere) stage nowait Wave(""ghost"");
+  hamlet: ""Gone."";
+  after(wave) stage nowait Wave(""hamlet"");
+}
+";
+      var interpreter = new Interpreter(Parse(scene).Scenes);
+      var results = interpreter.ExecuteScene(interpreter.GetScene("Ghost"), Env(new LogicState(Domain())));
+      Assert.Equal(new[] { "LookAt hamlet ghost [] {}", "hamlet:Gone. [] {}", "nothing [1] {}" }, results.Select(Show));
+    }
+
     [Theory]
     [InlineData("Attending || Nowhere()", true)]
     [InlineData("!Attending && Nowhere()", false)]

@@ -211,11 +211,15 @@ namespace Obbevo.Scripting
             catch (Exception or)
             {
               // With doThrowOnError false a failing statement is logged and skipped, and execution
-              // continues with the next one; any pending effects stay buffered.
+              // continues with the next one; any pending effects stay buffered, while the failed
+              // action's links and label are dropped.
               if (doThrowOnError)
                 throw;
               var msg = or.ToString();
               DebugPrinter.logAction.Invoke(DebugPrinter.LogLevel.Error, msg);
+              curResultIds.Clear();
+              foreach (var staleLabel in labels.Where(kv => kv.Value == results.Count).Select(kv => kv.Key).ToList())
+                labels.Remove(staleLabel);
             }
           }
         }
