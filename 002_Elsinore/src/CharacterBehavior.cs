@@ -324,7 +324,7 @@ public class CharacterBehavior : MonoBehaviour, IIdentifiable<CharacterId>, ISce
                     var walkRatio = movement.MoveSettings.WalkSpeedMultiplier / movement.CurSpeedMultiplier;
                     var neededRatio = remaining / duration;
                     if (movement.GetCurRunState(out var runState2) && runState2 == MoveUtils.RunState.ForceRun &&
-                        walkRatio > neededRatio)
+                        duration > 0f && walkRatio > neededRatio)
                         movement.SetCurRunState(MoveUtils.RunState.ForceWalk);
                 }
             }
