@@ -210,6 +210,10 @@ namespace Elsinore
                 safelyOffScreen = IsCharPosOnScreen(curPathPoint, cmove);
               }
             }
+            if (!safelyOffScreen) {
+              nextPathIndex++;
+              extraPathWalkDist++;
+            }
             // Jumps the character along its path to where that scan stopped, so the visible walk
             // is kept short.
             cmove.FastForwardToPathIndex(nextPathIndex, extraPathWalkDist);
