@@ -45,12 +45,13 @@ namespace Elsinore.Ui {
 
         /// <summary>
         /// Normal and Highlighted are told apart only by pointer hover, so a highlight without
-        /// hover shows as Normal. Any other selection state, such as Selected, throws.
+        /// hover shows as Normal. Selected is treated like Normal; any other selection state throws.
         /// </summary>
         private InteractionState currentState() {
             if (base.interactable) {
                 switch (base.currentSelectionState) {
                     case SelectionState.Normal:
+                    case SelectionState.Selected:
                         return IsHovered ? InteractionState.Hovered : InteractionState.Normal;
                     case SelectionState.Highlighted:
                         return IsHovered ? InteractionState.Hovered : InteractionState.Normal;
