@@ -116,10 +116,11 @@ namespace Elsinore.Ui
             {
                 // Adding the length before the modulo keeps the index non-negative when stepping
                 // back from 0. For example, with 3 tabs, (0 - 1 + 3) % 3 = 2 wraps to hearsay.
-                this.CurrentTabIndex = (this.CurrentTabIndex + tabDirection + this.tabTogglesInOrder.Length) % this.tabTogglesInOrder.Length;
-                // Setting IsOn fires the toggle listener, which swaps the visible tab and
-                // reassigns CurrentTabIndex to the same value.
-                this.tabTogglesInOrder[this.CurrentTabIndex].IsOn = true;
+                var nextTabIndex = (this.CurrentTabIndex + tabDirection + this.tabTogglesInOrder.Length) % this.tabTogglesInOrder.Length;
+                // Setting IsOn fires the toggle listener, which clears the previous tab's hint,
+                // swaps the visible tab and assigns CurrentTabIndex to the same value.
+                this.tabTogglesInOrder[nextTabIndex].IsOn = true;
+                this.CurrentTabIndex = nextTabIndex;
             }
 
             ModalControl.UpdateTopLevelControlCancelBehavior(this, this.transitioner);
