@@ -122,6 +122,11 @@ namespace Tests.Game002
       Loop.Frame(0.02f);
       var state = ObjectTracker.Instance.Info.State;
       var before = state.Preferences;
+      // A gamepad's navigation selects a tab's toggle or a button; each shows its state.
+      toggles["audio"].Select();
+      Assert.Equal(InteractionState.Hovered, toggles["audio"].InteractionState);
+      confirm.Select();
+      Assert.Equal(InteractionState.Normal, ((IUiStateInteractable)confirm).InteractionState);
 
       toggles["audio"].IsOn = true;
       master.GetComponentInChildren<UiSlider>().value = 70;

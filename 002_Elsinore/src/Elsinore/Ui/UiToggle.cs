@@ -150,14 +150,15 @@ namespace Elsinore.Ui
 							return InteractionState.Normal;
 
 						case SelectionState.Highlighted:
+						case SelectionState.Selected:
 							return InteractionState.Hovered;
 
 						case SelectionState.Pressed:
 							return InteractionState.Pressed;
 
 						default:
-							// Selection states other than Normal, Highlighted and Pressed throw
-							// here while interactable.
+							// Selection states other than Normal, Highlighted, Selected and Pressed
+							// throw here while interactable.
 							throw new System.InvalidOperationException("invalid state!");
 					}
 				}
