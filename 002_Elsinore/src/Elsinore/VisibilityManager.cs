@@ -207,7 +207,7 @@ namespace Elsinore
             {
                 obj.SetActive(true);
             }
-            else if (obj.tag != "Wall" && obj.tag != "Floor" && obj.tag != "Bound")
+            else if (obj.tag != "Bound")
             {
                 MeshRenderer mr = obj.GetComponent<MeshRenderer>();
                 // Originals are restored only when they were saved, so showing an object that was
