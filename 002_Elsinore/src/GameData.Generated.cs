@@ -200,7 +200,7 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
     }
     // This line is always queued, whichever ghost branch ran. It bridges into the allocated_65
     // choice.
-    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", FSharpOption<string>.None, allocated_22, "All I can tell you is this: Strange things are afoot in Elsinore.")), FSharpOption<string>.None, null);
+    addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", allocated_22, FSharpOption<string>.None, "All I can tell you is this: Strange things are afoot in Elsinore.")), FSharpOption<string>.None, null);
     // Either the reassurance or the report hint is queued, never both.
     if (holds(allocated_65)) {
       addDialogue(RuntimeAction.NewDialogue(new DialogueAction("horatio", allocated_0, FSharpOption<string>.None, "That being said, with everything that's transpired lately, I think Hamlet, too, has changed.")), FSharpOption<string>.None, null);
