@@ -73,7 +73,8 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 		{ 
 			// The inner checks are tried in order: allocated_1677, then allocated_1250, then
 			// allocated_1680, and otherwise the defiant speech. Only the first that holds plays.
-			if(holds(allocated_1677))
+			bool endsInOwnGameOver = holds(allocated_1677);
+			if(endsInOwnGameOver)
 			{ 
 				addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.Play(new Elsinore.Game.CharacterId("ophelia"),new Elsinore.Game.AnimParamId("am_startled")),null,null);
 				addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("ophelia",null,null,"Who's there?")),null,null);
@@ -224,8 +225,11 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 				addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("assassin",null,null,"I'm sorry.")),null,null);
 
 			}
-			assertLogic(1047);
-			addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.MundaneGameOver("A piece in someone's larger schemes."),null,null);
+			if(!endsInOwnGameOver)
+			{ 
+				assertLogic(1047);
+				addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default,_stageApi.MundaneGameOver("A piece in someone's larger schemes."),null,null);
+			}
 
 		}
 		else
