@@ -189,6 +189,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 			// assertLogic(1047) and game over. The other three reach the shared assertLogic(1047)
 			// and game over after the chain. Moving the assert or game over in either place would
 			// give this branch a second one, or leave the others with none.
+			bool sharedGameOver = true;
 			if (holds(allocated_1677)) {
 				addStage(
 					StageDirectionBlockType.Default,
@@ -447,6 +448,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 					(FSharpOption<string>)null,
 					(string[])null
 				);
+				sharedGameOver = false;
 			} else if (holds(allocated_1250)) {
 				addStage(
 					StageDirectionBlockType.No,
@@ -814,13 +816,15 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
 			}
 			// This is the shared game over flag for the three later inner branches. The first
 			// branch sets its own before its own game over.
-			assertLogic(1047);
-			addStage(
-				StageDirectionBlockType.Default,
-				_stageApi.MundaneGameOver("A piece in someone's larger schemes."),
-				(FSharpOption<string>)null,
-				(string[])null
-			);
+			if (sharedGameOver) {
+				assertLogic(1047);
+				addStage(
+					StageDirectionBlockType.Default,
+					_stageApi.MundaneGameOver("A piece in someone's larger schemes."),
+					(FSharpOption<string>)null,
+					(string[])null
+				);
+			}
 		} else {
 			addStage(
 				StageDirectionBlockType.No,
