@@ -614,10 +614,10 @@ assertLogic(3977);
 addStage(Default, _stageApi.EndingGameOver(new EndingId("END_SentAway"),"Fortinbras sends me away. But fate pulls me back."));
 }
 #line 1 "project/SP.ink"
-// This chain is tested after the gathering and allocated_484 branches. It runs whichever of those
-// came before it, and the first flag that holds among allocated_1252, allocated_1765 and
+// This chain is tested after the gathering and allocated_484 branches. It runs only when neither
+// of those was taken, and the first flag that holds among allocated_1252, allocated_1765 and
 // allocated_1766 wins.
-if(holds(allocated_1252))
+else if(holds(allocated_1252))
 {
 #line 1 "project/SP.ink"
 // Used when allocated_1252 holds. Ophelia notices she has survived, the headache flash follows,
