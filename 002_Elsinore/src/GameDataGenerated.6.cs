@@ -56,10 +56,10 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
 		// branch.
 		if (this.holds(allocated_72))
 		{
-			// This gesture is played on "horatio", who is neither saved nor restored by this
-			// method and is not the camera subject. Keep that in mind before changing the cast of
+			// This gesture is played on "laertes", who is saved and restored by this method and
+			// is the camera subject. Keep that in mind before changing the cast of
 			// this scene.
-			this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, this._stageApi.Play(new Elsinore.Game.CharacterId("horatio"), new Elsinore.Game.AnimParamId("am_shrug")), null, null);
+			this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.No, this._stageApi.Play(new Elsinore.Game.CharacterId("laertes"), new Elsinore.Game.AnimParamId("am_shrug")), null, null);
 			this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("laertes", this.allocated_0, this.allocated_22, "I think he\'s been going through an incredible darkness.")), null, null);
 			this.addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("laertes", this.allocated_0, null, "I finally spoke to him, you know. First time in years. And it was illuminating.")), null, null);
 			this.addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, this._stageApi.Play(new Elsinore.Game.CharacterId("laertes"), new Elsinore.Game.AnimParamId("am_fold_arms")), null, null);
