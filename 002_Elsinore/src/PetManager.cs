@@ -75,8 +75,8 @@ void Awake()
 
         // fisher-yates shuffle
         for (int i = 0; i < Pets.Count; i++) {
-            // j lies in [i, Count-1]; Random.value can be 1.0, which would make j equal Count.
-            int j = i + (int)(Random.value * (Pets.Count - i));
+            // j lies in [i, Count-1]; the integer Random.Range excludes its upper bound.
+            int j = Random.Range(i, Pets.Count);
             PetBehavior tmpPetRef = Pets[j];
             Pets[j] = Pets[i];
             Pets[i] = tmpPetRef;
