@@ -215,6 +215,8 @@ public class SoundManager : MonoBehaviour
         }
 
         musicCues.Clear();
+        curActiveCue = null;
+        unconditionalMusicStateName = null;
         musicStateToCues.Clear();
         musicStateStopTimes.Clear();
 
@@ -310,7 +312,7 @@ public class SoundManager : MonoBehaviour
         MusicCueProcessed newCue = null;
         MusicCueProcessed otherCue = null;
         float otherCueMaxTime = 0;
-        bool shouldUpdate = false;
+        bool shouldUpdate = curActiveCue != null && !musicCues.Contains(curActiveCue);
 
         // Check for unconditional music state.
         if (unconditionalMusicStateName != null)
