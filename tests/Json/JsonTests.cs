@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Obbevo.IO;
 using Obbevo.Scripting;
@@ -37,6 +38,21 @@ namespace Tests.Json
       Assert.Equal("{\"b\":false}", b.Finish().ToString());
       Assert.Equal(1.5f, first.GetField("f").AsFloat);
       Assert.Null(first.TryGetField("b"));
+    }
+
+    [Fact]
+    public void FloatsWrittenWithAPointReadBackUnderACommaCulture()
+    {
+      var culture = CultureInfo.CurrentCulture;
+      CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+      try
+      {
+        Assert.Equal(1.5f, Parse("{\"duration\": \"1.5\"}").GetField("duration").AsFloat);
+        var v = Elsinore.Game.DataUtil.json2vec(Parse("[\"0.5\", \"1\", \"-2.25\"]"));
+        Assert.Equal((0.5f, 1f, -2.25f), (v.x, v.y, v.z));
+        Assert.Equal("[\"0.5\",\"1\",\"-2.25\"]", Elsinore.Game.DataUtil.vec2json(v).ToString());
+      }
+      finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Theory]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Microsoft.FSharp.Collections;
@@ -92,8 +93,8 @@ namespace Obbevo.IO
       public int AsInt => asInt(this);
       public bool AsBool => asBool(this);
       public JsonArray AsArray => asArray(this);
-      /// <summary>Floats are stored as strings in the current culture, as AddFloat writes them.</summary>
-      public float AsFloat => float.Parse(asString(this));
+      /// <summary>Floats are stored as strings in the invariant culture, as AddFloat writes them.</summary>
+      public float AsFloat => float.Parse(asString(this), CultureInfo.InvariantCulture);
       public T AsEnum<T>() => JsonLoad.enumFromJson<T>(this);
 
       /// <summary>Writes the value as compact JSON text, which Parse reads back to an equal value.</summary>
@@ -213,7 +214,7 @@ namespace Obbevo.IO
       public void Add(string key, JsonValue value) => acc.Add(Tuple.Create(key, value));
       public void AddString(string key, string value) => Add(key, JsonValue.NewString(value));
       public void AddBool(string key, bool value) => Add(key, JsonValue.NewBool(value));
-      public void AddFloat(string key, float value) => Add(key, JsonValue.NewString(value.ToString()));
+      public void AddFloat(string key, float value) => Add(key, JsonValue.NewString(value.ToString("R", CultureInfo.InvariantCulture)));
       public void AddEnum<T>(string key, T value) => Add(key, JsonLoad.jsonFromEnum(value));
 
       public JsonValue Finish()
