@@ -183,6 +183,7 @@ namespace Elsinore.Ui
 				switch (currentSelectionState)
 				{
 					case SelectionState.Normal:
+					case SelectionState.Selected:
 						return IsHovered ? loader.HoveredSplotchColor : loader.NormalSplotchColor;
 
 					case SelectionState.Highlighted:
