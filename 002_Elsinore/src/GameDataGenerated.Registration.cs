@@ -1364,7 +1364,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
     private Obbevo.CompiledCnf allocated_2327;
     private Obbevo.CompiledCnf allocated_2328;
 
-    // GameDataGenerated.72.cs reads its options and conditions as expr.FS<n>, declared nowhere and numbered apart
+    // GameDataGenerated.END_Delusion_SC_END_Delusion.cs reads its options and conditions as expr.FS<n>, declared nowhere and numbered apart
     // from the allocated fields (FS3 is an option there, allocated_3 a condition elsewhere): null, as above.
     readonly ExprFields expr = new ExprFields();
     sealed class ExprFields
@@ -1373,7 +1373,7 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         public Obbevo.CompiledCnf FS1284, FS1292;
     }
 
-    // GameDataGenerated.145.cs names its facts and counters where the generator writes their index in the logic domain.
+    // GameDataGenerated.FORT_TownRansackingWithoutFortinbras_0.cs names its facts and counters where the generator writes their index in the logic domain.
     int FactIndex(string fact) { return _logicState.domain.IndexOfAtom(new Obbevo.GroundAtom(fact, Microsoft.FSharp.Collections.FSharpList<Obbevo.GroundTerm>.Empty)); }
     int CounterIndex(string counter) { return _logicState.domain.CounterIndexOfCounter(new Obbevo.GroundAtom(counter, Microsoft.FSharp.Collections.FSharpList<Obbevo.GroundTerm>.Empty)); }
 }
