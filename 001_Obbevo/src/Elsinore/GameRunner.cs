@@ -15,17 +15,17 @@ namespace Elsinore
 {
   /// <summary>
   /// Loads a game mode's content, compiles it, and builds, advances, saves and restores the game
-  /// state. The file lists and face expressions are the values held in u.af.GameRunner.
+  /// state. The file lists and face expressions are the values held in Elsinore.ModuleValues.GameRunner.
   /// </summary>
   [CompilationMapping(SourceConstructFlags.Module)]
   public static partial class GameRunner
   {
     /// <summary>The script files of a mode, relative to its folder, in load order.</summary>
-    public static FSharpList<string> SceneFiles => u.af.GameRunner.SceneFiles;
+    public static FSharpList<string> SceneFiles => Elsinore.ModuleValues.GameRunner.SceneFiles;
     /// <summary>The schedule files of a mode. The first also holds the mode's content tables.</summary>
-    public static FSharpList<string> ScheduleFiles => u.af.GameRunner.ScheduleFiles;
+    public static FSharpList<string> ScheduleFiles => Elsinore.ModuleValues.GameRunner.ScheduleFiles;
     /// <summary>The emotions a dialogue line may name, each with its own portrait.</summary>
-    public static string[] PotentialDialogueEmotes => u.af.GameRunner.FaceExpressions;
+    public static string[] PotentialDialogueEmotes => Elsinore.ModuleValues.GameRunner.FaceExpressions;
 
     static bool IsDemo(GameMode mode)
       => mode == GameMode.Demo || mode == GameMode.DemoTitle || mode == GameMode.DemoCd || mode == GameMode.DemoNoUi;
@@ -186,9 +186,9 @@ namespace Elsinore
     {
       Logic.LogicState old = state.Logic, next = new Logic.LogicState(gameData.domain);
       var origin = new Logic.Origin("", 0, state.Time.Loop + 1);
-      foreach (GroundAtom c in next.domain.data.counters.Where(c => u.af.Game.Model.TrackedCounterNames.Contains(c.Name) && old.domain.counter2index.ContainsKey(c)))
+      foreach (GroundAtom c in next.domain.data.counters.Where(c => Elsinore.ModuleValues.Game.Model.TrackedCounterNames.Contains(c.Name) && old.domain.counter2index.ContainsKey(c)))
         for (int i = old.CounterValue(c); i > 0; i--) next.Increment(c, origin);
-      foreach (GroundAtom a in u.af.Game.Model.TrackedPredicates.SelectMany(old.FactsOf).Where(next.domain.IsInDomain))
+      foreach (GroundAtom a in Elsinore.ModuleValues.Game.Model.TrackedPredicates.SelectMany(old.FactsOf).Where(next.domain.IsInDomain))
         next.Assert(a, old.ProvenanceOf(a));
       return NewState(gameData, state.Time.Loop + 1, FSharpList<Logic.LogicState>.Cons(next, state.blf), state.Preferences, state.SystemConfig);
     }

@@ -9,17 +9,17 @@ namespace Obbevo
   /// <summary>
   /// The logic engine: a domain indexes the facts and counters a program can mention, and a state
   /// over it holds which facts are true, the counter values and where each change came from.
-  /// The module's constant values live in u.ae.Logic.
+  /// The module's constant values live in Obbevo.ModuleValues.Logic.
   /// </summary>
   [CompilationMapping(SourceConstructFlags.Module)]
   public static partial class Logic
   {
-    public static Predicate TRUE { get { return u.ae.Logic.TruePredicate; } }
-    public static Predicate FALSE { get { return u.ae.Logic.FalsePredicate; } }
-    public static GroundAtom TrueAtom { get { return u.ae.Logic.TrueGroundAtom; } }
-    public static GroundAtom FalseAtom { get { return u.ae.Logic.FalseGroundAtom; } }
+    public static Predicate TRUE { get { return Obbevo.ModuleValues.Logic.TruePredicate; } }
+    public static Predicate FALSE { get { return Obbevo.ModuleValues.Logic.FalsePredicate; } }
+    public static GroundAtom TrueAtom { get { return Obbevo.ModuleValues.Logic.TrueGroundAtom; } }
+    public static GroundAtom FalseAtom { get { return Obbevo.ModuleValues.Logic.FalseGroundAtom; } }
     /// <summary>A literal that never holds (the false atom, positive).</summary>
-    public static GroundLiteral FalseLit { get { return u.ae.Logic.PositiveFalseLiteral; } }
+    public static GroundLiteral FalseLit { get { return Obbevo.ModuleValues.Logic.PositiveFalseLiteral; } }
 
     /// <summary>Where a change came from: the scene (ccj), the tick (cck) and the loop.</summary>
     [Serializable]
@@ -189,7 +189,7 @@ namespace Obbevo
       {
         var c = domain.data.counters[counter];
         var term = GroundTerm.NewFunction(c.Name, c.Args.ToArray());
-        var atom = new GroundAtom(u.ae.Logic.CounterPredicate.Name, ListModule.OfArray(new[] { term, GroundTerm.NewConstant(value) }));
+        var atom = new GroundAtom(Obbevo.ModuleValues.Logic.CounterPredicate.Name, ListModule.OfArray(new[] { term, GroundTerm.NewConstant(value) }));
         int i;
         return domain.atom2index.TryGetValue(atom, out i) ? i : -1;
       }

@@ -871,7 +871,7 @@ namespace Elsinore.Game {
       foreach (ElsinoreData d in group)
         foreach (Ast.Scene scene in d.Scenes.Scenes)
           AstManipulation.iterInternalExpressions(FSharpFunc<Ast.Expression, Unit>.FromConverter(e => {
-            if (e.Expr is Ast.ExpressionT.LogicExpression le && le.Item2.ces == u.ae.Logic.CounterPredicate.Name) {
+            if (e.Expr is Ast.ExpressionT.LogicExpression le && le.Item2.ces == Obbevo.ModuleValues.Logic.CounterPredicate.Name) {
               GroundAtom a = le.Item2.AsGround;
               if (known.Add(a)) atoms.Add(a);
               if (a.Args.Head is GroundTerm.Function c) counters.Add(new GroundAtom(c.Item1, ListModule.OfArray(c.Item2)));

@@ -7,13 +7,13 @@ using Microsoft.FSharp.Core;
 using Obbevo;
 using Obbevo.Scripting;
 using static Obbevo.Logic;
-using M = u.af.Game.Model;
+using M = Elsinore.ModuleValues.Game.Model;
 
 namespace Elsinore.Game
 {
   /// <summary>
   /// The game's fixed logic vocabulary and helpers over it. The predicates and the constant atoms
-  /// are the values held in u.af.Game.Model, under the names the game uses.
+  /// are the values held in Elsinore.ModuleValues.Game.Model, under the names the game uses.
   /// </summary>
   [CompilationMapping(SourceConstructFlags.Module)]
   public static class Model

@@ -95,7 +95,7 @@ namespace Obbevo.Scripting
       if (counter == null || literal == null || !(literal.Item is int)) return null;
       int n = (int)literal.Item;
       Atom c = counter.Item2;
-      Func<int, Expression> holds = k => new Expression(ExpressionT.NewLogicExpression(counter.Item1, new Atom(c.cer, u.ae.Logic.CounterPredicate.Name, new[] {
+      Func<int, Expression> holds = k => new Expression(ExpressionT.NewLogicExpression(counter.Item1, new Atom(c.cer, Obbevo.ModuleValues.Logic.CounterPredicate.Name, new[] {
         new Term(TermT.NewFunction(c.ces, c.cet), c.cer), new Term(TermT.NewConstant(k), call.Value.Item2[1].Meta) })), e.Meta);
       Func<Expression, Expression> not = x => new Expression(ExpressionT.NewCallFunc(new Expression(ExpressionT.NewOperatorExp(Operator.Not), EmptyMeta), new[] { x }), e.Meta);
       Func<int, Expression> less = k => k <= 0 ? new Expression(ExpressionT.NewLiteral(false), e.Meta)

@@ -4,7 +4,7 @@ using Obbevo;
 using Obbevo.IO;
 using Meta = Obbevo.Scripting.Ast.Meta;
 
-namespace u.ae.Scripting
+namespace Obbevo.ModuleValues.Scripting
 {
     /// <summary>
     /// The values of module Obbevo.Scripting.Ast: the meta of constructs written nowhere in a file,

@@ -1,6 +1,6 @@
 using Obbevo;
 
-namespace u.af.Game
+namespace Elsinore.ModuleValues.Game
 {
     /// <summary>
     /// Fixed vocabulary for the rule engine: each Predicate pairs the name the rules use with its

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Collections;
 
 using Obbevo;
 
-namespace u.ae
+namespace Obbevo.ModuleValues
 {
     /// <summary>
     /// Shared constants so every part of the engine refers to the same true/false predicates, atoms

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.FSharp.Collections;
 
-namespace u.af
+namespace Elsinore.ModuleValues
 {
     internal static class GameRunner
     {
