@@ -253,7 +253,7 @@ namespace Host
             var data = Content();
             var names = data.Names;
             StageMarker start = null;
-            foreach (var (room, markers) in names.Locations.Select(l => (l.Id.Name, l.bgg)).Append(("limbo", new Elsinore.Game.StageMarkerId[0])))
+            foreach (var (room, markers) in names.Locations.Select(l => (l.Id.Name, l.StageMarkers)).Append(("limbo", new Elsinore.Game.StageMarkerId[0])))
             {
                 var r = Obj(root, room, typeof(RoomMarker));
                 r.GetComponent<RoomMarker>().playerFacingName = room;

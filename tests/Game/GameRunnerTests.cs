@@ -104,7 +104,7 @@ namespace Tests.Game
       Assert.Equal(0, loaded.Loop);
       Assert.Equal("main", loaded.InLoop.Value.StageDirectionState.Single().Key);
       Assert.True(restored.Logic.IsTrue(Met));
-      Assert.Equal(2, restored.blf.Length);
+      Assert.Equal(2, restored.LogicStates.Length);
       Assert.Equal(state.Logic.ProvenanceOf(Met).cck, restored.Logic.ProvenanceOf(Met).cck);
       Assert.Equal((0, 12), (restored.Time.Loop, restored.Time.TotalMinutesI));
       Assert.Equal(Scheduler.serialize(state.Schedule), Scheduler.serialize(restored.Schedule));

@@ -58,8 +58,8 @@ namespace Tests.Game
             }
             ElsinoreEvent e = Read(duel);
 
-            Assert.Equal(new[] { new CharacterId("laertes"), new CharacterId("hamlet") }, e.bex);
-            Assert.Equal(ArrivalLocation.NewAtMarker(new UnknownMarkerId("hall_center")), e.bez[new CharacterId("hamlet")]);
+            Assert.Equal(new[] { new CharacterId("laertes"), new CharacterId("hamlet") }, e.Participants);
+            Assert.Equal(ArrivalLocation.NewAtMarker(new UnknownMarkerId("hall_center")), e.ArrivalLocations[new CharacterId("hamlet")]);
             Assert.True(e.IsSensitive);
             Assert.Equal(Obbevo.IO.Json.Parse(duel), e.ToJson());
             // Events that differ only in their id are different events.

@@ -111,7 +111,7 @@ scene Ghost {
       var a = r.Action;
       string what = a.IsDialogue ? a.AsDialogue.Character + ":" + a.AsDialogue.Text
                   : a.IsStage ? ((Direction)a.AsStage.Direction).Name : "nothing";
-      return what + " [" + string.Join(",", r.Blocks) + "] {" + string.Join(",", r.LogicChanges.Select(l => l.Atom + "=" + l.bbw)) + "}";
+      return what + " [" + string.Join(",", r.Blocks) + "] {" + string.Join(",", r.LogicChanges.Select(l => l.Atom + "=" + l.Sign)) + "}";
     }
 
     [Fact]

@@ -132,7 +132,7 @@ namespace Elsinore
 
     /// <summary>The progress of a state; inLoop is given for a save made during a loop.</summary>
     public static ProgressData ProgressFromState(GameConfig config, GameState state, FSharpOption<WithinLoopSaveData> inLoop, GameMode nextMode)
-      => new ProgressData(nextMode, state.Time.Loop, state.blf.Select(LogicToJson).ToArray(), inLoop, config?.BuildId);
+      => new ProgressData(nextMode, state.Time.Loop, state.LogicStates.Select(LogicToJson).ToArray(), inLoop, config?.BuildId);
 
     /// <summary>
     /// The state a progress continues from: its loops' logic, and for a mid-loop save the

@@ -190,7 +190,7 @@ namespace Elsinore
         for (int i = old.CounterValue(c); i > 0; i--) next.Increment(c, origin);
       foreach (GroundAtom a in Elsinore.ModuleValues.Game.Model.TrackedPredicates.SelectMany(old.FactsOf).Where(next.domain.IsInDomain))
         next.Assert(a, old.ProvenanceOf(a));
-      return NewState(gameData, state.Time.Loop + 1, FSharpList<Logic.LogicState>.Cons(next, state.blf), state.Preferences, state.SystemConfig);
+      return NewState(gameData, state.Time.Loop + 1, FSharpList<Logic.LogicState>.Cons(next, state.LogicStates), state.Preferences, state.SystemConfig);
     }
 
     /// <summary>Run once a loop has started or been restored: lead lines whose conditions

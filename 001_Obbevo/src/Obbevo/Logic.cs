@@ -32,14 +32,14 @@ namespace Obbevo
       public Origin(string scene, int tick, int loop) { ccj = scene; cck = tick; Loop = loop; }
     }
 
-    /// <summary>One change of a state: the literal made true (ccm) and its origin (ccn).</summary>
+    /// <summary>One change of a state: the literal made true (ccm) and its origin (Origin).</summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class HistoryItem
     {
       public GroundLiteral ccm { get; }
-      public Origin ccn { get; }
-      public HistoryItem(GroundLiteral literal, Origin origin) { ccm = literal; ccn = origin; }
+      public Origin Origin { get; }
+      public HistoryItem(GroundLiteral literal, Origin origin) { ccm = literal; Origin = origin; }
     }
 
     /// <summary>The atoms of a domain by index, each with its predicate, and the counters by index.</summary>
@@ -96,7 +96,7 @@ namespace Obbevo
       /// an atom is outside the domain.</summary>
       public CompiledCnf CompileCnf(GroundCnf cnf)
       {
-        return new CompiledCnf(cnf.cnfCnj.Select(clause => clause.Select(l => new CompiledLiteral(IndexOfAtom(l.Atom), l.bbw)).ToArray()).ToArray());
+        return new CompiledCnf(cnf.cnfCnj.Select(clause => clause.Select(l => new CompiledLiteral(IndexOfAtom(l.Atom), l.Sign)).ToArray()).ToArray());
       }
     }
 
@@ -214,14 +214,14 @@ namespace Obbevo
       /// <summary>The changes made by the scene, oldest first.</summary>
       public HistoryItem[] ChangesOfScene(string scene)
       {
-        return history.Where(h => h.ccn.ccj == scene).ToArray();
+        return history.Where(h => h.Origin.ccj == scene).ToArray();
       }
     }
 
     /// <summary>True when every clause of the condition has a literal that holds in the state.</summary>
     public static bool evaluateConjunction(LogicState state, GroundCnf cnf)
     {
-      return cnf.cnfCnj.All(clause => clause.Any(l => state.IsTrue(l.Atom) == l.bbw));
+      return cnf.cnfCnj.All(clause => clause.Any(l => state.IsTrue(l.Atom) == l.Sign));
     }
 
     public static bool evaluateCompiledConjunction(LogicState state, CompiledCnf cnf)

@@ -12,14 +12,14 @@ namespace Obbevo
 
     public static GroundCnf groundCnfOf(Ast.ConjunctiveNormalForm cnf)
     {
-      return new GroundCnf(cnf.Clauses.Select(c => c.Select(l => new GroundLiteral(l.cew.AsGround, l.Sign)).ToArray()).ToArray());
+      return new GroundCnf(cnf.Clauses.Select(c => c.Select(l => new GroundLiteral(l.Atom.AsGround, l.Sign)).ToArray()).ToArray());
     }
 
     /// <summary>The literal as syntax, with no source location.</summary>
     public static Ast.AtomicLiteral ungroundLiteralOf(GroundLiteral lit)
     {
       var atom = lit.Atom;
-      return new Ast.AtomicLiteral(new Ast.Atom(Ast.EmptyMeta, atom.Name, atom.Args.Select(ungroundTermOf).ToArray()), lit.bbw);
+      return new Ast.AtomicLiteral(new Ast.Atom(Ast.EmptyMeta, atom.Name, atom.Args.Select(ungroundTermOf).ToArray()), lit.Sign);
     }
 
     internal static Ast.Term ungroundTermOf(GroundTerm t)

@@ -149,27 +149,27 @@ namespace Obbevo
     }
   }
 
-  /// <summary>An atom with a sign: bbw true means the atom holds (or is asserted), false that it does not.</summary>
+  /// <summary>An atom with a sign: Sign true means the atom holds (or is asserted), false that it does not.</summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class GroundLiteral : IEquatable<GroundLiteral>, IComparable<GroundLiteral>, IComparable
   {
     [CompilationMapping(SourceConstructFlags.Field, 0)] public GroundAtom Atom { get; }
-    [CompilationMapping(SourceConstructFlags.Field, 1)] public bool bbw { get; }
+    [CompilationMapping(SourceConstructFlags.Field, 1)] public bool Sign { get; }
 
-    public GroundLiteral(GroundAtom atom, bool sign) { Atom = atom; bbw = sign; }
+    public GroundLiteral(GroundAtom atom, bool sign) { Atom = atom; Sign = sign; }
 
     public int CompareTo(GroundLiteral other)
     {
       if (other == null) return 1;
       int c = Atom.CompareTo(other.Atom);
-      return c != 0 ? c : bbw.CompareTo(other.bbw);
+      return c != 0 ? c : Sign.CompareTo(other.Sign);
     }
     public int CompareTo(object obj) { return CompareTo((GroundLiteral)obj); }
     public bool Equals(GroundLiteral other) { return other != null && CompareTo(other) == 0; }
     public override bool Equals(object obj) { return Equals(obj as GroundLiteral); }
-    public override int GetHashCode() { return Atom.GetHashCode() * 2 + (bbw ? 1 : 0); }
-    public override string ToString() { return (bbw ? "" : "!") + Atom; }
+    public override int GetHashCode() { return Atom.GetHashCode() * 2 + (Sign ? 1 : 0); }
+    public override string ToString() { return (Sign ? "" : "!") + Atom; }
   }
 
   /// <summary>A condition in conjunctive normal form: it holds when every clause has a literal that

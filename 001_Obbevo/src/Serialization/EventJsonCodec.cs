@@ -28,24 +28,24 @@ namespace Serialization
             // lines changes every stored or compared hash. The arithmetic wraps silently on
             // overflow, which is intended for mixing.
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpSet<int>>(comp, @this.bfg) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bff) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bfe) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.AttendanceVisibility) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.InvitationVisibility) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpOption<string>>(comp, @this.bfd) + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpOption<string>>(comp, @this.Description) + ((hash << 6) + (hash >> 2)));
             // The enum is hashed by its underlying integer value, so renaming a member keeps the
             // hash but renumbering it does not.
-            hash = -1640531527 + ((int)@this.bfb + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (@this.bfa.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, ArrivalLocation>>(comp, @this.bez) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<Tuple<CharacterId, ConjunctiveNormalForm>[]>(comp, @this.bey) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<CharacterId[]>(comp, @this.bex) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (@this.bew.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + ((int)@this.bev + ((hash << 6) + (hash >> 2)));
-            // beu is already an int and is mixed in directly with no further hashing.
-            hash = -1640531527 + (@this.beu + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((int)@this.Flags + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (@this.Scene.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<FSharpMap<CharacterId, ArrivalLocation>>(comp, @this.ArrivalLocations) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<Tuple<CharacterId, ConjunctiveNormalForm>[]>(comp, @this.Observers) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<CharacterId[]>(comp, @this.Participants) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (@this.Duration.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + ((int)@this.EventType + ((hash << 6) + (hash >> 2)));
+            // Priority is already an int and is mixed in directly with no further hashing.
+            hash = -1640531527 + (@this.Priority + ((hash << 6) + (hash >> 2)));
             hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<RoomId[]>(comp, @this.Rooms) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (@this.bes.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
-            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<TimeWindow[]>(comp, @this.ber) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (@this.Condition.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
+            hash = -1640531527 + (LanguagePrimitives.GenericHashWithComparer<TimeWindow[]>(comp, @this.TimeWindows) + ((hash << 6) + (hash >> 2)));
             // Id is not compared in EventsEqualPartOne or EventsEqualPartTwo; ElsinoreEvent.Equals
             // compares it before calling them, so the hash agrees with that equality.
             hash = -1640531527 + (@this.Id.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
@@ -53,29 +53,29 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Second half of comparer-based equality, covering bez through bfg. It is only reached
+        /// Second half of comparer-based equality, covering ArrivalLocations through bfg. It is only reached
         /// from EventsEqualPartTwo after the earlier fields match, and it returns false at the
         /// first field that differs.
         /// </summary>
         internal static bool EventsEqualPartOne(ElsinoreEvent @this, ElsinoreEvent that, IEqualityComparer comp, Unit unitVar)
         {
-            if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, ArrivalLocation>>(comp, @this.bez, that.bez))
+            if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, ArrivalLocation>>(comp, @this.ArrivalLocations, that.ArrivalLocations))
             {
-                SceneId thisScene = @this.bfa;
-                SceneId thatScene = that.bfa;
+                SceneId thisScene = @this.Scene;
+                SceneId thatScene = that.Scene;
                 // Scene identifiers are compared through the comparer overload so that structural
                 // comparers pass through to nested values.
                 if (thisScene.Equals((object)thatScene, comp))
                 {
-                    if (@this.bfb == that.bfb)
+                    if (@this.Flags == that.Flags)
                     {
                         if (LanguagePrimitives.GenericEqualityWithComparer<FSharpOption<string>>(comp, @this.Description, that.Description))
                         {
                             if (LanguagePrimitives.GenericEqualityWithComparer<FSharpOption<string>>(comp, @this.bfd, that.bfd))
                             {
-                                if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bfe, that.bfe))
+                                if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.InvitationVisibility, that.InvitationVisibility))
                                 {
-                                    if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.bff, that.bff))
+                                    if (LanguagePrimitives.GenericEqualityWithComparer<FSharpMap<CharacterId, Expression>>(comp, @this.AttendanceVisibility, that.AttendanceVisibility))
                                     {
                                         return LanguagePrimitives.GenericEqualityWithComparer<FSharpSet<int>>(comp, @this.bfg, that.bfg);
                                     }
@@ -95,31 +95,31 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Entry point for comparer-based equality. It checks ber through bey, then hands off to
+        /// Entry point for comparer-based equality. It checks TimeWindows through Observers, then hands off to
         /// EventsEqualPartOne. Cheaper and more selective checks placed first make mismatches fail
         /// early; the order affects only speed, not the result.
         /// </summary>
         internal static bool EventsEqualPartTwo(ElsinoreEvent @this, ElsinoreEvent that, IEqualityComparer comp, Unit unitVar)
         {
-            if (LanguagePrimitives.GenericEqualityWithComparer<TimeWindow[]>(comp, @this.ber, that.ber))
+            if (LanguagePrimitives.GenericEqualityWithComparer<TimeWindow[]>(comp, @this.TimeWindows, that.TimeWindows))
             {
-                Expression thisExpression = @this.bes;
-                Expression thatExpression = that.bes;
+                Expression thisExpression = @this.Condition;
+                Expression thatExpression = that.Condition;
                 if (thisExpression.Equals((object)thatExpression, comp))
                 {
                     if (LanguagePrimitives.GenericEqualityWithComparer<RoomId[]>(comp, @this.Rooms, that.Rooms))
                     {
-                        if (@this.beu == that.beu)
+                        if (@this.Priority == that.Priority)
                         {
-                            if (@this.bev == that.bev)
+                            if (@this.EventType == that.EventType)
                             {
-                                Duration thisDuration = @this.bew;
-                                Duration thatDuration = that.bew;
+                                Duration thisDuration = @this.Duration;
+                                Duration thatDuration = that.Duration;
                                 if (thisDuration.Equals((object)thatDuration, comp))
                                 {
-                                    if (LanguagePrimitives.GenericEqualityWithComparer<CharacterId[]>(comp, @this.bex, that.bex))
+                                    if (LanguagePrimitives.GenericEqualityWithComparer<CharacterId[]>(comp, @this.Participants, that.Participants))
                                     {
-                                        if (LanguagePrimitives.GenericEqualityWithComparer<Tuple<CharacterId, ConjunctiveNormalForm>[]>(comp, @this.bey, that.bey))
+                                        if (LanguagePrimitives.GenericEqualityWithComparer<Tuple<CharacterId, ConjunctiveNormalForm>[]>(comp, @this.Observers, that.Observers))
                                         {
                                             // The unit argument is passed as null, which is how F#
                                             // represents the unit value.
@@ -203,33 +203,33 @@ namespace Serialization
 
         /// <summary>
         /// Equality without a caller-supplied comparer, using F#'s ER semantics, under which NaN
-        /// equals NaN. Scenes are compared here by their Name strings alone. Only the fields bex
-        /// through bfg are checked here; ElsinoreEvent.Equals checks Id and ber through bew first.
+        /// equals NaN. Scenes are compared here by their Name strings alone. Only the fields Participants
+        /// through bfg are checked here; ElsinoreEvent.Equals checks Id and TimeWindows through Duration first.
         /// </summary>
         internal static bool EventsEqualExact(ElsinoreEvent @this, ElsinoreEvent obj, Unit unitVar)
         {
-            if (LanguagePrimitives.GenericEqualityER<CharacterId[]>(@this.bex, obj.bex))
+            if (LanguagePrimitives.GenericEqualityER<CharacterId[]>(@this.Participants, obj.Participants))
             {
-                if (LanguagePrimitives.GenericEqualityER<Tuple<CharacterId, ConjunctiveNormalForm>[]>(@this.bey, obj.bey))
+                if (LanguagePrimitives.GenericEqualityER<Tuple<CharacterId, ConjunctiveNormalForm>[]>(@this.Observers, obj.Observers))
                 {
-                    if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, ArrivalLocation>>(@this.bez, obj.bez))
+                    if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, ArrivalLocation>>(@this.ArrivalLocations, obj.ArrivalLocations))
                     {
-                        SceneId thisScene = @this.bfa;
-                        SceneId thatScene = obj.bfa;
+                        SceneId thisScene = @this.Scene;
+                        SceneId thatScene = obj.Scene;
                         // string.Equals is ordinal and case-sensitive, and two null strings
                         // compare equal.
                         bool sameScene = string.Equals(thisScene.Name, thatScene.Name);
                         if (sameScene)
                         {
-                            if (@this.bfb == obj.bfb)
+                            if (@this.Flags == obj.Flags)
                             {
                                 if (LanguagePrimitives.GenericEqualityER<FSharpOption<string>>(@this.Description, obj.Description))
                                 {
                                     if (LanguagePrimitives.GenericEqualityER<FSharpOption<string>>(@this.bfd, obj.bfd))
                                     {
-                                        if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, Expression>>(@this.bfe, obj.bfe))
+                                        if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, Expression>>(@this.InvitationVisibility, obj.InvitationVisibility))
                                         {
-                                            if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, Expression>>(@this.bff, obj.bff))
+                                            if (LanguagePrimitives.GenericEqualityER<FSharpMap<CharacterId, Expression>>(@this.AttendanceVisibility, obj.AttendanceVisibility))
                                             {
                                                 return LanguagePrimitives.GenericEqualityER<FSharpSet<int>>(@this.bfg, obj.bfg);
                                             }

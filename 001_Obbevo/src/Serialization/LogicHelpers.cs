@@ -29,46 +29,46 @@ internal static class LogicHelpers {
         return true;
     }
     /// <summary>
-    /// Orders by bmf, then bmg, then bmh, then bmi. The first non-zero result wins.
+    /// Orders by ActivatedIndex, then ObsolescedIndex, then ActivationCondition, then ObsolescenceCondition. The first non-zero result wins.
     /// CompareLeadLineCheckWith must keep the same field order, or sorting with and without a
     /// comparer will disagree.
     /// </summary>
     internal static int CompareLeadLineCheck(Elsinore.Game.LeadLineCheckData @this, Elsinore.Game.LeadLineCheckData obj, Microsoft.FSharp.Core.Unit unitVar) {
         IComparer comparer = LanguagePrimitives.GenericComparer;
-        int result = @this.bmf.CompareTo(obj.bmf);
+        int result = @this.ActivatedIndex.CompareTo(obj.ActivatedIndex);
         if (result != 0) {
             return result;
         }
-        result = @this.bmg.CompareTo(obj.bmg);
+        result = @this.ObsolescedIndex.CompareTo(obj.ObsolescedIndex);
         if (result != 0) {
             return result;
         }
-        // bmh and bmi compare structurally through the comparer. bmf and bmg use their own
+        // ActivationCondition and ObsolescenceCondition compare structurally through the comparer. ActivatedIndex and ObsolescedIndex use their own
         // CompareTo.
-        result = @this.bmh.CompareTo((object)obj.bmh, comparer);
+        result = @this.ActivationCondition.CompareTo((object)obj.ActivationCondition, comparer);
         if (result != 0) {
             return result;
         }
-        return @this.bmi.CompareTo((object)obj.bmi, comparer);
+        return @this.ObsolescenceCondition.CompareTo((object)obj.ObsolescenceCondition, comparer);
     }
     /// <summary>
     /// Same field order as CompareLeadLineCheck, but the caller's comparer replaces the generic one
-    /// for bmh and bmi.
+    /// for ActivationCondition and ObsolescenceCondition.
     /// </summary>
     internal static int CompareLeadLineCheckWith(IComparer comp, Elsinore.Game.LeadLineCheckData @this, Elsinore.Game.LeadLineCheckData objTemp, Microsoft.FSharp.Core.Unit unitVar) {
-        int result = @this.bmf.CompareTo(objTemp.bmf);
+        int result = @this.ActivatedIndex.CompareTo(objTemp.ActivatedIndex);
         if (result != 0) {
             return result;
         }
-        result = @this.bmg.CompareTo(objTemp.bmg);
+        result = @this.ObsolescedIndex.CompareTo(objTemp.ObsolescedIndex);
         if (result != 0) {
             return result;
         }
-        result = @this.bmh.CompareTo((object)objTemp.bmh, comp);
+        result = @this.ActivationCondition.CompareTo((object)objTemp.ActivationCondition, comp);
         if (result != 0) {
             return result;
         }
-        return @this.bmi.CompareTo((object)objTemp.bmi, comp);
+        return @this.ObsolescenceCondition.CompareTo((object)objTemp.ObsolescenceCondition, comp);
     }
     internal static int IndexOfLeadAtom(Elsinore.Game.LeadUpdater @this, Elsinore.Game.LeadType typ, Elsinore.Game.Lead lead, Elsinore.Game.LeadLine line, FSharpFunc<LeadType, FSharpFunc<string, FSharpFunc<string, GroundAtom>>> atomfn) {
         Elsinore.Game.LeadUpdater updater = @this;
@@ -79,9 +79,9 @@ internal static class LogicHelpers {
     internal static Elsinore.Game.LeadLineCheckData CreateLeadLineCheckData(Elsinore.Game.LeadUpdater @this, Elsinore.Game.LeadType typ, FSharpFunc<Obbevo.Scripting.Ast.Expression, CompiledCnf> getCnf, Elsinore.Game.Lead lead, Elsinore.Game.LeadLine line) {
         Elsinore.Game.LeadUpdater updater = @this;
         // The constructor arguments go in a fixed order: activated, obsolete and active atom
-        // indices, then the compiled CNFs of bif and big. Swapping two factories here silently
+        // indices, then the compiled CNFs of ActivationCondition and ObsolescenceCondition. Swapping two factories here silently
         // swaps the meaning of those fields.
-        return new Elsinore.Game.LeadLineCheckData(IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadActivatedAtomFactory()), IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadObsoleteAtomFactory()), IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadActiveAtomFactory()), getCnf.Invoke(line.bif), getCnf.Invoke(line.big));
+        return new Elsinore.Game.LeadLineCheckData(IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadActivatedAtomFactory()), IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadObsoleteAtomFactory()), IndexOfLeadAtom(updater, typ, lead, line, new LogicHelpers.LeadActiveAtomFactory()), getCnf.Invoke(line.ActivationCondition), getCnf.Invoke(line.ObsolescenceCondition));
     }
     /// <summary>
     /// Orders by bmj, then bmk, then bml, then the bmm arrays. Keep this order in step with
@@ -606,13 +606,13 @@ internal static class LogicHelpers {
             this.loop = loop;
         }
         /// <summary>
-        /// A history entry passes only if its ccn.Loop equals this loop and the literal is shown to
+        /// A history entry passes only if its Origin.Loop equals this loop and the literal is shown to
         /// the player. Visible entries from other loops are dropped.
         /// </summary>
         public override FSharpOption<GroundLiteral> Invoke(Obbevo.Logic.HistoryItem hi) {
             bool visible;
-            if (hi.ccn.Loop == loop) {
-                visible = Elsinore.Game.Model.shouldShowLiteralToPlayer(state.blg, hi.ccm);
+            if (hi.Origin.Loop == loop) {
+                visible = Elsinore.Game.Model.shouldShowLiteralToPlayer(state.TextMapping, hi.ccm);
             } else {
                 visible = false;
             }
@@ -632,8 +632,8 @@ internal static class LogicHelpers {
             this.state = state;
         }
         public override Obbevo.Logic.HistoryItem[] Invoke(Elsinore.Game.SceneId s) {
-            // Reads only the head entry of blf, so history comes from that entry alone.
-            return state.blf.Head.ChangesOfScene(s.Name);
+            // Reads only the head entry of LogicStates, so history comes from that entry alone.
+            return state.LogicStates.Head.ChangesOfScene(s.Name);
         }
     }
     [System.Serializable]
@@ -657,12 +657,12 @@ internal static class LogicHelpers {
         internal InformationIdExtractor() {
         }
         /// <summary>
-        /// This yields an id only for a positive literal (bbw true) whose predicate name equals
+        /// This yields an id only for a positive literal (Sign true) whose predicate name equals
         /// OWNED_INFO's. Negated literals and all other predicates give None.
         /// </summary>
         public override FSharpOption<InformationId> Invoke(GroundLiteral lc) {
             bool isOwnedInfo;
-            if (lc.bbw) {
+            if (lc.Sign) {
                 isOwnedInfo = string.Equals(lc.Atom.Name, Elsinore.Game.Model.OWNED_INFO.Name);
             } else {
                 isOwnedInfo = false;

@@ -159,20 +159,20 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Combines the field hashes in a fixed order, bgr first and bgh last. Each step is num = C
+        /// Combines the field hashes in a fixed order, VoiceEventIds first and Meta last. Each step is num = C
         /// + (h + (num &lt;&lt; 6) + (num &gt;&gt; 2)), where C is the constant shown. Starting
-        /// from 0, the first step gives C + h(bgr). Overflow wraps silently, and changing the field
+        /// from 0, the first step gives C + h(VoiceEventIds). Overflow wraps silently, and changing the field
         /// order changes every hash.
         /// </summary>
         internal static int HashNameList(IEqualityComparer comp, NameList @this, Unit unitVar)
         {
             var num = 0;
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgr) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgq) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.VoiceEventIds) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.SoundEventIds) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.MusicStateIds) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgo) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgn) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgm) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.SceneIds) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.EnvironmentIds) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.DoorIds) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Locations) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.CharacterIds) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Actors) + ((num << 6) + (num >> 2)));
@@ -181,11 +181,11 @@ namespace Serialization
             // The hash of bgi uses its own GetHashCode with the comparer instead of the generic
             // helper.
             num = num2 + (bgi.GetHashCode(comp) + ((num << 6) + (num >> 2)));
-            return (-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgh) + ((num << 6) + (num >> 2))));
+            return (-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Meta) + ((num << 6) + (num >> 2))));
         }
 
         /// <summary>
-        /// Compares only bgk to bgr. bgh, bgi and bgj are not compared here, so records that differ
+        /// Compares only bgk to VoiceEventIds. Meta, bgi and bgj are not compared here, so records that differ
         /// only in those fields are equal under this method.
         /// </summary>
         internal static bool NameListEqualsWithComparer(NameList @this, NameList that, IEqualityComparer comp, Unit unitVar)
@@ -195,17 +195,17 @@ namespace Serialization
             {
                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.Locations, that.Locations))
                 {
-                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgm, that.bgm))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.DoorIds, that.DoorIds))
                     {
-                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgn, that.bgn))
+                        if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.EnvironmentIds, that.EnvironmentIds))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgo, that.bgo))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.SceneIds, that.SceneIds))
                             {
                                 if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.MusicStateIds, that.MusicStateIds))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgq, that.bgq))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.SoundEventIds, that.SoundEventIds))
                                     {
-                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgr, that.bgr);
+                                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.VoiceEventIds, that.VoiceEventIds);
                                     }
                                     return false;
                                 }
@@ -223,8 +223,8 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Compares bgi by its bcv string alone, then bgj to bgr in order, and stops at the first
-        /// difference. bgh is not compared.
+        /// Compares bgi by its bcv string alone, then bgj to VoiceEventIds in order, and stops at the first
+        /// difference. Meta is not compared.
         /// </summary>
         internal static bool NameListEquals(NameList @this, NameList obj, Unit unitVar)
         {
@@ -243,17 +243,17 @@ namespace Serialization
                     {
                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.Locations, obj.Locations))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgm, obj.bgm))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.DoorIds, obj.DoorIds))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgn, obj.bgn))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.EnvironmentIds, obj.EnvironmentIds))
                                 {
-                                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgo, obj.bgo))
+                                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.SceneIds, obj.SceneIds))
                                     {
                                         if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.MusicStateIds, obj.MusicStateIds))
                                         {
-                                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgq, obj.bgq))
+                                            if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.SoundEventIds, obj.SoundEventIds))
                                             {
-                                                return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.bgr, obj.bgr);
+                                                return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(@this.VoiceEventIds, obj.VoiceEventIds);
                                             }
                                             return false;
                                         }
@@ -283,11 +283,11 @@ namespace Serialization
             var num = 0;
             num = -1640531527 + (@this.TruthCondition.GetHashCode(comp) + ((num << 6) + (num >> 2)));
             num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.Categories) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgz) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.bgy) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.CharacterScenes) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.DefaultScene) + ((num << 6) + (num >> 2)));
             var num2 = -1640531527;
-            var bgx = @this.bgx;
-            num = num2 + (((bgx != null) ? (bgx.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
+            var longDescription = @this.LongDescription;
+            num = num2 + (((longDescription != null) ? (longDescription.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
             var num3 = -1640531527;
             var bgw = @this.ShortDescription;
             num = num3 + (((bgw != null) ? (bgw.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
@@ -313,11 +313,11 @@ namespace Serialization
                 {
                     if (string.Equals(@this.ShortDescription, that.ShortDescription))
                     {
-                        if (string.Equals(@this.bgx, that.bgx))
+                        if (string.Equals(@this.LongDescription, that.LongDescription))
                         {
-                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgy, that.bgy))
+                            if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.DefaultScene, that.DefaultScene))
                             {
-                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.bgz, that.bgz))
+                                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.CharacterScenes, that.CharacterScenes))
                                 {
                                     if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, @this.Categories, that.Categories))
                                     {
@@ -533,7 +533,7 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Compares bjb, bjc, bjd and bje in that order. It is the tail of CompareEndingsDefault.
+        /// Compares bjb, Pan, bjd and bje in that order. It is the tail of CompareEndingsDefault.
         /// </summary>
         internal static int CompareEndings(Ending @this, Ending obj, Unit unitVar)
         {
@@ -553,16 +553,16 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            var bjc = @this.bjc;
-            var num2 = obj.bjc;
+            var pan = @this.Pan;
+            var num2 = obj.Pan;
             int @int;
-            if (bjc < num2)
+            if (pan < num2)
             {
                 @int = -1;
             }
             else
             {
-                @int = (bjc > num2) ? 1 : 0;
+                @int = (pan > num2) ? 1 : 0;
             }
             num = @int;
             if (num < 0)
@@ -669,16 +669,16 @@ namespace Serialization
             {
                 return num;
             }
-            var bjc = @this.bjc;
-            var direction = objTemp.bjc;
+            var pan = @this.Pan;
+            var direction = objTemp.Pan;
             int @int;
-            if (bjc < direction)
+            if (pan < direction)
             {
                 @int = -1;
             }
             else
             {
-                @int = (bjc > direction) ? 1 : 0;
+                @int = (pan > direction) ? 1 : 0;
             }
             num = @int;
             if (num < 0)
@@ -759,7 +759,7 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Hashes from bje back to biv. A null string counts as 0, and bjc is cast to int. For
+        /// Hashes from bje back to biv. A null string counts as 0, and Pan is cast to int. For
         /// example, with bje true the first step is C + 1.
         /// </summary>
         internal static int HashEnding(IEqualityComparer comp, Ending @this, Unit unitVar)
@@ -769,7 +769,7 @@ namespace Serialization
             var num2 = -1640531527;
             var bjd = @this.Icon;
             num = num2 + (((bjd != null) ? (bjd.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((int) @this.bjc + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((int) @this.Pan + ((num << 6) + (num >> 2)));
             var num3 = -1640531527;
             var bjb = @this.EndingScene;
             num = num3 + (bjb.GetHashCode(comp) + ((num << 6) + (num >> 2)));
@@ -794,7 +794,7 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Checks every field. bjb uses the comparer's Equals, bjc uses ==, and strings use ordinal
+        /// Checks every field. bjb uses the comparer's Equals, Pan uses ==, and strings use ordinal
         /// equality.
         /// </summary>
         internal static bool EndingEquals(Ending @this, Ending that, IEqualityComparer comp, Unit unitVar)
@@ -816,7 +816,7 @@ namespace Serialization
                                 var val2 = that.EndingScene;
                                 if (scene.Equals(val2, comp))
                                 {
-                                    if (@this.bjc == that.bjc)
+                                    if (@this.Pan == that.Pan)
                                     {
                                         if (string.Equals(@this.Icon, that.Icon))
                                         {
@@ -871,7 +871,7 @@ namespace Serialization
                                     var builtIn6 = a6;
                                     if (string.Equals(builtIn5.Name, builtIn6.Name))
                                     {
-                                        if (@this.bjc == obj.bjc)
+                                        if (@this.Pan == obj.Pan)
                                         {
                                             if (string.Equals(@this.Icon, obj.Icon))
                                             {
@@ -1045,7 +1045,7 @@ namespace Serialization
         }
 
         /// <summary>
-        /// Last link of the debug config chain: bma, bmb, bmc as an ordinal string, then bmd.
+        /// Last link of the debug config chain: bma, ShowAllTimelineEvents, bmc as an ordinal string, then bmd.
         /// </summary>
         internal static int CompareDebugConfigFlags(DebugConfig @this, DebugConfig obj, Unit unitVar)
         {
@@ -1072,8 +1072,8 @@ namespace Serialization
                 return num;
             }
             comparer = LanguagePrimitives.GenericComparer;
-            bma = @this.bmb;
-            flag = obj.bmb;
+            bma = @this.ShowAllTimelineEvents;
+            flag = obj.ShowAllTimelineEvents;
             int int2;
             if ((bma ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1362,8 +1362,8 @@ namespace Serialization
             {
                 return num;
             }
-            bma = @this.bmb;
-            flag = objTemp.bmb;
+            bma = @this.ShowAllTimelineEvents;
+            flag = objTemp.ShowAllTimelineEvents;
             int int2;
             if ((bma ? 1 : 0) < (flag ? 1 : 0))
             {
@@ -1636,7 +1636,7 @@ namespace Serialization
             var num2 = -1640531527;
             var bmc = @this.OverrideSaveFolder;
             num = num2 + (((bmc != null) ? (bmc.GetHashCode()) : 0) + ((num << 6) + (num >> 2)));
-            num = -1640531527 + ((@this.bmb ? 1 : 0) + ((num << 6) + (num >> 2)));
+            num = -1640531527 + ((@this.ShowAllTimelineEvents ? 1 : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((@this.bma ? 1 : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((@this.DoShowExtraExplorationUiInformation ? 1 : 0) + ((num << 6) + (num >> 2)));
             num = -1640531527 + ((@this.AutoAutoText ? 1 : 0) + ((num << 6) + (num >> 2)));
@@ -1668,7 +1668,7 @@ namespace Serialization
                             {
                                 if (@this.bma == that.bma)
                                 {
-                                    if (@this.bmb == that.bmb)
+                                    if (@this.ShowAllTimelineEvents == that.ShowAllTimelineEvents)
                                     {
                                         if (string.Equals(@this.OverrideSaveFolder, that.OverrideSaveFolder))
                                         {
@@ -1711,7 +1711,7 @@ namespace Serialization
                                 {
                                     if (@this.bma == obj.bma)
                                     {
-                                        if (@this.bmb == obj.bmb)
+                                        if (@this.ShowAllTimelineEvents == obj.ShowAllTimelineEvents)
                                         {
                                             if (string.Equals(@this.OverrideSaveFolder, obj.OverrideSaveFolder))
                                             {
@@ -2052,9 +2052,9 @@ namespace Serialization
 
             public override RoomId[] Invoke(Location loc)
             {
-                // The main room bge comes first, followed by the rooms in bgf. For example, bge R1
-                // with bgf [R2, R3] gives [R1, R2, R3].
-                return ArrayModule.Append(new RoomId[] { loc.Id }, loc.bgf);
+                // The main room bge comes first, followed by the rooms in OtherRooms. For example, bge R1
+                // with OtherRooms [R2, R3] gives [R1, R2, R3].
+                return ArrayModule.Append(new RoomId[] { loc.Id }, loc.OtherRooms);
             }
         }
 
@@ -2069,14 +2069,14 @@ namespace Serialization
             }
 
             /// <summary>
-            /// Matches on the main room only. The result is that location's other rooms (bgf),
+            /// Matches on the main room only. The result is that location's other rooms (OtherRooms),
             /// without the main room, or None when the location does not match.
             /// </summary>
             public override FSharpOption<RoomId[]> Invoke(Location loc)
             {
                 if (loc.Id.Equals(rid, LanguagePrimitives.GenericEqualityComparer))
                 {
-                    return FSharpOption<RoomId[]>.Some(loc.bgf);
+                    return FSharpOption<RoomId[]>.Some(loc.OtherRooms);
                 }
                 return null;
             }
@@ -2091,7 +2091,7 @@ namespace Serialization
 
             public override StageMarkerId[] Invoke(Location x)
             {
-                return x.bgg;
+                return x.StageMarkers;
             }
         }
 
@@ -2797,7 +2797,7 @@ namespace Serialization
                             i = @enum.Current;
                             // An absent option becomes an empty list, so an item with no scene id
                             // simply yields nothing here.
-                            enum0 = ((IEnumerable<SceneId>) OptionModule.ToList(i.bgy)).GetEnumerator();
+                            enum0 = ((IEnumerable<SceneId>) OptionModule.ToList(i.DefaultScene)).GetEnumerator();
                             pc = 2;
                             step = NextSceneOption;
                             break;
@@ -2822,7 +2822,7 @@ namespace Serialization
                             // For each item, the optional scene id is yielded first and then every
                             // information scene's scene id. A maintainer who reorders these steps
                             // changes the order callers see.
-                            enum1 = ((IEnumerable<InformationScene>) i.bgz).GetEnumerator();
+                            enum1 = ((IEnumerable<InformationScene>) i.CharacterScenes).GetEnumerator();
                             pc = 4;
                             step = NextInformationScene;
                             break;
@@ -2947,8 +2947,8 @@ namespace Serialization
 
             public override string[] Invoke(Information i)
             {
-                // Fixed order bgv, bgw, bgx. The entries can be null.
-                return new string[] { i.Name, i.ShortDescription, i.bgx };
+                // Fixed order bgv, bgw, LongDescription. The entries can be null.
+                return new string[] { i.Name, i.ShortDescription, i.LongDescription };
             }
         }
 
@@ -4082,7 +4082,7 @@ namespace Serialization
 
             public override FSharpOption<string> Invoke(TextMapping<T> tm)
             {
-                return tm.biq;
+                return tm.Text;
             }
         }
 

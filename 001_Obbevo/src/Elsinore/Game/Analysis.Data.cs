@@ -28,12 +28,12 @@ namespace Elsinore.Game
       public T[] ForEachState<T>(FSharpFunc<GameState, T> f) { return Microsoft.FSharp.Collections.ArrayModule.Map(f, states); }
     }
 
-    internal static void bnd(TextWriter w, string title)
+    internal static void WriteTitle(TextWriter w, string title)
     {
       w.WriteLine("<b>" + title + "</b>");
     }
 
-    internal static void bnh(TextWriter w, string label, bool value)
+    internal static void WriteLabelYesNo(TextWriter w, string label, bool value)
     {
       WriteLabelValue(w, label, value ? "yes" : "no");
     }

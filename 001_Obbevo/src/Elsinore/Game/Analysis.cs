@@ -27,10 +27,10 @@ namespace Elsinore.Game {
     /// parameter is ignored and callers pass null.
     /// </summary>
     internal static void WriteActivationDetails(GameState state, Scheduler.EventInfo ei1, global::System.IO.TextWriter w, Unit unitVar) {
-      bnd(w, "Can Event Activate?");
-      // Timing is judged against the head of blf, so blf must be non-empty or Head throws.
-      Scheduler.DebugEventActivationInfo info = Scheduler.getActivationDebugInfo(state.Schedule, state.blf.Head, ei1);
-      bnh(w, "Within time window?", info.isWithinTimeWindow);
+      WriteTitle(w, "Can Event Activate?");
+      // Timing is judged against the head of LogicStates, so LogicStates must be non-empty or Head throws.
+      Scheduler.DebugEventActivationInfo info = Scheduler.getActivationDebugInfo(state.Schedule, state.LogicStates.Head, ei1);
+      WriteLabelYesNo(w, "Within time window?", info.isWithinTimeWindow);
       string label = "No resource conflicts?";
       bool noConflicts;
       // Any used room or any used character counts as a conflict; both arrays must be empty for
@@ -41,11 +41,11 @@ namespace Elsinore.Game {
       else {
         noConflicts = false;
       }
-      bnh(w, label, noConflicts);
+      WriteLabelYesNo(w, label, noConflicts);
       // Every conjunct of the event's condition must hold; one unsatisfied conjunct is enough to
       // answer no.
-      bnh(w, "Condition satisfied?", info.unsatisfiedConjuncts.Length == 0);
-      bnh(w, "Not suppressed?", info.suppressedBy.Length == 0);
+      WriteLabelYesNo(w, "Condition satisfied?", info.unsatisfiedConjuncts.Length == 0);
+      WriteLabelYesNo(w, "Not suppressed?", info.suppressedBy.Length == 0);
     }
 
     [global::Microsoft.FSharp.Core.CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -419,7 +419,7 @@ namespace Elsinore.Game {
         Scheduler.ScheduleState scheduleState = state.Schedule;
         PEventId pid = this.pids[0].Id;
         Scheduler.EventInfo ei1 = scheduleState.eventInfos[global::Obbevo.MyDict.find<PEventId, int>(scheduleState.eventToIndex, pid)];
-        Scheduler.DebugEventActivationInfo x = Scheduler.getActivationDebugInfo(state.Schedule, state.blf.Head, ei1);
+        Scheduler.DebugEventActivationInfo x = Scheduler.getActivationDebugInfo(state.Schedule, state.LogicStates.Head, ei1);
         // True means held back: at least one suppressor is listed for the event in this state.
         return !(x.suppressedBy.Length == 0);
       }
@@ -615,7 +615,7 @@ namespace Elsinore.Game {
       /// checks only when the event is pending; other states stop after the times.
       /// </summary>
       void Analysis.IResponse.ToText(global::System.IO.TextWriter w) {
-        Analysis.bnd(w, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Details of event %s")).Invoke(this.eventId.Name));
+        Analysis.WriteTitle(w, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Details of event %s")).Invoke(this.eventId.Name));
         FSharpFunc<string, string> roomsFormat = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Rooms: %s"));
         string separator = ", ";
         RoomId[] rooms = this.primitiveEvent.Rooms;

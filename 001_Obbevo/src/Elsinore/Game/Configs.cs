@@ -27,7 +27,7 @@ namespace Elsinore.Game
     public readonly bool DoShowExtraExplorationUiInformation;
     public readonly bool bma;
     /// <summary>The timeline shows every event, known to the player or not.</summary>
-    public readonly bool bmb;
+    public readonly bool ShowAllTimelineEvents;
     /// <summary>A folder that replaces the usual save folder; null keeps the usual one.</summary>
     public readonly string OverrideSaveFolder;
     public readonly bool bmd;
@@ -35,7 +35,7 @@ namespace Elsinore.Game
     public DebugConfig(bool controllersEnabled, bool useSingleThreadOnLoad, bool enableDebugCameraControls,
                        FSharpOption<GameMode> overrideStartingState, bool overrideUiEnabled, bool doAutosave,
                        bool doRuntimeAnalysisChecks, bool disableTutorialPrompts, bool autoAutoText,
-                       bool doShowExtraExplorationUiInformation, bool bma, bool bmb, string overrideSaveFolder, bool bmd)
+                       bool doShowExtraExplorationUiInformation, bool bma, bool showAllTimelineEvents, string overrideSaveFolder, bool bmd)
     {
       ControllersEnabled = controllersEnabled;
       UseSingleThreadOnLoad = useSingleThreadOnLoad;
@@ -48,7 +48,7 @@ namespace Elsinore.Game
       AutoAutoText = autoAutoText;
       DoShowExtraExplorationUiInformation = doShowExtraExplorationUiInformation;
       this.bma = bma;
-      this.bmb = bmb;
+      this.ShowAllTimelineEvents = showAllTimelineEvents;
       OverrideSaveFolder = overrideSaveFolder;
       this.bmd = bmd;
     }
@@ -73,7 +73,7 @@ namespace Elsinore.Game
         JsonLoad.tryJLoadDefaultVal(null, json, "autoAutoText", d.AutoAutoText, new H.BoolFromJsonTenth()),
         JsonLoad.tryJLoadDefaultVal(null, json, "doShowExtraExplorationUiInformation", d.DoShowExtraExplorationUiInformation, new H.BoolFromJsonEleventh()),
         JsonLoad.tryJLoadDefaultVal(null, json, "bma", d.bma, new H.BoolFromJsonTwelfth()),
-        JsonLoad.tryJLoadDefaultVal(null, json, "bmb", d.bmb, new H.BoolFromJsonThirteenth()),
+        JsonLoad.tryJLoadDefaultVal(null, json, "bmb", d.ShowAllTimelineEvents, new H.BoolFromJsonThirteenth()),
         JsonLoad.tryJLoadDefaultVal(null, json, "overrideSaveFolder", d.OverrideSaveFolder, new H.StringFromJsonFortyFifth()),
         JsonLoad.tryJLoadDefaultVal(null, json, "bmd", d.bmd, new H.BoolFromJsonFourteenth()));
     }

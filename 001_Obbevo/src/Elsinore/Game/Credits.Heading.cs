@@ -8,7 +8,7 @@ namespace Elsinore.Game
         /// Starts a section: with spaceBefore, four empty lines first; then the heading, centred,
         /// larger and bold, and an empty line. An empty heading writes only the space.
         /// </summary>
-        internal static void bmz(StringBuilder sb, string heading, bool spaceBefore)
+        internal static void AppendHeading(StringBuilder sb, string heading, bool spaceBefore)
         {
             if (spaceBefore)
             {

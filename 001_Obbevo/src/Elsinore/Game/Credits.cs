@@ -201,7 +201,7 @@ namespace Elsinore.Game
             // A fresh Random per call means team order differs on every run of the credits.
             var rand = new Random();
             PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("\n\n\n\n\nA Game by IxteTia Studios\n\n\n\n\n\n\n\n\n\n\n"));
-            bmz(sb, "Development Team", false);
+            AppendHeading(sb, "Development Team", false);
             // The "main" and "team" lists are shuffled separately, so "main" names always come
             // before "team" names.
             var arr = shuffle(rand, JsonLoad.jloadArray<string>(null, json, "main", new MainCreditSelector()));
@@ -218,13 +218,13 @@ namespace Elsinore.Game
                 PrintfModule.PrintFormatToStringBuilder<FSharpFunc<string, Unit>>(sb, new PrintfFormat<FSharpFunc<string, Unit>, StringBuilder, Unit, Unit, string>("%s\n"))
                             .Invoke(str);
             }
-            bmz(sb, "Voice Actors", true);
+            AppendHeading(sb, "Voice Actors", true);
             var actors = JsonLoad.jloadArray<JsonValue>(null, json, "actors", new ActorJsonIdentity());
             for(var k = 0; k < actors.Length; k += 1)
             {
                 WriteActorEntry(sb, actors[k], "1em");
             }
-            bmz(sb, "Music", true);
+            AppendHeading(sb, "Music", true);
             var music = JsonLoad.jloadArray<JsonValue>(null, json, "music", new MusicJsonIdentity());
             for(var k = 0; k < music.Length; k += 1)
             {
@@ -249,13 +249,13 @@ namespace Elsinore.Game
                     PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("\n"));
                 }
             }
-            bmz(sb, "Playtesters", true);
+            AppendHeading(sb, "Playtesters", true);
             // surnameSort and alphaSort reorder the arrays they are given in place, before the
             // rows are written.
             WriteTesterRows(sb, surnameSort(JsonLoad.jloadArray<string>(null, json, "testers", new TesterSelector())));
-            bmz(sb, "Kickstarter Backers", true);
+            AppendHeading(sb, "Kickstarter Backers", true);
             WriteBackerRows(sb, alphaSort(JsonLoad.jloadArray<string>(null, json, "backers", new BackerSelector())));
-            bmz(sb, "Special Thanks", true);
+            AppendHeading(sb, "Special Thanks", true);
             arr = JsonLoad.jloadArray<string>(null, json, "thanks", new ThanksSelector());
             for(var k = 0; k < arr.Length; k += 1)
             {
@@ -263,7 +263,7 @@ namespace Elsinore.Game
                 PrintfModule.PrintFormatToStringBuilder<FSharpFunc<string, Unit>>(sb, new PrintfFormat<FSharpFunc<string, Unit>, StringBuilder, Unit, Unit, string>("%s\n"))
                             .Invoke(str);
             }
-            bmz(sb, "Elsinore Pets", true);
+            AppendHeading(sb, "Elsinore Pets", true);
             arr = JsonLoad.jloadArray<string>(null, json, "pets", new PetSelector());
             for(var k = 0; k < arr.Length; k += 1)
             {
@@ -272,14 +272,14 @@ namespace Elsinore.Game
                             .Invoke(str);
             }
             // An empty heading separates the notices section without a visible title.
-            bmz(sb, "", true);
+            AppendHeading(sb, "", true);
             PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("Uses Steamworks.NET © 2013 – 2019 Jordan Pellman, licensed under MIT license.\n"));
             PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("Uses Rewired © 2014 – 2019 Guavaman Enterprises. All rights reserved.\n"));
             PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("Button icons by Tomas Verdal, licensed under CC0.\n"));
             // The sprite tag refers to an asset named "Wwise-Logo" in the text renderer's sprite
             // set, and it must exist there to display.
             PrintfModule.PrintFormatToStringBuilder(sb, new PrintfFormat<Unit, StringBuilder, Unit, Unit, Unit>("\n\n<sprite name=\"Wwise-Logo\">\n\n\nPowered by Wwise © 2006 – 2019 Audiokinetic Inc. All rights reserved.\n"));
-            bmz(sb, "\n\nThanks for playing!", true);
+            AppendHeading(sb, "\n\nThanks for playing!", true);
         }
 
         internal sealed class NameSelector : FSharpFunc<JsonValue, string>

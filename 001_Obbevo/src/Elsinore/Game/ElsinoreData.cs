@@ -105,10 +105,10 @@ namespace Elsinore.Game {
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class Location {
     public readonly RoomId Id;
-    public readonly RoomId[] bgf;
-    public readonly StageMarkerId[] bgg;
+    public readonly RoomId[] OtherRooms;
+    public readonly StageMarkerId[] StageMarkers;
 
-    public Location(RoomId id, RoomId[] bgf, StageMarkerId[] bgg) { Id = id; this.bgf = bgf; this.bgg = bgg; }
+    public Location(RoomId id, RoomId[] otherRooms, StageMarkerId[] stageMarkers) { Id = id; this.OtherRooms = otherRooms; this.StageMarkers = stageMarkers; }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
     public static Location Parse(Dictionary<object, JsonValue> mm, JsonValue json)
@@ -118,8 +118,8 @@ namespace Elsinore.Game {
 
     public JsonValue ToJson() => JsonValue.NewObject(JObject.ofSeq(new[] {
       Tuple.Create("room", new H.RoomIdToJson().Invoke(Id)),
-      Tuple.Create("rooms", JsonLoad.jArrayFromArray(new H.RoomIdToJson(), bgf)),
-      Tuple.Create("markers", JsonLoad.jArrayFromArray(new H.StageMarkerIdToJson(), bgg)) }));
+      Tuple.Create("rooms", JsonLoad.jArrayFromArray(new H.RoomIdToJson(), OtherRooms)),
+      Tuple.Create("markers", JsonLoad.jArrayFromArray(new H.StageMarkerIdToJson(), StageMarkers)) }));
 
   }
 
@@ -127,21 +127,21 @@ namespace Elsinore.Game {
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class NameList : IEquatable<NameList>, IStructuralEquatable {
-    public readonly Dictionary<object, JsonValue> bgh;
+    public readonly Dictionary<object, JsonValue> Meta;
     public readonly CharacterId Avatar;
     public readonly Actor[] Actors;
     public readonly CharacterId[] CharacterIds;
     public readonly Location[] Locations;
-    public readonly DoorId[] bgm;
-    public readonly EnvironmentId[] bgn;
-    public readonly SceneId[] bgo;
+    public readonly DoorId[] DoorIds;
+    public readonly EnvironmentId[] EnvironmentIds;
+    public readonly SceneId[] SceneIds;
     public readonly MusicStateId[] MusicStateIds;
-    public readonly SoundEventId[] bgq;
-    public readonly FSharpMap<CharacterId, VoiceEventId[]> bgr;
+    public readonly SoundEventId[] SoundEventIds;
+    public readonly FSharpMap<CharacterId, VoiceEventId[]> VoiceEventIds;
 
-    public NameList(Dictionary<object, JsonValue> bgh, CharacterId avatar, Actor[] actors, CharacterId[] characterIds, Location[] locations, DoorId[] bgm, EnvironmentId[] bgn, SceneId[] bgo, MusicStateId[] musicStateIds, SoundEventId[] bgq, FSharpMap<CharacterId, VoiceEventId[]> bgr) {
-      this.bgh = bgh; Avatar = avatar; Actors = actors; CharacterIds = characterIds; Locations = locations;
-      this.bgm = bgm; this.bgn = bgn; this.bgo = bgo; MusicStateIds = musicStateIds; this.bgq = bgq; this.bgr = bgr;
+    public NameList(Dictionary<object, JsonValue> meta, CharacterId avatar, Actor[] actors, CharacterId[] characterIds, Location[] locations, DoorId[] doorIds, EnvironmentId[] environmentIds, SceneId[] sceneIds, MusicStateId[] musicStateIds, SoundEventId[] soundEventIds, FSharpMap<CharacterId, VoiceEventId[]> voiceEventIds) {
+      this.Meta = meta; Avatar = avatar; Actors = actors; CharacterIds = characterIds; Locations = locations;
+      this.DoorIds = doorIds; this.EnvironmentIds = environmentIds; this.SceneIds = sceneIds; MusicStateIds = musicStateIds; this.SoundEventIds = soundEventIds; this.VoiceEventIds = voiceEventIds;
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
@@ -162,12 +162,12 @@ namespace Elsinore.Game {
       Tuple.Create("actors", JsonLoad.jArrayFromArray(new H.ActorToJson(), Actors)),
       Tuple.Create("characters", JsonLoad.jArrayFromArray(new H.CharacterIdToJson(), CharacterIds)),
       Tuple.Create("locations", JsonLoad.jArrayFromArray(new H.LocationToJson(), Locations)),
-      Tuple.Create("doors", JsonLoad.jArrayFromArray(new H.DoorIdToJson(), bgm)),
-      Tuple.Create("environments", JsonLoad.jArrayFromArray(new H.EnvironmentIdToJson(), bgn)),
-      Tuple.Create("scenes", JsonLoad.jArrayFromArray(new H.SceneIdToJson(), bgo)),
+      Tuple.Create("doors", JsonLoad.jArrayFromArray(new H.DoorIdToJson(), DoorIds)),
+      Tuple.Create("environments", JsonLoad.jArrayFromArray(new H.EnvironmentIdToJson(), EnvironmentIds)),
+      Tuple.Create("scenes", JsonLoad.jArrayFromArray(new H.SceneIdToJson(), SceneIds)),
       Tuple.Create("musicstates", JsonLoad.jArrayFromArray(new H.MusicStateIdToJson(), MusicStateIds)),
-      Tuple.Create("soundevents", JsonLoad.jArrayFromArray(new H.SoundEventIdToJson(), bgq)),
-      Tuple.Create("voices", JsonValue.NewObject(JObject.ofSeq(SeqModule.Map(new H.VoiceMapEntryToJson(), bgr)))) }));
+      Tuple.Create("soundevents", JsonLoad.jArrayFromArray(new H.SoundEventIdToJson(), SoundEventIds)),
+      Tuple.Create("voices", JsonValue.NewObject(JObject.ofSeq(SeqModule.Map(new H.VoiceMapEntryToJson(), VoiceEventIds)))) }));
 
     public CharacterId[] ActorIds => Actors.Select(a => a.Id).ToArray();
     public Actor Actor(CharacterId id) => ArrayModule.Find(new H.ActorCharacterFilter(id), Actors);
@@ -203,14 +203,14 @@ namespace Elsinore.Game {
     public readonly InformationId Id;
     public readonly string Name;
     public readonly string ShortDescription;
-    public readonly string bgx;
-    public readonly FSharpOption<SceneId> bgy;
-    public readonly InformationScene[] bgz;
+    public readonly string LongDescription;
+    public readonly FSharpOption<SceneId> DefaultScene;
+    public readonly InformationScene[] CharacterScenes;
     public readonly string[] Categories;
     public readonly Expression TruthCondition;
 
-    public Information(InformationId id, string name, string shortDescription, string bgx, FSharpOption<SceneId> bgy, InformationScene[] bgz, string[] categories, Expression truthCondition) {
-      Id = id; Name = name; ShortDescription = shortDescription; this.bgx = bgx; this.bgy = bgy; this.bgz = bgz; Categories = categories; TruthCondition = truthCondition;
+    public Information(InformationId id, string name, string shortDescription, string longDescription, FSharpOption<SceneId> defaultScene, InformationScene[] characterScenes, string[] categories, Expression truthCondition) {
+      Id = id; Name = name; ShortDescription = shortDescription; this.LongDescription = longDescription; this.DefaultScene = defaultScene; this.CharacterScenes = characterScenes; Categories = categories; TruthCondition = truthCondition;
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
@@ -227,21 +227,21 @@ namespace Elsinore.Game {
     public JsonValue ToJson() {
       var f = new List<Tuple<string, JsonValue>> {
         Tuple.Create("id", JsonValue.NewString(Id.Name)), Tuple.Create("name", JsonValue.NewString(Name)),
-        Tuple.Create("shortdescription", JsonValue.NewString(ShortDescription)), Tuple.Create("bgx", JsonValue.NewString(bgx)) };
-      if (bgy != null) f.Add(Tuple.Create("scene", JsonValue.NewString(bgy.Value.Name)));
-      f.Add(Tuple.Create("scenes", JsonLoad.jArrayFromArray(new H.InformationSceneToJson(), bgz)));
+        Tuple.Create("shortdescription", JsonValue.NewString(ShortDescription)), Tuple.Create("bgx", JsonValue.NewString(LongDescription)) };
+      if (DefaultScene != null) f.Add(Tuple.Create("scene", JsonValue.NewString(DefaultScene.Value.Name)));
+      f.Add(Tuple.Create("scenes", JsonLoad.jArrayFromArray(new H.InformationSceneToJson(), CharacterScenes)));
       f.Add(Tuple.Create("categories", JsonLoad.jArrayFromArray(new H.StringToJson(), Categories)));
       f.Add(Tuple.Create("truth", JsonValue.NewString(Parser.ExpressionToString(TruthCondition))));
       return JsonValue.NewObject(JObject.ofSeq(f));
     }
 
-    public bool DoesSceneExistFor(CharacterId c) => bgy != null || ArrayModule.Exists(new H.InformationSceneCharacterFilter(c), bgz);
+    public bool DoesSceneExistFor(CharacterId c) => DefaultScene != null || ArrayModule.Exists(new H.InformationSceneCharacterFilter(c), CharacterScenes);
 
     /// <summary>The character's own scene, else the default scene; throws when there is neither.</summary>
     public SceneId SceneOf(CharacterId c) {
-      FSharpOption<InformationScene> s = ArrayModule.TryFind(new H.InformationSceneCharacterFilterAlt(c), bgz);
+      FSharpOption<InformationScene> s = ArrayModule.TryFind(new H.InformationSceneCharacterFilterAlt(c), CharacterScenes);
       if (s != null) return s.Value.Scene;
-      if (bgy != null) return bgy.Value;
+      if (DefaultScene != null) return DefaultScene.Value;
       throw new KeyNotFoundException("No scene for information " + Id.Name + " and character " + c.Name);
     }
 
@@ -421,9 +421,9 @@ namespace Elsinore.Game {
   public sealed class LeadLine {
     public readonly string Id;
     public readonly string Text;
-    public readonly Expression bif;
-    public readonly Expression big;
-    public LeadLine(string id, string text, Expression bif, Expression big) { Id = id; Text = text; this.bif = bif; this.big = big; }
+    public readonly Expression ActivationCondition;
+    public readonly Expression ObsolescenceCondition;
+    public LeadLine(string id, string text, Expression activationCondition, Expression obsolescenceCondition) { Id = id; Text = text; this.ActivationCondition = activationCondition; this.ObsolescenceCondition = obsolescenceCondition; }
 
     [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
     public static LeadLine Parse(Dictionary<object, JsonValue> mm, ParseResult jpr, JsonValue json) {
@@ -434,7 +434,7 @@ namespace Elsinore.Game {
 
     public JsonValue ToJson() => JsonValue.NewObject(JObject.ofSeq(new[] {
       Tuple.Create("id", JsonValue.NewString(Id)), Tuple.Create("text", JsonValue.NewString(Text)),
-      Tuple.Create("activate", JsonValue.NewString(Parser.ExpressionToString(bif))), Tuple.Create("obsolesce", JsonValue.NewString(Parser.ExpressionToString(big))) }));
+      Tuple.Create("activate", JsonValue.NewString(Parser.ExpressionToString(ActivationCondition))), Tuple.Create("obsolesce", JsonValue.NewString(Parser.ExpressionToString(ObsolescenceCondition))) }));
   }
 
   /// <summary>A journal lead (or character bio): a title, an optional subtitle and lines.</summary>
@@ -485,15 +485,15 @@ namespace Elsinore.Game {
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class TextMapping<T> {
     public readonly T Key;
-    public readonly FSharpOption<string> biq;
-    public TextMapping(T key, FSharpOption<string> text) { Key = key; biq = text; }
+    public readonly FSharpOption<string> Text;
+    public TextMapping(T key, FSharpOption<string> text) { Key = key; Text = text; }
 
     /// <summary>Reads {keyname: "...", "text": "..." | false}.</summary>
     public static TextMapping<T> Parse(Dictionary<object, JsonValue> mm, string keyname, FSharpFunc<string, T> parsefn, JsonValue json)
       => new TextMapping<T>(JsonLoad.jload(mm, json, keyname, new H.ParsedValueFunc<T>(parsefn)), JsonLoad.jload(mm, json, "text", new H.TextEntryParser()));
 
     public JsonValue ToJson(string keyname, FSharpFunc<T, string> tostring) => JsonValue.NewObject(JObject.ofSeq(new[] {
-      Tuple.Create(keyname, JsonValue.NewString(tostring.Invoke(Key))), Tuple.Create("text", biq == null ? JsonValue.NewBool(false) : JsonValue.NewString(biq.Value)) }));
+      Tuple.Create(keyname, JsonValue.NewString(tostring.Invoke(Key))), Tuple.Create("text", Text == null ? JsonValue.NewBool(false) : JsonValue.NewString(Text.Value)) }));
   }
 
   /// <summary>
@@ -514,9 +514,9 @@ namespace Elsinore.Game {
     public static TextMappingData Parse(Dictionary<object, JsonValue> mm, Parser.FastGroundLogicParser parser, JsonValue json) {
       JsonValue[] Arr(string k) => JsonLoad.tryJLoadDefaultVal(mm, json, k, new JsonValue[0], new H.JsonArrayCopy());
       return new TextMappingData(
-        H.ParseTextMappings(mm, Arr("atoms"), "atom", new H.GroundAtomParser(parser)).ToDictionary(m => m.Key, m => m.biq),
-        H.ParseTextMappings(mm, Arr("terms"), "term", new H.GroundTermParser(parser)).ToDictionary(m => m.Key, m => m.biq),
-        H.ParseTextMappings(mm, Arr("strings"), "string", new H.StringIdentity()).ToDictionary(m => m.Key, m => m.biq));
+        H.ParseTextMappings(mm, Arr("atoms"), "atom", new H.GroundAtomParser(parser)).ToDictionary(m => m.Key, m => m.Text),
+        H.ParseTextMappings(mm, Arr("terms"), "term", new H.GroundTermParser(parser)).ToDictionary(m => m.Key, m => m.Text),
+        H.ParseTextMappings(mm, Arr("strings"), "string", new H.StringIdentity()).ToDictionary(m => m.Key, m => m.Text));
     }
 
     public JsonValue ToJson() {
@@ -557,13 +557,13 @@ namespace Elsinore.Game {
     public readonly string SacrificeFor;
     public readonly string Description;
     public readonly SceneId EndingScene;
-    public readonly PanDirection bjc;
+    public readonly PanDirection Pan;
     public readonly string Icon;
     public readonly bool IsVisibleInBook;
 
-    public Ending(EndingId id, HEventId unlockEvent, string still, string sacrificeWhat, string sacrificeFor, string description, SceneId endingScene, PanDirection bjc, string icon, bool isVisibleInBook) {
+    public Ending(EndingId id, HEventId unlockEvent, string still, string sacrificeWhat, string sacrificeFor, string description, SceneId endingScene, PanDirection pan, string icon, bool isVisibleInBook) {
       Id = id; UnlockEvent = unlockEvent; Still = still; SacrificeWhat = sacrificeWhat; SacrificeFor = sacrificeFor; Description = description;
-      EndingScene = endingScene; this.bjc = bjc; Icon = icon; IsVisibleInBook = isVisibleInBook;
+      EndingScene = endingScene; this.Pan = pan; Icon = icon; IsVisibleInBook = isVisibleInBook;
     }
 
     [CompilationArgumentCounts(new int[] { 1, 1 })]
@@ -578,13 +578,13 @@ namespace Elsinore.Game {
       Tuple.Create("id", JsonValue.NewString(Id.Name)), Tuple.Create("unlockevent", JsonValue.NewString(UnlockEvent.Name)),
       Tuple.Create("still", JsonValue.NewString(Still)), Tuple.Create("sacrificewhat", JsonValue.NewString(SacrificeWhat)),
       Tuple.Create("sacrificefor", JsonValue.NewString(SacrificeFor)), Tuple.Create("description", JsonValue.NewString(Description)),
-      Tuple.Create("scene", JsonValue.NewString(EndingScene.Name)), Tuple.Create("pan", JsonLoad.jsonFromEnum(bjc)),
+      Tuple.Create("scene", JsonValue.NewString(EndingScene.Name)), Tuple.Create("pan", JsonLoad.jsonFromEnum(Pan)),
       Tuple.Create("icon", JsonValue.NewString(Icon)), Tuple.Create("visibleinbook", JsonValue.NewBool(IsVisibleInBook)) }));
 
     /// <summary>The still pans along x (0) for Left/Right and along y (1) for Up/Down.</summary>
-    public int PanDimension => bjc == PanDirection.Left || bjc == PanDirection.Right ? 0 : 1;
+    public int PanDimension => Pan == PanDirection.Left || Pan == PanDirection.Right ? 0 : 1;
     public int FixedDimension => 1 - PanDimension;
-    public float PanSign => bjc == PanDirection.Right || bjc == PanDirection.Up ? 1f : -1f;
+    public float PanSign => Pan == PanDirection.Right || Pan == PanDirection.Up ? 1f : -1f;
 
     public bool Equals(Ending o) => o != null && H.EndingEqualsDefault(this, o, null);
     public override bool Equals(object o) => Equals(o as Ending);
@@ -871,7 +871,7 @@ namespace Elsinore.Game {
       foreach (ElsinoreData d in group)
         foreach (Ast.Scene scene in d.Scenes.Scenes)
           AstManipulation.iterInternalExpressions(FSharpFunc<Ast.Expression, Unit>.FromConverter(e => {
-            if (e.Expr is Ast.ExpressionT.LogicExpression le && le.Item2.ces == Obbevo.ModuleValues.Logic.CounterPredicate.Name) {
+            if (e.Expr is Ast.ExpressionT.LogicExpression le && le.Item2.Name == Obbevo.ModuleValues.Logic.CounterPredicate.Name) {
               GroundAtom a = le.Item2.AsGround;
               if (known.Add(a)) atoms.Add(a);
               if (a.Args.Head is GroundTerm.Function c) counters.Add(new GroundAtom(c.Item1, ListModule.OfArray(c.Item2)));
@@ -901,24 +901,24 @@ namespace Elsinore.Game {
         return;
       }
       var fa = (Ast.LogicStatement.Forall)st;
-      foreach (GroundAtom k in known.Where(k => k.Name == fa.Item2.ces && k.Args.Length == fa.Item2.cet.Length).ToArray()) {
+      foreach (GroundAtom k in known.Where(k => k.Name == fa.Item2.Name && k.Args.Length == fa.Item2.Args.Length).ToArray()) {
         var bound = new Dictionary<string, GroundTerm>(env);
-        if (fa.Item2.cet.Zip(k.Args, (t, g) => Match(t, g, bound)).All(ok => ok)) AddFacts(fa.Item3, bound, known, atoms, counters);
+        if (fa.Item2.Args.Zip(k.Args, (t, g) => Match(t, g, bound)).All(ok => ok)) AddFacts(fa.Item3, bound, known, atoms, counters);
       }
     }
 
     /// <summary>The atom with its variables replaced from env; null when one is unbound.</summary>
     static GroundAtom Ground(Ast.Atom a, Dictionary<string, GroundTerm> env) {
-      var args = a.cet.Select(t => Ground(t, env)).ToArray();
-      return args.Contains(null) ? null : new GroundAtom(a.ces, ListModule.OfArray(args));
+      var args = a.Args.Select(t => Ground(t, env)).ToArray();
+      return args.Contains(null) ? null : new GroundAtom(a.Name, ListModule.OfArray(args));
     }
 
     static GroundTerm Ground(Ast.Term t, Dictionary<string, GroundTerm> env) {
-      switch (t.cep) {
+      switch (t.Value) {
         case Ast.TermT.Variable v: return env.TryGetValue(v.Item, out GroundTerm g) ? g : null;
         case Ast.TermT.Constant c: return GroundTerm.NewConstant(c.Item);
         default:
-          var fn = (Ast.TermT.Function)t.cep;
+          var fn = (Ast.TermT.Function)t.Value;
           var args = fn.Item2.Select(x => Ground(x, env)).ToArray();
           return args.Contains(null) ? null : GroundTerm.NewFunction(fn.Item1, args);
       }
@@ -926,7 +926,7 @@ namespace Elsinore.Game {
 
     /// <summary>Whether term t can stand for g, binding t's unbound variables in env.</summary>
     static bool Match(Ast.Term t, GroundTerm g, Dictionary<string, GroundTerm> env) {
-      if (t.cep is Ast.TermT.Variable v && !env.ContainsKey(v.Item)) { env[v.Item] = g; return true; }
+      if (t.Value is Ast.TermT.Variable v && !env.ContainsKey(v.Item)) { env[v.Item] = g; return true; }
       GroundTerm gt = Ground(t, env);
       return gt != null && gt.Equals(g);
     }
@@ -948,7 +948,7 @@ namespace Elsinore.Game {
           if (f.Action.IsIncrement) return;
           bool pol = f.Action.IsOp_LogicAssert;
           GroundAtom a = Ground(f.Atom, new Dictionary<string, GroundTerm>());
-          var facts = a != null ? new[] { a } : domain.atom2index.Keys.Where(k => k.Name == f.Atom.ces && k.Args.Length == f.Atom.cet.Length);
+          var facts = a != null ? new[] { a } : domain.atom2index.Keys.Where(k => k.Name == f.Atom.Name && k.Args.Length == f.Atom.Args.Length);
           foreach (GroundAtom g in facts)
             if (domain.atom2index.TryGetValue(g, out int i)) lits.Add(new CompiledLiteral(i, pol));
         }

@@ -122,9 +122,9 @@ namespace Elsinore.Game {
     public readonly GroundCnf _EventCond;
     /// <summary>Preemption priority: the event may take characters and rooms defended below it.</summary>
     public readonly int _EventPrio;
-    /// <summary>The priority it holds its rooms and characters with while assembling (bea) and once assembled (beb).</summary>
-    public readonly int bea;
-    public readonly int beb;
+    /// <summary>The priority it holds its rooms and characters with while assembling (AssemblyDefense) and once assembled (Defense).</summary>
+    public readonly int AssemblyDefense;
+    public readonly int Defense;
     public readonly Duration Duration;
     public readonly CharacterId[] Participants;
     public readonly Tuple<CharacterId, GroundCnf>[] Observers;
@@ -140,15 +140,15 @@ namespace Elsinore.Game {
     public readonly bool endsOnTrigger;
     public readonly bool IsTimeConstraintsAreOptional;
 
-    public PrimitiveEvent(PEventId id, FSharpOption<HEventId> parent, RoomId[] rooms, TimeWindow[] timeWindow, GroundCnf eventCond, int eventPrio, int bea, int beb, Duration duration, CharacterId[] participants, Tuple<CharacterId, GroundCnf>[] observers, FSharpMap<CharacterId, ArrivalLocation> arrivalLocations, FSharpOption<SceneId> awaitingTriggerScene, FSharpOption<SceneId> auxilliaryTriggerScene, FSharpOption<SceneId> mainScene, EventSuppressibility isUnsuppressible, EventImportance importance, EventTrigger trigger, bool isAttendable, bool canEndWithoutTriggers, bool endsOnTrigger, bool isTimeConstraintsAreOptional) {
+    public PrimitiveEvent(PEventId id, FSharpOption<HEventId> parent, RoomId[] rooms, TimeWindow[] timeWindow, GroundCnf eventCond, int eventPrio, int assemblyDefense, int defense, Duration duration, CharacterId[] participants, Tuple<CharacterId, GroundCnf>[] observers, FSharpMap<CharacterId, ArrivalLocation> arrivalLocations, FSharpOption<SceneId> awaitingTriggerScene, FSharpOption<SceneId> auxilliaryTriggerScene, FSharpOption<SceneId> mainScene, EventSuppressibility isUnsuppressible, EventImportance importance, EventTrigger trigger, bool isAttendable, bool canEndWithoutTriggers, bool endsOnTrigger, bool isTimeConstraintsAreOptional) {
       Id = id;
       Parent = parent;
       Rooms = rooms;
       Time = timeWindow;
       _EventCond = eventCond;
       _EventPrio = eventPrio;
-      this.bea = bea;
-      this.beb = beb;
+      this.AssemblyDefense = assemblyDefense;
+      this.Defense = defense;
       Duration = duration;
       Participants = participants;
       Observers = observers;
@@ -165,7 +165,7 @@ namespace Elsinore.Game {
       IsTimeConstraintsAreOptional = isTimeConstraintsAreOptional;
     }
 
-    object[] Fields => new object[] { Id, Parent, Rooms, Time, _EventCond, _EventPrio, bea, beb, Duration, Participants, Observers, ArrivalLocations, AwaitingTriggerScene, AuxilliaryTriggerScene, MainScene, _IsUnsuppressible, Importance, Trigger, IsAttendable, canEndWithoutTriggers, endsOnTrigger, IsTimeConstraintsAreOptional };
+    object[] Fields => new object[] { Id, Parent, Rooms, Time, _EventCond, _EventPrio, AssemblyDefense, Defense, Duration, Participants, Observers, ArrivalLocations, AwaitingTriggerScene, AuxilliaryTriggerScene, MainScene, _IsUnsuppressible, Importance, Trigger, IsAttendable, canEndWithoutTriggers, endsOnTrigger, IsTimeConstraintsAreOptional };
 
     /// <summary>Structural, field by field, as for any record.</summary>
     public bool Equals(object o, IEqualityComparer comp) => o is PrimitiveEvent p && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, Fields, p.Fields);
@@ -234,8 +234,8 @@ namespace Elsinore.Game {
       f.Add(Tuple.Create("timewindows", JsonLoad.jArrayFromArray(new F.TimeWindowToJson2(), Time)));
       f.Add(Tuple.Create("condition", DataUtil.cnf2j(_EventCond)));
       f.Add(Tuple.Create("priority", JsonLoad.jMakeInt(_EventPrio)));
-      f.Add(Tuple.Create("assemblydefense", JsonLoad.jMakeInt(bea)));
-      f.Add(Tuple.Create("defense", JsonLoad.jMakeInt(beb)));
+      f.Add(Tuple.Create("assemblydefense", JsonLoad.jMakeInt(AssemblyDefense)));
+      f.Add(Tuple.Create("defense", JsonLoad.jMakeInt(Defense)));
       f.Add(Tuple.Create("duration", Duration.ToJson()));
       f.Add(Tuple.Create("participants", JsonLoad.jArrayFromArray(new F.CharacterIdToJson(), Participants)));
       f.Add(Tuple.Create("observers", JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(new F.CharacterCnfToJsonPair(), Observers)))));
@@ -269,52 +269,52 @@ namespace Elsinore.Game {
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class ElsinoreEvent : IEquatable<ElsinoreEvent>, IStructuralEquatable {
     public readonly HEventId Id;
-    public readonly TimeWindow[] ber;
-    public readonly Expression bes;
+    public readonly TimeWindow[] TimeWindows;
+    public readonly Expression Condition;
     public readonly RoomId[] Rooms;
-    public readonly int beu;
-    public readonly EventType bev;
-    public readonly Duration bew;
-    public readonly CharacterId[] bex;
-    public readonly Tuple<CharacterId, ConjunctiveNormalForm>[] bey;
-    public readonly FSharpMap<CharacterId, ArrivalLocation> bez;
-    public readonly SceneId bfa;
-    public readonly EventFlags bfb;
+    public readonly int Priority;
+    public readonly EventType EventType;
+    public readonly Duration Duration;
+    public readonly CharacterId[] Participants;
+    public readonly Tuple<CharacterId, ConjunctiveNormalForm>[] Observers;
+    public readonly FSharpMap<CharacterId, ArrivalLocation> ArrivalLocations;
+    public readonly SceneId Scene;
+    public readonly EventFlags Flags;
     public readonly FSharpOption<string> Description;
     public readonly FSharpOption<string> bfd;
-    public readonly FSharpMap<CharacterId, Expression> bfe;
-    public readonly FSharpMap<CharacterId, Expression> bff;
+    public readonly FSharpMap<CharacterId, Expression> InvitationVisibility;
+    public readonly FSharpMap<CharacterId, Expression> AttendanceVisibility;
     public readonly FSharpSet<int> bfg;
 
-    public ElsinoreEvent(HEventId id, TimeWindow[] ber, Expression bes, RoomId[] rooms, int beu, EventType bev, Duration bew, CharacterId[] bex, Tuple<CharacterId, ConjunctiveNormalForm>[] bey, FSharpMap<CharacterId, ArrivalLocation> bez, SceneId bfa, EventFlags bfb, FSharpOption<string> description, FSharpOption<string> bfd, FSharpMap<CharacterId, Expression> bfe, FSharpMap<CharacterId, Expression> bff, FSharpSet<int> bfg) {
+    public ElsinoreEvent(HEventId id, TimeWindow[] timeWindows, Expression condition, RoomId[] rooms, int priority, EventType eventType, Duration duration, CharacterId[] participants, Tuple<CharacterId, ConjunctiveNormalForm>[] observers, FSharpMap<CharacterId, ArrivalLocation> arrivalLocations, SceneId scene, EventFlags flags, FSharpOption<string> description, FSharpOption<string> bfd, FSharpMap<CharacterId, Expression> invitationVisibility, FSharpMap<CharacterId, Expression> attendanceVisibility, FSharpSet<int> bfg) {
       Id = id;
-      this.ber = ber;
-      this.bes = bes;
+      this.TimeWindows = timeWindows;
+      this.Condition = condition;
       Rooms = rooms;
-      this.beu = beu;
-      this.bev = bev;
-      this.bew = bew;
-      this.bex = bex;
-      this.bey = bey;
-      this.bez = bez;
-      this.bfa = bfa;
-      this.bfb = bfb;
+      this.Priority = priority;
+      this.EventType = eventType;
+      this.Duration = duration;
+      this.Participants = participants;
+      this.Observers = observers;
+      this.ArrivalLocations = arrivalLocations;
+      this.Scene = scene;
+      this.Flags = flags;
       Description = description;
       this.bfd = bfd;
-      this.bfe = bfe;
-      this.bff = bff;
+      this.InvitationVisibility = invitationVisibility;
+      this.AttendanceVisibility = attendanceVisibility;
       this.bfg = bfg;
     }
 
     /// <summary>The room mandatory events are held in: a schedule resource, not a place on the map.</summary>
     public static readonly RoomId MandatoryEventRoom = new RoomId("mandatory");
 
-    public bool IsSensitive => (bfb & EventFlags.Sensitive) != 0;
+    public bool IsSensitive => (Flags & EventFlags.Sensitive) != 0;
 
     /// <summary>
     /// Background event types are those whose name ends in Background.
     /// </summary>
-    public bool IsBackground => bev.ToString().EndsWith("Background", StringComparison.Ordinal);
+    public bool IsBackground => EventType.ToString().EndsWith("Background", StringComparison.Ordinal);
 
     /// <summary>
     /// The first of the event's rooms, or null when it has none.
@@ -357,45 +357,45 @@ namespace Elsinore.Game {
     /// </summary>
     public JsonValue ToJson() {
       JsonValue cast;
-      if (bez.IsEmpty) {
-        cast = JsonLoad.jArrayFromArray(new C.CharacterIdToJsonWriter(), bex);
+      if (ArrivalLocations.IsEmpty) {
+        cast = JsonLoad.jArrayFromArray(new C.CharacterIdToJsonWriter(), Participants);
       } else {
         var arrival = new C.ArrivalToJsonPairWriter();
-        cast = JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(FSharpFunc<CharacterId, Tuple<string, JsonValue>>.FromConverter(c => arrival.Invoke(new KeyValuePair<CharacterId, ArrivalLocation>(c, bez[c]))), bex)));
+        cast = JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(FSharpFunc<CharacterId, Tuple<string, JsonValue>>.FromConverter(c => arrival.Invoke(new KeyValuePair<CharacterId, ArrivalLocation>(c, ArrivalLocations[c]))), Participants)));
       }
-      EventFlags[] flags = ArrayModule.Filter(new C.EventFlagsHasFlagTest(bfb), (EventFlags[])Enum.GetValues(typeof(EventFlags)));
+      EventFlags[] flags = ArrayModule.Filter(new C.EventFlagsHasFlagTest(Flags), (EventFlags[])Enum.GetValues(typeof(EventFlags)));
       var f = new List<Tuple<string, JsonValue>>();
       f.Add(Tuple.Create("id", JsonValue.NewString(Id.Name)));
-      f.Add(Tuple.Create("timewindows", JsonLoad.jArrayFromArray(new F.TimeWindowToJson(), ber)));
-      f.Add(Tuple.Create("condition", new C.ExpressionToJsonWriter().Invoke(bes)));
+      f.Add(Tuple.Create("timewindows", JsonLoad.jArrayFromArray(new F.TimeWindowToJson(), TimeWindows)));
+      f.Add(Tuple.Create("condition", new C.ExpressionToJsonWriter().Invoke(Condition)));
       f.Add(Tuple.Create("rooms", JsonLoad.jArrayFromArray(new C.RoomIdToJsonWriter(), Rooms)));
-      f.Add(Tuple.Create("priority", new C.IntToJsonWriter().Invoke(beu)));
-      f.Add(Tuple.Create("type", JsonLoad.jsonFromEnum(bev)));
-      f.Add(Tuple.Create("duration", bew.ToJson()));
+      f.Add(Tuple.Create("priority", new C.IntToJsonWriter().Invoke(Priority)));
+      f.Add(Tuple.Create("type", JsonLoad.jsonFromEnum(EventType)));
+      f.Add(Tuple.Create("duration", Duration.ToJson()));
       f.Add(Tuple.Create("participants", cast));
-      f.Add(Tuple.Create("observers", JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(new C.ConjunctionToJsonPairWriter(), bey)))));
-      f.Add(Tuple.Create("scene", JsonValue.NewString(bfa.Name)));
+      f.Add(Tuple.Create("observers", JsonValue.NewObject(JObject.ofSeq(ArrayModule.Map(new C.ConjunctionToJsonPairWriter(), Observers)))));
+      f.Add(Tuple.Create("scene", JsonValue.NewString(Scene.Name)));
       f.Add(Tuple.Create("flags", JsonLoad.jArrayFromArray(new C.EventFlagsToJsonWriter(), flags)));
       if (Description != null) f.Add(Tuple.Create("description", new C.StringToJsonWriter().Invoke(Description.Value)));
       if (bfd != null) f.Add(Tuple.Create("bfd", new C.TextToJsonWriter().Invoke(bfd.Value)));
-      f.Add(Tuple.Create("invitationvisibility", C.SerializeCharacterMap(new C.ExpressionTextWriter(), bfe)));
-      f.Add(Tuple.Create("attendancevisibility", C.SerializeCharacterMap(new C.ExpressionTextWriter(), bff)));
+      f.Add(Tuple.Create("invitationvisibility", C.SerializeCharacterMap(new C.ExpressionTextWriter(), InvitationVisibility)));
+      f.Add(Tuple.Create("attendancevisibility", C.SerializeCharacterMap(new C.ExpressionTextWriter(), AttendanceVisibility)));
       f.Add(Tuple.Create("bfg", JsonLoad.jArrayFromArray(new C.IntToJsonWriter(), SetModule.ToArray(bfg))));
       return JsonValue.NewObject(JObject.ofSeq(f));
     }
 
     /// <summary>
-    /// Field by field in declaration order: Id, then ber to bew here, and the rest in
+    /// Field by field in declaration order: Id, then TimeWindows to Duration here, and the rest in
     /// EventJsonCodec.EventsEqualExact.
     /// </summary>
     public bool Equals(ElsinoreEvent o) {
       if (o == null) return false;
       return string.Equals(Id.Name, o.Id.Name)
-        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(ber, o.ber)
-        && bes.Equals(o.bes)
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(TimeWindows, o.TimeWindows)
+        && Condition.Equals(o.Condition)
         && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(Rooms, o.Rooms)
-        && beu == o.beu && bev == o.bev
-        && bew.Equals(o.bew)
+        && Priority == o.Priority && EventType == o.EventType
+        && Duration.Equals(o.Duration)
         && C.EventsEqualExact(this, o, null);
     }
 

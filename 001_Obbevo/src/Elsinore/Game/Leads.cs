@@ -11,21 +11,21 @@ namespace Elsinore.Game
 {
   /// <summary>
   /// One lead line compiled against the logic domain: the indices of its activated, obsolesced and
-  /// active facts, then its activation (bmh) and obsolescence (bmi) conditions.
+  /// active facts, then its activation (ActivationCondition) and obsolescence (ObsolescenceCondition) conditions.
   /// </summary>
   [Serializable]
   [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed class LeadLineCheckData : IComparable<LeadLineCheckData>, IComparable, IStructuralComparable
   {
-    public readonly int bmf;
-    public readonly int bmg;
+    public readonly int ActivatedIndex;
+    public readonly int ObsolescedIndex;
     public readonly int ActiveIndex;
-    public readonly CompiledCnf bmh;
-    public readonly CompiledCnf bmi;
+    public readonly CompiledCnf ActivationCondition;
+    public readonly CompiledCnf ObsolescenceCondition;
 
-    public LeadLineCheckData(int bmf, int bmg, int activeIndex, CompiledCnf bmh, CompiledCnf bmi)
+    public LeadLineCheckData(int activatedIndex, int obsolescedIndex, int activeIndex, CompiledCnf activationCondition, CompiledCnf obsolescenceCondition)
     {
-      this.bmf = bmf; this.bmg = bmg; ActiveIndex = activeIndex; this.bmh = bmh; this.bmi = bmi;
+      this.ActivatedIndex = activatedIndex; this.ObsolescedIndex = obsolescedIndex; ActiveIndex = activeIndex; this.ActivationCondition = activationCondition; this.ObsolescenceCondition = obsolescenceCondition;
     }
 
     public int CompareTo(LeadLineCheckData obj) { return LogicHelpers.CompareLeadLineCheck(this, obj, null); }
@@ -66,14 +66,14 @@ namespace Elsinore.Game
       };
       foreach (var c in checks)
       {
-        if (!logic.facts[c.bmf] && logic.EvaluateCnf(c.bmh))
+        if (!logic.facts[c.ActivatedIndex] && logic.EvaluateCnf(c.ActivationCondition))
         {
-          set(c.bmf, true);
+          set(c.ActivatedIndex, true);
           set(c.ActiveIndex, true);
         }
-        if (logic.facts[c.bmf] && !logic.facts[c.bmg] && logic.EvaluateCnf(c.bmi))
+        if (logic.facts[c.ActivatedIndex] && !logic.facts[c.ObsolescedIndex] && logic.EvaluateCnf(c.ObsolescenceCondition))
         {
-          set(c.bmg, true);
+          set(c.ObsolescedIndex, true);
           set(c.ActiveIndex, false);
         }
       }

@@ -169,10 +169,10 @@ namespace Elsinore.Game
       var names = data.Names;
       IEnumerable<IId> ids = names.CharacterIds.Cast<IId>()
         .Concat(names.Locations.Select(l => (IId)l.Id))
-        .Concat(names.Locations.SelectMany(l => l.bgg).Cast<IId>())
-        .Concat(names.bgn.Cast<IId>())
+        .Concat(names.Locations.SelectMany(l => l.StageMarkers).Cast<IId>())
+        .Concat(names.EnvironmentIds.Cast<IId>())
         .Concat(names.MusicStateIds.Cast<IId>())
-        .Concat(names.bgq.Cast<IId>())
+        .Concat(names.SoundEventIds.Cast<IId>())
         .Concat(data.Animations.SelectMany(c => c.Animations).Select(a => (IId)a.Param))
         .Concat(data.Schedule.PrimitiveEvents.Select(e => (IId)e.Id))
         .Concat(data.Schedule.Events.Select(e => (IId)e.Id))
@@ -191,7 +191,7 @@ namespace Elsinore.Game
     /// </summary>
     public static bool shouldShowLiteralToPlayer(TextMappingData tm, GroundLiteral lit)
     {
-      if (!lit.bbw) return false;
+      if (!lit.Sign) return false;
       FSharpOption<string> text;
       if (tm.Atoms.TryGetValue(lit.Atom, out text)) return text != null;
       return tm.lookup(tm.Strings, lit.Atom.Name) != null && !lit.Atom.Args.Any(tm.isTermSuppressed);
@@ -204,7 +204,7 @@ namespace Elsinore.Game
     /// </summary>
     public static void formatGroupedLiterals(GameState state, StringBuilder sb, GroupedLiterals group)
     {
-      TextMappingData tm = state.blg;
+      TextMappingData tm = state.TextMapping;
       for (int i = 0; i < group.Literals.Length; i++)
       {
         GroundAtom a = group.Literals[i].Atom;

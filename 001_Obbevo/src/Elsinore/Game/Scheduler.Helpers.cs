@@ -27,10 +27,10 @@ namespace Elsinore.Game
       return !(st.IsAssembling || st.IsAwaitingTrigger);
     }
 
-    /// <summary>The priority an event holds its rooms and characters with: bea while assembling, beb once assembled.</summary>
+    /// <summary>The priority an event holds its rooms and characters with: AssemblyDefense while assembling, Defense once assembled.</summary>
     internal static int preemptDefenseOf(EventInfo ei)
     {
-      return ei.eventState.IsAssembling ? ei.primitiveEvent.bea : ei.primitiveEvent.beb;
+      return ei.eventState.IsAssembling ? ei.primitiveEvent.AssemblyDefense : ei.primitiveEvent.Defense;
     }
 
     internal static EventInfo CopyEventInfo(EventInfo ei)

@@ -61,19 +61,19 @@ namespace Elsinore.Game
                 api,
                 api,
                 MapModule.OfArray<string, object>(Model.builtInVariableSeq(gs.Data)),
-                gs.blf.Head,
+                gs.LogicStates.Head,
                 null,
                 new Origin("", 0, 0));
             FSharpFunc<SceneId, Unit> runScene = new SceneInvoker(gs, api, simulator, environment);
 
             // Stops on GameOver or once the clock reaches MaximumFourtySecondIters, so a game that
             // never ends still returns.
-            while (!gs.blf.Head.IsTrue(Model.Atom.GameOver)
+            while (!gs.LogicStates.Head.IsTrue(Model.Atom.GameOver)
                    && (int)gs.Schedule.GameTime.gameClock.MinutesFromEpoch < MaximumFourtySecondIters)
             {
                 // The scheduler advances first, so the event states read below are the ones from
                 // this step.
-                Scheduler.update(gs.Schedule, gs.blf.Head);
+                Scheduler.update(gs.Schedule, gs.LogicStates.Head);
                 ProcessScheduledEvents(gs, setIsPlayerAttending, runScene, null);
             }
         }

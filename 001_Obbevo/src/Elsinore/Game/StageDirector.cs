@@ -122,7 +122,7 @@ namespace Elsinore.Game
     /// </summary>
     static InterpreterResult[] WithLogicNotice(GameState state, InterpreterResult[] results)
     {
-      var visible = ArrayModule.Filter(new LogicHelpers.VisibleLiteralFilter(state.blg), Model.allLogicChangesOf(results));
+      var visible = ArrayModule.Filter(new LogicHelpers.VisibleLiteralFilter(state.TextMapping), Model.allLogicChangesOf(results));
       if (visible.Length == 0) return results;
       var groups = visible.GroupBy(l => new Predicate(l.Atom.Name, l.Atom.Args.Length))
         .Select(g => new GroupedLiterals(g.Key, g.ToArray())).ToArray();

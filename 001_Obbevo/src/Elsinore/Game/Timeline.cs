@@ -53,7 +53,7 @@ namespace Elsinore.Game
       Scheduler.calculateCachedData(state);
       // The logic history becomes a one-element list holding only logic, and the other fields are
       // taken from baseState unchanged.
-      return new GameState(baseState.Data, state, FSharpList<Obbevo.Logic.LogicState>.Cons(logic, FSharpList<Obbevo.Logic.LogicState>.Empty), baseState.blg, baseState.Lookup, baseState.Preferences, baseState.SystemConfig);
+      return new GameState(baseState.Data, state, FSharpList<Obbevo.Logic.LogicState>.Cons(logic, FSharpList<Obbevo.Logic.LogicState>.Empty), baseState.TextMapping, baseState.Lookup, baseState.Preferences, baseState.SystemConfig);
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ namespace Elsinore.Game
 
     internal static bool checkInvitationVisibility(Obbevo.Logic.LogicState ls, ElsinoreEvent e, CharacterId c)
     {
-      FSharpOption<Obbevo.Scripting.Ast.Expression> cond = e.bfe.TryFind(c);
+      FSharpOption<Obbevo.Scripting.Ast.Expression> cond = e.InvitationVisibility.TryFind(c);
       // No condition for this character means the invitation is always visible.
       if (cond != null)
       {
@@ -107,7 +107,7 @@ namespace Elsinore.Game
 
     internal static bool checkAttendanceVisibility(Obbevo.Logic.LogicState ls, ElsinoreEvent e, CharacterId c)
     {
-      FSharpOption<Obbevo.Scripting.Ast.Expression> cond = e.bff.TryFind(c);
+      FSharpOption<Obbevo.Scripting.Ast.Expression> cond = e.AttendanceVisibility.TryFind(c);
       // No condition for this character means attendance is always visible.
       if (cond != null)
       {
@@ -147,7 +147,7 @@ namespace Elsinore.Game
       bool flag = logic.IsTrue(Model.Atom.Invited(eventId));
       // Attended and invited flags come from the logic. Only participants that were encountered
       // and pass attendance visibility are listed.
-      return new Game.TimelineItem(c, Game.TimelineType.NewEvent(new Game.TimelineEvent(eventId, logic.IsTrue(Model.Atom.PlayerAttended(eventId)), flag, ArrayModule.Filter<CharacterId>(new Timeline.IsEncounteredAndVisible(logic, e), e.bex))), scenes, startTime, endTime, Timeline.IsDeathInScenes(logic, deaths, c, scenes));
+      return new Game.TimelineItem(c, Game.TimelineType.NewEvent(new Game.TimelineEvent(eventId, logic.IsTrue(Model.Atom.PlayerAttended(eventId)), flag, ArrayModule.Filter<CharacterId>(new Timeline.IsEncounteredAndVisible(logic, e), e.Participants))), scenes, startTime, endTime, Timeline.IsDeathInScenes(logic, deaths, c, scenes));
     }
 
     internal static FSharpOption<Game.TimelineItem> CreateFutureEventItem(Game.GameState state, Game.DebugConfig dcfg, CharacterId[] characters, Obbevo.Logic.LogicState logic, CharacterId c, Game.GameState future, Game.ElsinoreEvent he, Game.PrimitiveEvent[] events, bool willHappen, Unit unitVar)
@@ -165,15 +165,15 @@ namespace Elsinore.Game
         }
         // In debug mode every participant is listed. Otherwise only those in characters who were
         // encountered and pass attendance visibility are listed.
-        CharacterId[] characters2 = (dcfg.bmb) ? (he.bex) : ArrayModule.Filter<CharacterId>(new Timeline.IsCharacterVisibleInEvent(characters, logic, he), he.bex);
+        CharacterId[] characters2 = (dcfg.ShowAllTimelineEvents) ? (he.Participants) : ArrayModule.Filter<CharacterId>(new Timeline.IsCharacterVisibleInEvent(characters, logic, he), he.Participants);
         // An upcoming invitation is never marked attended and is always marked invited, with no
         // scenes and no death.
         return FSharpOption<Game.TimelineItem>.Some(new Game.TimelineItem(c, Game.TimelineType.NewEvent(new Game.TimelineEvent(he.Id, false, true, characters2)), new SceneId[0], startTime, endTime, false));
       }
       else
       {
-        // The last entry of ber must exist.
-        FSharpOption<int> lastTime = he.ber[he.ber.Length - 1].End;
+        // The last entry of TimeWindows must exist.
+        FSharpOption<int> lastTime = he.TimeWindows[he.TimeWindows.Length - 1].End;
         // Without an End value the impossible event is placed 60 ticks after the current game time
         // as a zero-length item, so a current time of 300 gives 360.
         int time = (lastTime == null) ? ((int)state.Schedule.GameTime.gameClock.MinutesFromEpoch + 60) : lastTime.Value;
@@ -237,7 +237,7 @@ namespace Elsinore.Game
       // Event extents are computed once and shared by all characters.
       Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>[] allEvents = ArrayModule.Choose<ElsinoreEvent, Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>(new Timeline.InvitedEventTimeExtentsSelector(state), state.Data.Schedule.Events);
       // Only the newest logic state in the history is read.
-      Obbevo.Logic.LogicState logic = state.blf.Head;
+      Obbevo.Logic.LogicState logic = state.LogicStates.Head;
       Obbevo.GroundAtom[] hasSeen = logic.FactsOf(Model.HAS_SEEN);
       Obbevo.GroundAtom[] deaths = logic.FactsOf(Model.DEAD);
       Obbevo.GroundAtom[] invited = logic.FactsOf(Model.INVITED);
@@ -403,7 +403,7 @@ namespace Elsinore.Game
           int num;
           int? assemblingTime = eventInfo.transitionTimes[EventState.Assembling.Index];
           num = (assemblingTime.Value);
-          Duration duration = (e.bew);
+          Duration duration = (e.Duration);
           return FSharpOption<Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>>.Some(new Tuple<HEventId, PrimitiveEvent[], Tuple<int, int>>(e.Id, array, new Tuple<int, int>(num, num + (duration.assemblyValue + duration.triggerValue + duration.teardownValue))));
         }
         return null;
@@ -476,18 +476,18 @@ namespace Elsinore.Game
       {
         HEventId item = tupledArg.Item1;
         Game.ElsinoreEvent e = this.state.Lookup.hevents[item];
-        CharacterId[] bex = e.bex;
+        CharacterId[] participants = e.Participants;
         bool flag = false;
-        for (int i = 0; i < bex.Length && !flag; i++)
+        for (int i = 0; i < participants.Length && !flag; i++)
         {
-          flag = bex[i].Equals(this.Character, LanguagePrimitives.GenericEqualityComparer);
+          flag = participants[i].Equals(this.Character, LanguagePrimitives.GenericEqualityComparer);
         }
 
         if (flag)
         {
           // The debug flag bypasses awareness and visibility, but the character must still be a
           // participant.
-          return ((Timeline.isPlayerAwareOf(this.logic, item)) && (Timeline.checkAttendanceVisibility(this.logic, e, this.Character))) || (this.dcfg.bmb);
+          return ((Timeline.isPlayerAwareOf(this.logic, item)) && (Timeline.checkAttendanceVisibility(this.logic, e, this.Character))) || (this.dcfg.ShowAllTimelineEvents);
         }
         return false;
       }
@@ -555,7 +555,7 @@ namespace Elsinore.Game
         if (string.Equals((atom.Args)[0].AsSymbolConstant, this.Character.Name))
         {
           Information information = this.state.Lookup.edata.Information.InformationOf(new InformationId((atom.Args)[1].AsSymbolConstant));
-          Obbevo.Logic.Origin origin = this.state.blf.Head.ProvenanceOf(atom);
+          Obbevo.Logic.Origin origin = this.state.LogicStates.Head.ProvenanceOf(atom);
           // Seen items are zero-length, placed at the tick the fact was recorded.
           int time = origin.cck * 1;
           SceneId[] scenes = new SceneId[] { information.SceneOf(this.Character) };
@@ -674,11 +674,11 @@ namespace Elsinore.Game
       {
         // The first argument of an INVITED fact is the event id.
         Game.ElsinoreEvent elsinoreEvent = this.state.Lookup.hevents[new HEventId((i.Args)[0].AsSymbolConstant)];
-        CharacterId[] bex = elsinoreEvent.bex;
+        CharacterId[] participants = elsinoreEvent.Participants;
         bool flag = false;
-        for (int j = 0; j < bex.Length && !flag; j++)
+        for (int j = 0; j < participants.Length && !flag; j++)
         {
-          flag = bex[j].Equals(this.Character, LanguagePrimitives.GenericEqualityComparer);
+          flag = participants[j].Equals(this.Character, LanguagePrimitives.GenericEqualityComparer);
         }
 
         if (flag)
@@ -690,7 +690,7 @@ namespace Elsinore.Game
           // current schedule, and either the debug flag is set or the invitation condition holds.
           // Whether it will happen comes from the future schedule. If it will not, an
           // impossible-event item is returned rather than nothing.
-          return ((!flag) ? ((this.dcfg.bmb) ? (true) : ((Timeline.checkInvitationVisibility(this.state.blf.Head, elsinoreEvent, this.Character))))
+          return ((!flag) ? ((this.dcfg.ShowAllTimelineEvents) ? (true) : ((Timeline.checkInvitationVisibility(this.state.LogicStates.Head, elsinoreEvent, this.Character))))
             : (false)) ? Timeline.CreateFutureEventItem(this.state, this.dcfg, this.characters, this.logic, this.Character, this.future, elsinoreEvent, primitiveEvents, flag4, null) : null;
         }
         return null;

@@ -43,7 +43,7 @@ namespace Obbevo.Scripting
     }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    public static Meta EmptyMeta { get { return Obbevo.ModuleValues.Scripting.Ast.cfr; } }
+    public static Meta EmptyMeta { get { return Obbevo.ModuleValues.Scripting.Ast.EmptyMeta; } }
 
     /// <summary>Matches a function term without arguments and gives its name.</summary>
     [System.Runtime.CompilerServices.SpecialName]
@@ -234,11 +234,11 @@ namespace Obbevo.Scripting
     }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    public static GroundAtom BackgroundSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.cfs; } }
+    public static GroundAtom BackgroundSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.BackgroundSceneAttribute; } }
     [CompilationMapping(SourceConstructFlags.Value)]
-    public static GroundAtom ModalSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.cft; } }
+    public static GroundAtom ModalSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.ModalSceneAttribute; } }
     [CompilationMapping(SourceConstructFlags.Value)]
-    public static GroundAtom SpecialSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.cfu; } }
+    public static GroundAtom SpecialSceneAttribute { get { return Obbevo.ModuleValues.Scripting.Ast.SpecialSceneAttribute; } }
 
     /// <summary>Metadata associated with some language constructs</summary>
     [Serializable]

@@ -70,25 +70,25 @@ namespace Obbevo.Scripting
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class Term : IComparable
     {
-      public TermT cep { get; }
-      public Meta ceq { get; }
-      public Term(TermT cep, Meta ceq) { this.cep = cep; this.ceq = ceq; }
-      object[] Fields { get { return new object[] { cep, ceq }; } }
+      public TermT Value { get; }
+      public Meta Meta { get; }
+      public Term(TermT value, Meta meta) { this.Value = value; this.Meta = meta; }
+      object[] Fields { get { return new object[] { Value, Meta }; } }
       public override bool Equals(object obj) { var o = obj as Term; return o != null && FieldsEqual(Fields, o.Fields); }
       public override int GetHashCode() { return FieldsHash(0, Fields); }
       public int CompareTo(object obj) { return LanguagePrimitives.HashCompare.GenericComparisonIntrinsic(Fields, ((Term) obj).Fields); }
     }
 
-    /// <summary>A predicate (ces) applied to terms (cet), written at cer.</summary>
+    /// <summary>A predicate (Name) applied to terms (Args), written at Meta.</summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class Atom : IComparable
     {
-      public Meta cer { get; }
-      public string ces { get; }
-      public Term[] cet { get; }
-      public Atom(Meta cer, string ces, Term[] cet) { this.cer = cer; this.ces = ces; this.cet = cet; }
-      object[] Fields { get { return new object[] { cer, ces, cet }; } }
+      public Meta Meta { get; }
+      public string Name { get; }
+      public Term[] Args { get; }
+      public Atom(Meta meta, string name, Term[] args) { this.Meta = meta; this.Name = name; this.Args = args; }
+      object[] Fields { get { return new object[] { Meta, Name, Args }; } }
       public override bool Equals(object obj) { var o = obj as Atom; return o != null && FieldsEqual(Fields, o.Fields); }
       public override int GetHashCode() { return FieldsHash(0, Fields); }
       public int CompareTo(object obj) { return LanguagePrimitives.HashCompare.GenericComparisonIntrinsic(Fields, ((Atom) obj).Fields); }
@@ -96,28 +96,28 @@ namespace Obbevo.Scripting
       /// <summary>The atom as a fact of the logic state; throws ArgumentException when it holds a variable.</summary>
       public GroundAtom AsGround
       {
-        get { return new GroundAtom(ces, ListModule.OfArray(Array.ConvertAll(cet, GroundTermOf))); }
+        get { return new GroundAtom(Name, ListModule.OfArray(Array.ConvertAll(Args, GroundTermOf))); }
       }
 
       static GroundTerm GroundTermOf(Term t)
       {
-        var c = t.cep as TermT.Constant;
+        var c = t.Value as TermT.Constant;
         if (c != null) return GroundTerm.NewConstant(c.item);
-        var f = t.cep as TermT.Function;
+        var f = t.Value as TermT.Function;
         if (f != null) return GroundTerm.NewFunction(f.item1, Array.ConvertAll(f.item2, GroundTermOf));
-        throw new ArgumentException("Logic variable " + ((TermT.Variable) t.cep).item + " in a ground atom");
+        throw new ArgumentException("Logic variable " + ((TermT.Variable) t.Value).item + " in a ground atom");
       }
     }
 
-    /// <summary>An atom (cew) that holds (Sign true) or does not.</summary>
+    /// <summary>An atom (Atom) that holds (Sign true) or does not.</summary>
     [Serializable]
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class AtomicLiteral
     {
-      public Atom cew { get; }
+      public Atom Atom { get; }
       public bool Sign { get; }
-      public AtomicLiteral(Atom cew, bool sign) { this.cew = cew; Sign = sign; }
-      object[] Fields { get { return new object[] { cew, Sign }; } }
+      public AtomicLiteral(Atom atom, bool sign) { this.Atom = atom; Sign = sign; }
+      object[] Fields { get { return new object[] { Atom, Sign }; } }
       public override bool Equals(object obj) { var o = obj as AtomicLiteral; return o != null && FieldsEqual(Fields, o.Fields); }
       public override int GetHashCode() { return FieldsHash(0, Fields); }
     }

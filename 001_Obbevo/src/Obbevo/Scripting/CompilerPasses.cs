@@ -95,8 +95,8 @@ namespace Obbevo.Scripting
       if (counter == null || literal == null || !(literal.Item is int)) return null;
       int n = (int)literal.Item;
       Atom c = counter.Item2;
-      Func<int, Expression> holds = k => new Expression(ExpressionT.NewLogicExpression(counter.Item1, new Atom(c.cer, Obbevo.ModuleValues.Logic.CounterPredicate.Name, new[] {
-        new Term(TermT.NewFunction(c.ces, c.cet), c.cer), new Term(TermT.NewConstant(k), call.Value.Item2[1].Meta) })), e.Meta);
+      Func<int, Expression> holds = k => new Expression(ExpressionT.NewLogicExpression(counter.Item1, new Atom(c.Meta, Obbevo.ModuleValues.Logic.CounterPredicate.Name, new[] {
+        new Term(TermT.NewFunction(c.Name, c.Args), c.Meta), new Term(TermT.NewConstant(k), call.Value.Item2[1].Meta) })), e.Meta);
       Func<Expression, Expression> not = x => new Expression(ExpressionT.NewCallFunc(new Expression(ExpressionT.NewOperatorExp(Operator.Not), EmptyMeta), new[] { x }), e.Meta);
       Func<int, Expression> less = k => k <= 0 ? new Expression(ExpressionT.NewLiteral(false), e.Meta)
         : makeBinaryOperatorChain(Operator.Or, ListModule.OfSeq(Enumerable.Range(0, k).Select(holds)));
@@ -130,12 +130,12 @@ namespace Obbevo.Scripting
         return new Statement(StatementT.NewLogicStatementStatement(LogicStatement.NewFactStatement(new Fact(fact.Action, Bound(fact.Atom, env)))), meta);
       }
       var cases = new List<Statement>();
-      foreach (GroundAtom k in facts.Where(k => k.Name == fa.Item2.ces && k.Args.Length == fa.Item2.cet.Length))
+      foreach (GroundAtom k in facts.Where(k => k.Name == fa.Item2.Name && k.Args.Length == fa.Item2.Args.Length))
       {
         var bound = new Dictionary<string, GroundTerm>(env);
         bound.Remove(fa.Item1);
-        if (!fa.Item2.cet.Zip(k.Args, (t, g) => Match(t, g, bound)).All(ok => ok)) continue;
-        var test = new Expression(ExpressionT.NewLogicExpression(LogicMode.State, Bound(fa.Item2, bound)), fa.Item2.cer);
+        if (!fa.Item2.Args.Zip(k.Args, (t, g) => Match(t, g, bound)).All(ok => ok)) continue;
+        var test = new Expression(ExpressionT.NewLogicExpression(LogicMode.State, Bound(fa.Item2, bound)), fa.Item2.Meta);
         cases.Add(new Statement(StatementT.NewIfStatement(test, Grounded(fa.Item3, meta, facts, bound), null), meta));
       }
       return new Statement(StatementT.NewBlock(cases.ToArray()), meta);
@@ -144,30 +144,30 @@ namespace Obbevo.Scripting
     /// <summary>Whether term t can stand for g, binding t's unbound variables in env.</summary>
     static bool Match(Term t, GroundTerm g, Dictionary<string, GroundTerm> env)
     {
-      var v = t.cep as TermT.Variable;
+      var v = t.Value as TermT.Variable;
       if (v != null)
       {
         if (env.TryGetValue(v.Item, out GroundTerm b)) return b.Equals(g);
         env[v.Item] = g;
         return true;
       }
-      var c = t.cep as TermT.Constant;
+      var c = t.Value as TermT.Constant;
       if (c != null) return g is GroundTerm.Constant gc && gc.Item == c.Item;
-      var f = (TermT.Function)t.cep;
+      var f = (TermT.Function)t.Value;
       return g is GroundTerm.Function gf && gf.Item1 == f.Item1 && gf.Item2.Length == f.Item2.Length && f.Item2.Zip(gf.Item2, (a, b) => Match(a, b, env)).All(ok => ok);
     }
 
     static Atom Bound(Atom a, Dictionary<string, GroundTerm> env)
     {
-      return new Atom(a.cer, a.ces, a.cet.Select(t => Bound(t, env)).ToArray());
+      return new Atom(a.Meta, a.Name, a.Args.Select(t => Bound(t, env)).ToArray());
     }
 
     static Term Bound(Term t, Dictionary<string, GroundTerm> env)
     {
-      var v = t.cep as TermT.Variable;
-      if (v != null) return env.TryGetValue(v.Item, out GroundTerm g) ? new Term(Logic.ungroundTermOf(g).cep, t.ceq) : t;
-      var f = t.cep as TermT.Function;
-      return f == null ? t : new Term(TermT.NewFunction(f.Item1, f.Item2.Select(x => Bound(x, env)).ToArray()), t.ceq);
+      var v = t.Value as TermT.Variable;
+      if (v != null) return env.TryGetValue(v.Item, out GroundTerm g) ? new Term(Logic.ungroundTermOf(g).Value, t.Meta) : t;
+      var f = t.Value as TermT.Function;
+      return f == null ? t : new Term(TermT.NewFunction(f.Item1, f.Item2.Select(x => Bound(x, env)).ToArray()), t.Meta);
     }
   }
 }

@@ -298,7 +298,7 @@ namespace Obbevo.Scripting
       {
         var first = Peek();
         var lit = ReadLiteral();
-        try { return new GroundLiteral(lit.cew.AsGround, lit.Sign); }
+        try { return new GroundLiteral(lit.Atom.AsGround, lit.Sign); }
         catch (ArgumentException e) { throw SyntaxError(new TextLocation(first.begin, Prev.end, file), e.Message); }
       }
 
@@ -593,7 +593,7 @@ namespace Obbevo.Scripting
         foreach (var a in attributes)
         {
           try { ground.Add(a.AsGround); }
-          catch (ArgumentException e) { throw SyntaxError(a.cer.location, e.Message); }
+          catch (ArgumentException e) { throw SyntaxError(a.Meta.location, e.Message); }
         }
         var meta = new Meta(new TextLocation(first.begin, Prev.end, file), ListModule.OfSeq(attributes), SetModule.Empty<int>(), SetModule.OfSeq(ground));
         return new Scene(name, body, meta);

@@ -22,7 +22,7 @@ namespace Obbevo.Scripting
     {
       var sb = new StringBuilder();
       if (!lit.Sign) sb.Append('!');
-      Print(sb, lit.cew);
+      Print(sb, lit.Atom);
       return sb.ToString();
     }
 
@@ -30,7 +30,7 @@ namespace Obbevo.Scripting
     public static string LiteralGToString(GroundLiteral lit)
     {
       var sb = new StringBuilder();
-      if (!lit.bbw) sb.Append('!');
+      if (!lit.Sign) sb.Append('!');
       Print(sb, lit.Atom);
       return sb.ToString();
     }
@@ -125,7 +125,7 @@ namespace Obbevo.Scripting
             for (int j = 0; j < clauses[i].Length; j++)
             {
               if (j > 0) sb.Append(", ");
-              if (!clauses[i][j].bbw) sb.Append('!');
+              if (!clauses[i][j].Sign) sb.Append('!');
               Print(sb, clauses[i][j].Atom);
             }
             sb.Append(']');
@@ -159,13 +159,13 @@ namespace Obbevo.Scripting
 
     static void Print(StringBuilder sb, Atom atom)
     {
-      sb.Append(atom.ces);
-      if (atom.cet.Length == 0) return;
+      sb.Append(atom.Name);
+      if (atom.Args.Length == 0) return;
       sb.Append('(');
-      for (int i = 0; i < atom.cet.Length; i++)
+      for (int i = 0; i < atom.Args.Length; i++)
       {
         if (i > 0) sb.Append(", ");
-        Print(sb, atom.cet[i].cep);
+        Print(sb, atom.Args[i].Value);
       }
       sb.Append(')');
     }
@@ -184,7 +184,7 @@ namespace Obbevo.Scripting
       for (int i = 0; i < f.item2.Length; i++)
       {
         if (i > 0) sb.Append(", ");
-        Print(sb, f.item2[i].cep);
+        Print(sb, f.item2[i].Value);
       }
       sb.Append(')');
     }

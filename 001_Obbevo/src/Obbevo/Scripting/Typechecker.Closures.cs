@@ -65,7 +65,7 @@ namespace Obbevo.Scripting {
           string typeName = basicDeclaration.item;
           // A predicate declaration is recorded only in the PreCompile phase; in any other phase
           // the binding is still returned, but the predicates dictionary is left unchanged.
-          if (this.context.config.cas.Equals ((object) CompilationPhase.PreCompile, LanguagePrimitives.GenericEqualityComparer)) {
+          if (this.context.config.Phase.Equals ((object) CompilationPhase.PreCompile, LanguagePrimitives.GenericEqualityComparer)) {
             // Dictionary.Add throws ArgumentException if this key is already present, so two basic
             // types under the same key fail here in PreCompile instead of one replacing the other.
             this.predicates.Add (td.Name, new PredicateDeclaration (td.Name, new string[1]
@@ -245,7 +245,7 @@ namespace Obbevo.Scripting {
       public override FSharpOption<string> Invoke (Tuple<Ast.Term, string> tupledArg) {
         Ast.Term term = tupledArg.Item1;
         string typeName = tupledArg.Item2;
-        Ast.TermT termT = term.cep;
+        Ast.TermT termT = term.Value;
         if (termT is Ast.TermT.Variable) {
           Ast.TermT.Variable variable = (Ast.TermT.Variable) termT;
           // A variable with another name is not a match; it is not a Function either, so it falls
@@ -276,7 +276,7 @@ namespace Obbevo.Scripting {
       public override FSharpOption<string> Invoke (Tuple<Ast.Term, string> tupledArg) {
         Ast.Term term = tupledArg.Item1;
         string typeName = tupledArg.Item2;
-        Ast.TermT termT = term.cep;
+        Ast.TermT termT = term.Value;
         if (termT is Ast.TermT.Variable) {
           Ast.TermT.Variable variable = (Ast.TermT.Variable) termT;
           // Names are compared with ordinal string equality, so the match is case-sensitive.

@@ -175,7 +175,7 @@ namespace Obbevo.Scripting
                     // missing use is reported separately.
                     if (!condVars.Contains(boundVar))
                     {
-                        error(ErrorCode.MissingLogicVariable, atomWithoutVar.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Found unused variable %s in forall condition")).Invoke(boundVar));
+                        error(ErrorCode.MissingLogicVariable, atomWithoutVar.Meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("Found unused variable %s in forall condition")).Invoke(boundVar));
                     }
                     var bodyVars = tcLogicStatement(loc, newBoundVars, body);
                     if (!bodyVars.Contains(boundVar))
@@ -194,10 +194,10 @@ namespace Obbevo.Scripting
                     var atom = factStmt.item.atom;
                     var logicAction = factStmt.item.action;
                     // This rule applies only to one-argument atoms whose predicate name is a key
-                    // in types.cbj. The same name with two arguments is allowed.
-                    if (atom.cet.Length == 1 && types.cbj.ContainsKey(atom.ces))
+                    // in types.BasicTypes. The same name with two arguments is allowed.
+                    if (atom.Args.Length == 1 && types.BasicTypes.ContainsKey(atom.Name))
                     {
-                        error(ErrorCode.InvalidPredicate, loc, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("cannot directly assert predicate %s/1 since it is a basic type")).Invoke(atom.ces));
+                        error(ErrorCode.InvalidPredicate, loc, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("cannot directly assert predicate %s/1 since it is a basic type")).Invoke(atom.Name));
                     }
 
                     return tcFolAtom(boundVars, Microsoft.FSharp.Core.FSharpOption<Ast.LogicAction>.Some(logicAction), atom);
@@ -272,7 +272,7 @@ namespace Obbevo.Scripting
                                 var @object = (Ast.ActionStatement.Dialogue)actionStatement;
                                 var maybeSpeakerEmotion = @object.item2;
                                 var speaker = @object.item1;
-                                if (!types.cbk.Contains(speaker))
+                                if (!types.Speakers.Contains(speaker))
                                 {
                                     error(ErrorCode.UnknownDialogueCharacter, loc, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("'%s' is not a valid dialogue character")).Invoke(speaker));
                                 }
@@ -297,7 +297,7 @@ namespace Obbevo.Scripting
                                         // missing-emotion error.
                                         if (@this.ContainsKey(speaker))
                                         {
-                                            // Item1 is the set built from info.caq in
+                                            // Item1 is the set built from info.Emotions in
                                             // SpeakerInfoMapper.
                                             @if = @this[speaker].Item1.Contains(str);
                                         }
@@ -325,9 +325,9 @@ namespace Obbevo.Scripting
                         var stageDirection = (Ast.ActionStatement.StageDirection)actionStatement;
                         var directionName = stageDirection.item2;
                         var arguments = stageDirection.item3;
-                        // Stage directions are checked as method calls on the config.cau type. The
+                        // Stage directions are checked as method calls on the config.StageApi type. The
                         // returned type is not used.
-                        var actorDictType = tcMethodExt<global::System.Type>(new MethodStatementCheckClosure(this, stmt, loc), loc, FSharpOption<Type>.Some(config.cau), directionName, arguments);
+                        var actorDictType = tcMethodExt<global::System.Type>(new MethodStatementCheckClosure(this, stmt, loc), loc, FSharpOption<Type>.Some(config.StageApi), directionName, arguments);
                         break;
                     case 4:
                         var sceneName = ((Ast.StatementT.SceneCall)get).item;
@@ -361,14 +361,14 @@ namespace Obbevo.Scripting
                         {
                             var name = ((Ast.ExpressionT.Ident)lhs).item;
                             // A name bound in locals cannot be assigned. Only names that are not
-                            // in locals are looked up as writable members of config.cat.
+                            // in locals are looked up as writable members of config.ScriptApi.
                             if (CollectionExtensions.TryGetOption<string, Type>(locals, name) != null)
                             {
                                 assignedType = errort(ErrorCode.AssignToImmutableValue, lhsExpr.meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharpFunc<String, String>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<String, String>, Unit, String, String, String>("cannot assign to constant '%s'")).Invoke(name));
                             }
                             else
                             {
-                                assignedType = tcMember<Type>(loc, FSharpOption<Type>.Some(config.cat), name, ReadWrite.Writable);
+                                assignedType = tcMember<Type>(loc, FSharpOption<Type>.Some(config.ScriptApi), name, ReadWrite.Writable);
                             }
                         }
                         else if (lhs.Tag == 4)
@@ -453,13 +453,13 @@ namespace Obbevo.Scripting
 
             /// <summary>
             /// Copies the speaker's two collections into HashSets so the dialogue check can look
-            /// emotions up in constant time. Item1 holds the emotions from caq, and Item2 holds
+            /// emotions up in constant time. Item1 holds the emotions from Emotions, and Item2 holds
             /// car.
             /// </summary>
             public override Tuple<string, Tuple<HashSet<string>, HashSet<string>>> Invoke(string speaker)
             {
                 var info = SpeakerInfoSource.Invoke(speaker);
-                var emotions = new HashSet<string>(info.caq);
+                var emotions = new HashSet<string>(info.Emotions);
                 var others = new HashSet<string>(info.car);
                 return new Tuple<string, Tuple<HashSet<string>, HashSet<string>>>(info.cap, new Tuple<HashSet<string>, HashSet<string>>(emotions, others));
             }
@@ -472,9 +472,9 @@ namespace Obbevo.Scripting
 
             public override Dictionary<string, Tuple<HashSet<string>, HashSet<string>>> Invoke(FSharpFunc<string, SpeakerDialogueInfo> speakerInfoSource)
             {
-                // Only speakers in types.cbk get an entry, so the emotion lookup for any other
+                // Only speakers in types.Speakers get an entry, so the emotion lookup for any other
                 // name falls back to the absent path.
-                HashSet<string> speakers = @this.types.cbk;
+                HashSet<string> speakers = @this.types.Speakers;
                 return MyDict.ofSeq(Microsoft.FSharp.Collections.SeqModule.Map(new SpeakerInfoMapper(speakerInfoSource), speakers));
             }
         }

@@ -46,9 +46,9 @@ namespace Obbevo.Scripting
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class PredicateDeclaration
     {
-      public string cbd { get; }
-      public string[] cbe { get; }
-      public PredicateDeclaration(string name, string[] argTypes) { cbd = name; cbe = argTypes; }
+      public string Name { get; }
+      public string[] ArgTypes { get; }
+      public PredicateDeclaration(string name, string[] argTypes) { Name = name; ArgTypes = argTypes; }
     }
 
     /// <summary>A declared basic type of the logic (its name and what it is declared as).</summary>
@@ -67,8 +67,8 @@ namespace Obbevo.Scripting
     public sealed class LogicTypeResult
     {
       public FSharpOption<string> Type { get; }
-      public FSharpSet<string> cbp { get; }
-      public LogicTypeResult(FSharpOption<string> type, FSharpSet<string> vars) { Type = type; cbp = vars; }
+      public FSharpSet<string> Vars { get; }
+      public LogicTypeResult(FSharpOption<string> type, FSharpSet<string> vars) { Type = type; Vars = vars; }
     }
 
     /// <summary>What the game has for one speaker: its name, the emotions it has portraits for,
@@ -78,9 +78,9 @@ namespace Obbevo.Scripting
     public sealed class SpeakerDialogueInfo
     {
       public string cap { get; }
-      public string[] caq { get; }
+      public string[] Emotions { get; }
       public string[] car { get; }
-      public SpeakerDialogueInfo(string name, string[] emotions, string[] voiceLines) { cap = name; caq = emotions; car = voiceLines; }
+      public SpeakerDialogueInfo(string name, string[] emotions, string[] voiceLines) { cap = name; Emotions = emotions; car = voiceLines; }
     }
 
     /// <summary>The phase, the script API type (bare names, calls, assignments), the stage API type
@@ -89,13 +89,13 @@ namespace Obbevo.Scripting
     [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class TypecheckConfig
     {
-      public CompilationPhase cas { get; }
-      public Type cat { get; }
-      public Type cau { get; }
-      public Logic.LogicDomain cay { get; }
+      public CompilationPhase Phase { get; }
+      public Type ScriptApi { get; }
+      public Type StageApi { get; }
+      public Logic.LogicDomain Domain { get; }
       public TypecheckConfig(CompilationPhase phase, Type scriptApi, Type stageApi, Logic.LogicDomain domain)
       {
-        cas = phase; cat = scriptApi; cau = stageApi; cay = domain;
+        Phase = phase; ScriptApi = scriptApi; StageApi = stageApi; Domain = domain;
       }
     }
 
@@ -104,15 +104,15 @@ namespace Obbevo.Scripting
     [Serializable]
     public sealed class TypeDeclarations
     {
-      public Dictionary<string, BasicType> cbj { get; }
-      public HashSet<string> cbk { get; }
-      public Dictionary<string, PredicateDeclaration> cbl { get; }
-      public Dictionary<string, PredicateDeclaration> cbm { get; }
+      public Dictionary<string, BasicType> BasicTypes { get; }
+      public HashSet<string> Speakers { get; }
+      public Dictionary<string, PredicateDeclaration> Predicates { get; }
+      public Dictionary<string, PredicateDeclaration> Counters { get; }
       public Dictionary<string, Ast.DeclarationT.FunctionType> Functions { get; } = new Dictionary<string, Ast.DeclarationT.FunctionType>();
       public TypeDeclarations(Dictionary<string, BasicType> basicTypes, HashSet<string> speakers,
                               Dictionary<string, PredicateDeclaration> predicates, Dictionary<string, PredicateDeclaration> counters)
       {
-        cbj = basicTypes; cbk = speakers; cbl = predicates; cbm = counters;
+        BasicTypes = basicTypes; Speakers = speakers; Predicates = predicates; Counters = counters;
       }
     }
 
@@ -141,7 +141,7 @@ namespace Obbevo.Scripting
         this.allSceneNames = new HashSet<string>(sceneNames);
       }
 
-      internal bool isPostComp { get { return config.cas.Equals(CompilationPhase.PostCompile); } }
+      internal bool isPostComp { get { return config.Phase.Equals(CompilationPhase.PostCompile); } }
 
       void report(Severity severity, ErrorCode code, TextLocation loc, string msg)
       {
@@ -171,20 +171,20 @@ namespace Obbevo.Scripting
       /// has its result type, any other symbol no known type. Unbound variables are errors.</summary>
       internal LogicTypeResult tcFolTerm(FSharpMap<string, FSharpOption<string>> variables, Ast.Term term)
       {
-        var t = term.cep;
+        var t = term.Value;
         var v = t as Ast.TermT.Variable;
         if (v != null)
         {
           var bound = variables.TryFind(v.item);
           if (bound == null)
-            error(ErrorCode.UnknownIdentifier, term.ceq.location, string.Format("Unbound logic variable {0}", v.item));
+            error(ErrorCode.UnknownIdentifier, term.Meta.location, string.Format("Unbound logic variable {0}", v.item));
           return new LogicTypeResult(bound == null ? null : bound.Value, SetModule.Singleton(v.item));
         }
         var f = t as Ast.TermT.Function;
         if (f != null)
         {
           var vars = SetModule.Empty<string>();
-          foreach (var arg in f.item2) vars = vars + tcFolTerm(variables, arg).cbp;
+          foreach (var arg in f.item2) vars = vars + tcFolTerm(variables, arg).Vars;
           var fun = CollectionExtensions.TryGetOption(types.Functions, f.item1);
           return new LogicTypeResult(fun == null ? null : FSharpOption<string>.Some(fun.Value.item2), vars);
         }
@@ -198,7 +198,7 @@ namespace Obbevo.Scripting
         {
           var t = results[i].Type;
           if (t != null && t.Value != argTypes[i])
-            error(ErrorCode.TypeMismatch, terms[i].ceq.location, string.Format("Argument {0} of {1} must have type {2} but has type {3}", i + 1, name, argTypes[i], t.Value));
+            error(ErrorCode.TypeMismatch, terms[i].Meta.location, string.Format("Argument {0} of {1} must have type {2} but has type {3}", i + 1, name, argTypes[i], t.Value));
         }
       }
 
@@ -206,16 +206,16 @@ namespace Obbevo.Scripting
       /// variable appears (searching inside function terms too); None when it does not appear.</summary>
       internal FSharpOption<string> estimateTypeOfVariableFromUsageA(string var, Ast.Atom atom)
       {
-        var decl = CollectionExtensions.TryGetOption(types.cbl, atom.ces);
-        if (decl == null || decl.Value.cbe.Length != atom.cet.Length) return null;
-        return ArrayModule.TryPick(new VariableTypeMatcher { context = this, @var = var }, ArrayModule.Zip(atom.cet, decl.Value.cbe));
+        var decl = CollectionExtensions.TryGetOption(types.Predicates, atom.Name);
+        if (decl == null || decl.Value.ArgTypes.Length != atom.Args.Length) return null;
+        return ArrayModule.TryPick(new VariableTypeMatcher { context = this, @var = var }, ArrayModule.Zip(atom.Args, decl.Value.ArgTypes));
       }
 
       /// <summary>Same search inside a function term, whose argument types come from the function's
       /// declaration.</summary>
       internal FSharpOption<string> estimateTypeOfVariableFromUsageT(string var, Ast.Term term)
       {
-        var f = term.cep as Ast.TermT.Function;
+        var f = term.Value as Ast.TermT.Function;
         if (f == null) return null;
         var decl = CollectionExtensions.TryGetOption(types.Functions, f.item1);
         if (decl == null || decl.Value.item1.Length != f.item2.Length) return null;
@@ -229,12 +229,12 @@ namespace Obbevo.Scripting
     {
       var atom = literal.Atom;
       var loc = expr.meta.location;
-      var decl = CollectionExtensions.TryGetOption(ctx.types.cbl, atom.Name);
+      var decl = CollectionExtensions.TryGetOption(ctx.types.Predicates, atom.Name);
       if (decl == null)
         ctx.error(ErrorCode.UnknownIdentifier, loc, string.Format("No such predicate {0}", atom.Name));
-      else if (decl.Value.cbe.Length != atom.Args.Length)
-        ctx.error(ErrorCode.ArityMismatch, loc, string.Format("The predicate {0} expects {1} arguments but given {2}", atom.Name, decl.Value.cbe.Length, atom.Args.Length));
-      else if (ctx.isPostComp && !ctx.config.cay.IsInDomain(atom))
+      else if (decl.Value.ArgTypes.Length != atom.Args.Length)
+        ctx.error(ErrorCode.ArityMismatch, loc, string.Format("The predicate {0} expects {1} arguments but given {2}", atom.Name, decl.Value.ArgTypes.Length, atom.Args.Length));
+      else if (ctx.isPostComp && !ctx.config.Domain.IsInDomain(atom))
         ctx.warn(ErrorCode.AtomNotInDomain, loc, string.Format("Atom {0} is not in logic domain, meaning it is never asserted, either by the scripts or the game runtime.", atom));
     }
 
@@ -251,7 +251,7 @@ namespace Obbevo.Scripting
     }
 
     /// <summary>A stage direction must name a stage API method that returns an IStageAction.</summary>
-    internal static void cao(TypecheckContext ctx, Ast.Statement stmt, TextLocation loc, MethodInfo m)
+    internal static void tcStageDirectionMethod(TypecheckContext ctx, Ast.Statement stmt, TextLocation loc, MethodInfo m)
     {
       if (!typeof(IStageAction).IsAssignableFrom(m.ReturnType))
         ctx.error(ErrorCode.InvalidStageDirectionUsage, loc, string.Format("Stage direction {0} must return an IStageAction, but returns {1}", m.Name, m.ReturnType.Name));
@@ -270,20 +270,20 @@ namespace Obbevo.Scripting
       foreach (var td in program.Types)
       {
         var d = td.cfn;
-        if (types.cbj.ContainsKey(td.Name) || types.cbl.ContainsKey(td.Name) || types.cbm.ContainsKey(td.Name) || types.Functions.ContainsKey(td.Name) || types.cbk.Contains(td.Name))
+        if (types.BasicTypes.ContainsKey(td.Name) || types.Predicates.ContainsKey(td.Name) || types.Counters.ContainsKey(td.Name) || types.Functions.ContainsKey(td.Name) || types.Speakers.Contains(td.Name))
           ctx.error(ErrorCode.DuplicateTypeDeclaration, td.Meta.location, string.Format("Duplicate declaration of {0}", td.Name));
         else if (d.Tag == Ast.DeclarationT.Tags.PredicateType)
-          types.cbl.Add(td.Name, new PredicateDeclaration(td.Name, ((Ast.DeclarationT.PredicateType)d).item));
+          types.Predicates.Add(td.Name, new PredicateDeclaration(td.Name, ((Ast.DeclarationT.PredicateType)d).item));
         else if (d.Tag == Ast.DeclarationT.Tags.CounterType)
-          types.cbm.Add(td.Name, new PredicateDeclaration(td.Name, ((Ast.DeclarationT.CounterType)d).item));
+          types.Counters.Add(td.Name, new PredicateDeclaration(td.Name, ((Ast.DeclarationT.CounterType)d).item));
         else if (d.Tag == Ast.DeclarationT.Tags.FunctionType)
           types.Functions.Add(td.Name, (Ast.DeclarationT.FunctionType)d);
         else if (d.Tag == Ast.DeclarationT.Tags.ActorType)
-          types.cbk.Add(td.Name);
+          types.Speakers.Add(td.Name);
         else
         {
-          var basic = new BasicTypeResolver(ctx, types.cbl).Invoke(td);
-          if (basic != null) types.cbj.Add(basic.Value.Item1, basic.Value.Item2);
+          var basic = new BasicTypeResolver(ctx, types.Predicates).Invoke(td);
+          if (basic != null) types.BasicTypes.Add(basic.Value.Item1, basic.Value.Item2);
         }
       }
       foreach (var scene in program.scenes)

@@ -297,7 +297,7 @@ namespace Obbevo.Scripting
             }
         }
         /// <summary>
-        /// Runs the statement-level check cao for a resolved method. The statement and its location
+        /// Runs the statement-level check tcStageDirectionMethod for a resolved method. The statement and its location
         /// are captured when the closure is created.
         /// </summary>
         [Serializable]
@@ -310,7 +310,7 @@ namespace Obbevo.Scripting
 
             public override Unit Invoke(MethodInfo arg00)
             {
-                Typechecker.cao(@this, Statement, Location, arg00);
+                Typechecker.tcStageDirectionMethod(@this, Statement, Location, arg00);
                 return null;
             }
         }

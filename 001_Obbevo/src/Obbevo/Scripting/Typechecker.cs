@@ -16,25 +16,25 @@ namespace Obbevo.Scripting
                     {
                         // Counter actions skip the domain check; only plain atoms outside counter
                         // actions are looked up in the logic domain.
-                        Typechecker.CompilationPhase phase = config.cas;
+                        Typechecker.CompilationPhase phase = config.Phase;
                         Typechecker.CompilationPhase postCompile = Typechecker.CompilationPhase.PostCompile;
                         // The domain check runs only in the post-compile phase. In other phases
                         // atoms missing from the domain draw no warning.
                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(phase, postCompile))
                         {
                             GroundAtom groundAtom = atom.AsGround;
-                            Logic.LogicDomain domain = config.cay;
+                            Logic.LogicDomain domain = config.Domain;
                             // A ground atom with no index in the domain is never asserted, so a
                             // test on it can never hold. This is reported as a warning, not an
                             // error, and checking goes on.
                             if (CollectionExtensions.TryGetOption(domain.atom2index, groundAtom) == null)
                             {
-                                this.warn(Typechecker.ErrorCode.AtomNotInDomain, atom.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Atom %s is not in logic domain, meaning it is never asserted, either by the scripts or the game runtime.")).Invoke(groundAtom.ToString()));
+                                this.warn(Typechecker.ErrorCode.AtomNotInDomain, atom.Meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>("Atom %s is not in logic domain, meaning it is never asserted, either by the scripts or the game runtime.")).Invoke(groundAtom.ToString()));
                             }
                         }
                     }
 
-                    string atomName = atom.ces;
+                    string atomName = atom.Name;
                     // An atom named exactly "counter_" (ordinal match) is accepted with no
                     // declaration or argument check and contributes no variables.
                     if (System.StringComparer.Ordinal.Equals(atomName, "counter_"))
@@ -46,32 +46,32 @@ namespace Obbevo.Scripting
                         // atoms in the predicate declarations. The kind string only names the
                         // table in error messages.
                         if (isCounterAction)
-                            kindAndDeclarations = new System.Tuple<string, System.Collections.Generic.Dictionary<string, Typechecker.PredicateDeclaration>>("counter", types.cbm);
+                            kindAndDeclarations = new System.Tuple<string, System.Collections.Generic.Dictionary<string, Typechecker.PredicateDeclaration>>("counter", types.Counters);
                         else
-                            kindAndDeclarations = new System.Tuple<string, System.Collections.Generic.Dictionary<string, Typechecker.PredicateDeclaration>>("predicate", types.cbl);
+                            kindAndDeclarations = new System.Tuple<string, System.Collections.Generic.Dictionary<string, Typechecker.PredicateDeclaration>>("predicate", types.Predicates);
 
                         System.Collections.Generic.Dictionary<string, Typechecker.PredicateDeclaration> declarations = kindAndDeclarations.Item2;
                         string kind = kindAndDeclarations.Item1;
                         // The lookup key is built from the name and the argument count, so the
                         // same name with a different count counts as a different declaration.
-                        Microsoft.FSharp.Core.FSharpOption<Typechecker.PredicateDeclaration> declaration = CollectionExtensions.TryGetOption(declarations, new Predicate(atom.ces, atom.cet.Length).Name);
+                        Microsoft.FSharp.Core.FSharpOption<Typechecker.PredicateDeclaration> declaration = CollectionExtensions.TryGetOption(declarations, new Predicate(atom.Name, atom.Args.Length).Name);
                         if (declaration != null)
                         {
                             Typechecker.PredicateDeclaration predicateDeclaration = declaration.Value;
                             // The key already includes the argument count, so this check catches a
                             // declaration whose own parameter list disagrees with the count it was
                             // keyed under.
-                            if (predicateDeclaration.cbe.Length != atom.cet.Length)
+                            if (predicateDeclaration.ArgTypes.Length != atom.Args.Length)
                             {
                                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, string>>>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string, int, int>>("The %s %s expects %d arguments but given %d"));
                                 // On an arity mismatch the terms are not checked and the atom
                                 // binds no variables.
-                                this.error(Typechecker.ErrorCode.ArityMismatch, atom.cer.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces, predicateDeclaration.cbe.Length, atom.cet.Length));
+                                this.error(Typechecker.ErrorCode.ArityMismatch, atom.Meta.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.Name, predicateDeclaration.ArgTypes.Length, atom.Args.Length));
                                 result = Microsoft.FSharp.Collections.SetModule.Empty<string>();
                             }
                             else
                             {
-                                Ast.Term[] terms = atom.cet;
+                                Ast.Term[] terms = atom.Args;
                                 // Every term is checked before the argument types are compared, so
                                 // errors in each term are reported even when a type check later
                                 // fails.
@@ -80,11 +80,11 @@ namespace Obbevo.Scripting
                                 {
                                     termResults[index] = this.tcFolTerm(variables, terms[index]);
                                 }
-                                this.tcLogicType(predicateDeclaration.cbd, atom.cet, predicateDeclaration.cbe, termResults);
+                                this.tcLogicType(predicateDeclaration.Name, atom.Args, predicateDeclaration.ArgTypes, termResults);
                                 Microsoft.FSharp.Collections.FSharpSet<string>[] termSets = new Microsoft.FSharp.Collections.FSharpSet<string>[termResults.Length];
                                 for (int index = 0; index < termSets.Length; index = index + 1)
                                 {
-                                    termSets[index] = termResults[index].cbp;
+                                    termSets[index] = termResults[index].Vars;
                                 }
                                 // The result is the union of the variable sets from all terms; an
                                 // atom with no terms gives an empty set.
@@ -96,7 +96,7 @@ namespace Obbevo.Scripting
                             Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, string>>("No such %s %s"));
                             // When no declaration is found, the error is reported and an empty set
                             // is returned so the caller can go on checking.
-                            this.error(Typechecker.ErrorCode.UnknownIdentifier, atom.cer.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.ces));
+                            this.error(Typechecker.ErrorCode.UnknownIdentifier, atom.Meta.location, Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast(format, kind, atom.Name));
                             result = Microsoft.FSharp.Collections.SetModule.Empty<string>();
                         }
                     }
@@ -112,7 +112,7 @@ namespace Obbevo.Scripting
             internal Microsoft.FSharp.Collections.FSharpSet<string> tcFolLiteral(Microsoft.FSharp.Collections.FSharpMap<string, Microsoft.FSharp.Core.FSharpOption<string>> variables, Microsoft.FSharp.Core.FSharpOption<Ast.LogicAction> action, Ast.AtomicLiteral literal)
             {
                 // A literal is checked the same way as its atom; its polarity plays no part here.
-                return this.tcFolAtom(variables, action, literal.cew);
+                return this.tcFolAtom(variables, action, literal.Atom);
             }
 
             /// <summary>
@@ -185,7 +185,7 @@ namespace Obbevo.Scripting
                     Microsoft.FSharp.Core.FSharpOption<System.Type> localType = CollectionExtensions.TryGetOption(locals, name);
                     if (localType == null)
                     {
-                        result = this.tcMember<System.Type>(loc, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(config.cat), name, Typechecker.ReadWrite.Readable);
+                        result = this.tcMember<System.Type>(loc, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(config.ScriptApi), name, Typechecker.ReadWrite.Readable);
                     }
                     else
                     {
@@ -235,7 +235,7 @@ namespace Obbevo.Scripting
                                     Obbevo.IO.TextLocation calleeLoc = call.item1.meta.location;
                                     // A bare identifier call is resolved as a method on the
                                     // script's global type, never as a local.
-                                    result = this.tcMethod(calleeLoc, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(config.cat), calleeIdent.item, args);
+                                    result = this.tcMethod(calleeLoc, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(config.ScriptApi), calleeIdent.item, args);
                                     break;
                                 }
                                 case 2:
@@ -252,7 +252,7 @@ namespace Obbevo.Scripting
                                         Ast.Expression literalExpr = args[1];
                                         System.IComparable literalValue = literal.item;
                                         Ast.Atom atom = logicExpression.item2;
-                                        Typechecker.CompilationPhase phase = config.cas;
+                                        Typechecker.CompilationPhase phase = config.Phase;
                                         Typechecker.CompilationPhase postCompile = Typechecker.CompilationPhase.PostCompile;
                                         // In the post-compile phase counter comparisons should
                                         // already have been turned into standard logic
@@ -272,7 +272,7 @@ namespace Obbevo.Scripting
                                         this.tcType(literalExpr.meta.location, Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(tint), Microsoft.FSharp.Core.FSharpOption<System.Type>.Some(literalValue.GetType()));
                                         if (!(op.IsComparison))
                                         {
-                                            this.error(Typechecker.ErrorCode.InvalidOperator, atom.cer.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Ast.Operator, string>, Microsoft.FSharp.Core.Unit, string, string, Ast.Operator>("Operator '%A' is not a comparision operator, must be in {=,!=,<,>,<=,>=}")).Invoke(op));
+                                            this.error(Typechecker.ErrorCode.InvalidOperator, atom.Meta.location, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Ast.Operator, string>, Microsoft.FSharp.Core.Unit, string, string, Ast.Operator>("Operator '%A' is not a comparision operator, must be in {=,!=,<,>,<=,>=}")).Invoke(op));
                                         }
 
                                         // A counter comparison is boolean even when errors were

@@ -12,10 +12,10 @@ namespace Obbevo.ModuleValues.Scripting
     /// </summary>
     internal static class Ast
     {
-        internal static readonly Meta cfr = new Meta(new TextLocation(TextPosition.Empty, TextPosition.Empty, ""),
+        internal static readonly Meta EmptyMeta = new Meta(new TextLocation(TextPosition.Empty, TextPosition.Empty, ""),
             FSharpList<Obbevo.Scripting.Ast.Atom>.Empty, SetModule.Empty<int>(), SetModule.Empty<GroundAtom>());
-        internal static readonly GroundAtom cfs = new GroundAtom("background", FSharpList<GroundTerm>.Empty);
-        internal static readonly GroundAtom cft = new GroundAtom("modal", FSharpList<GroundTerm>.Empty);
-        internal static readonly GroundAtom cfu = new GroundAtom("special", FSharpList<GroundTerm>.Empty);
+        internal static readonly GroundAtom BackgroundSceneAttribute = new GroundAtom("background", FSharpList<GroundTerm>.Empty);
+        internal static readonly GroundAtom ModalSceneAttribute = new GroundAtom("modal", FSharpList<GroundTerm>.Empty);
+        internal static readonly GroundAtom SpecialSceneAttribute = new GroundAtom("special", FSharpList<GroundTerm>.Empty);
     }
 }
