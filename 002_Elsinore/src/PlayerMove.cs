@@ -194,8 +194,8 @@ public class PlayerMove : MonoBehaviour, IIdentifiable<CharacterId>
       lastInputDir = inputDir;
       bool lastInputVecExceededMin = lastInputDir.magnitude > minInputLength;
 
-      float movex = tracker.PlayerInput.GetAxis(0);
-      float movey = tracker.PlayerInput.GetAxis(1);
+      float movex = tracker.PlayerInput.GetAxis(RewiredConsts.Action.MoveX);
+      float movey = tracker.PlayerInput.GetAxis(RewiredConsts.Action.MoveY);
       inputDir.Set(movex, movey);
 
       float inputVecMagnitude = inputDir.magnitude;
@@ -288,7 +288,7 @@ public class PlayerMove : MonoBehaviour, IIdentifiable<CharacterId>
             var curGamepadTarget = GetCurInteractiveTarget();
             if (curGamepadTarget != null)
             {
-               if (tracker.PlayerInput.GetButtonDown(5))
+               if (tracker.PlayerInput.GetButtonDown(RewiredConsts.Action.Interact))
                {
                   var intac = curGamepadTarget.GetComponent<ISceneInteractable>();
                   if (intac != null) {

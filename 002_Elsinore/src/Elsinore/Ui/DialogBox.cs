@@ -122,7 +122,7 @@ namespace Elsinore.Ui
             // both of those require CloseAction first, so CloseAction is non-null whenever this
             // branch runs. It fires once per press because GetButtonDown is true only on the frame
             // the button goes down.
-            if (wasCloseControlAdded && ObjectTracker.Instance.PlayerInput.GetButtonDown(3))
+            if (wasCloseControlAdded && ObjectTracker.Instance.PlayerInput.GetButtonDown(RewiredConsts.Action.Cancel))
             {
                 CloseAction();
             }

@@ -81,9 +81,9 @@ namespace Elsinore.Ui
 
             // Any release of these three input actions dismisses the current tab's hint. The same
             // delegate is registered three times and removed as one in OnDisable.
-            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, 18);
-            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, 2);
-            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, 3);
+            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, RewiredConsts.Action.AnyClick);
+            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, RewiredConsts.Action.Confirm);
+            player.AddInputEventDelegate(this.OnClickOrPress, Rewired.UpdateLoopType.Update, Rewired.InputActionEventType.ButtonJustReleased, RewiredConsts.Action.Cancel);
         }
 
         private void OnClickOrPress(Rewired.InputActionEventData inputEventData)
@@ -103,11 +103,11 @@ namespace Elsinore.Ui
         {
             var input = ObjectTracker.Instance.PlayerInput;
             var tabDirection = 0;
-            if (input.GetButtonDown(15))
+            if (input.GetButtonDown(RewiredConsts.Action.NextUIMenu))
             {
                 tabDirection = 1;
             }
-            else if (input.GetButtonDown(16))
+            else if (input.GetButtonDown(RewiredConsts.Action.PrevUIMenu))
             {
                 tabDirection = -1;
             }

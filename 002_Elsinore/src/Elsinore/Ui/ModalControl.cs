@@ -22,7 +22,7 @@ namespace Elsinore.Ui
             var pim = ObjectTracker.Instance.PlayerInput;
 
             // Either of these two input actions closes the modal, polled each frame.
-            if (pim.GetButtonDown(3) || pim.GetButtonDown(4))
+            if (pim.GetButtonDown(RewiredConsts.Action.Cancel) || pim.GetButtonDown(RewiredConsts.Action.Pause))
             {
                 transitioner.CloseSelf();
             }

@@ -23,7 +23,7 @@ namespace Obbevo.Console
         void Update() {
             
             // Toggling only works in debug mode.
-            if (GameInitialization.IsDebugMode && ObjectTracker.Instance.PlayerInput.GetButtonDown(17)) {
+            if (GameInitialization.IsDebugMode && ObjectTracker.Instance.PlayerInput.GetButtonDown(RewiredConsts.Action.Console)) {
                 var pressed = !IsActive;
 
                 canvas.gameObject.SetActive(pressed);
