@@ -15,10 +15,8 @@ namespace Obbevo.Scripting
 
     public object Evaluate(Expression expression, Environment env)
     {
-      var self = this;
-
       // The state has no statement stack, so only the expression itself is evaluated.
-      return Interpretation.evaluate(self.newContext(env, new Interpretation.State(null)), expression);
+      return Interpretation.evaluate(newContext(env, new Interpretation.State(null)), expression);
     }
 
     public Scene GetScene(string sceneName)
@@ -28,34 +26,26 @@ namespace Obbevo.Scripting
 
     public InterpreterResult[] ExecuteScene(Scene scene, Environment env)
     {
-      var self = this;
-
-      return self.executeAll(new Serialization.JsonConverters2.ExecuteStatement(), self.startScene(scene, env), false);
+      return executeAll(new Serialization.JsonConverters2.ExecuteStatement(), startScene(scene, env), false);
     }
 
     public InterpreterResult[] ExecuteSceneWithError(Scene scene, Environment env)
     {
-      var self = this;
-
-      return self.executeAll(new Serialization.JsonConverters2.ExecuteStatementAlt(), self.startScene(scene, env), true);
+      return executeAll(new Serialization.JsonConverters2.ExecuteStatementAlt(), startScene(scene, env), true);
     }
 
     public void ExecuteSceneWithNoActions(Scene scene, Environment env)
     {
-      var self = this;
-
-      var context = self.startScene(scene, env);
+      var context = startScene(scene, env);
       // The context is rebuilt with its last flag set to false, unlike the contexts made by
       // newContext, which pass true.
-      self.executeAllWithNoActions<Interpretation.Result>(new Serialization.JsonConverters2.ExecuteStatementCopy(), new Interpretation.Context(context.environment, context.state, context.scenes, false), false);
+      executeAllWithNoActions<Interpretation.Result>(new Serialization.JsonConverters2.ExecuteStatementCopy(), new Interpretation.Context(context.environment, context.state, context.scenes, false), false);
       return;
     }
 
     public RuntimeAction[] ExecuteOnlyActions(Scene scene, Environment env)
     {
-      var self = this;
-
-      var results = self.executeAll(new Serialization.JsonConverters2.ActionOnlyExecutor(), self.startScene(scene, env), false);
+      var results = executeAll(new Serialization.JsonConverters2.ActionOnlyExecutor(), startScene(scene, env), false);
       if (results == null)
         throw new ArgumentNullException("array");
       else
@@ -78,10 +68,9 @@ namespace Obbevo.Scripting
 
     internal Interpretation.Context startScene(Scene scene, Environment env)
     {
-      var self = this;
       // The scene's statements are loaded into a fresh mutable stack, so each run starts from the
       // full scene.
-      return self.newContext(env, new Interpretation.State(new Obbevo.Collections.MutableStack<Ast.Statement>(scene.statements)));
+      return newContext(env, new Interpretation.State(new Obbevo.Collections.MutableStack<Ast.Statement>(scene.statements)));
     }
 
     /// <summary>
