@@ -164,6 +164,13 @@ scene Ghost {
     private Obbevo.GroundAtom allocated_2 = new Obbevo.GroundAtom(""met"", Microsoft.FSharp.Collections.ListModule.OfArray(new Obbevo.GroundTerm[]{Obbevo.GroundTerm.NewFunction(""ghost"", new Obbevo.GroundTerm[]{})}));
 }
 ".Replace("@MET", MetIndex.ToString()), code);
+
+      // A local holding an enum declared inside a class is written as C# names it.
+      config = new CodeGenerator.GeneratorConfig(Domain(), "GhostGenerated", Parse(OneStatement("stage Wave(Folder);")), typeof(ScriptApi), typeof(StageApi),
+        MapModule.OfArray(new[] { Tuple.Create("Folder", (object)System.Environment.SpecialFolder.Desktop) }), "");
+      writer = new StringWriter();
+      CodeGenerator.Generate(writer, config);
+      Assert.Contains("this._stageApi.Wave(System.Environment.SpecialFolder.Desktop)", writer.ToString());
     }
 
     [Fact]

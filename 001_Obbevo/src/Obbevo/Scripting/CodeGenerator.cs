@@ -1020,7 +1020,7 @@ public static partial class CodeGenerator
           CodeGenerator.Serializer.serializeExpressionT(false, writer, Ast.ExpressionT.NewLiteral((IComparable) o));
         else if (typ.IsEnum)
         {
-          writer.Write(typ.FullName);
+          writer.Write(typ.FullName.Replace('+', '.'));
           writer.Write('.');
           writer.Write(o.ToString());
         }
