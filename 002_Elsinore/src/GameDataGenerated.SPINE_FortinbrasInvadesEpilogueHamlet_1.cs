@@ -65,9 +65,9 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeTo(Elsinore.Game.FadeColor.Black, 0.2f), FSharpOption<string>.None, null);
         addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.FadeFrom(Elsinore.Game.FadeColor.Black, 0.6f), FSharpOption<string>.None, null);
         addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("hamlet"), FSharpOption<string>.None, FSharpOption<string>.None, "Today, I want to begin something new. Fortinbras will return soon to make the word official.")), FSharpOption<string>.None, null);
-        // This is the first of three endings, chosen by allocated_1293, then allocated_484, then
-        // neither. Every arm ends with assertLogic(1047), assertLogic(3968) and an EndingGameOver
-        // for END_FortinbrasPeaceful. Only the full curtain-call arm uses the "Continue?" text.
+        // The ending is chosen by allocated_1293, then allocated_484, then the arms below. Every
+        // arm ends with assertLogic(1047), assertLogic(3968) and an EndingGameOver for
+        // END_FortinbrasPeaceful. Only the full curtain-call arm uses the "Continue?" text.
         if (holds(allocated_1293))
         {
             // Music is silenced before the white fade so the fate sound plays alone. The scene
@@ -1536,17 +1536,10 @@ public partial class GameDataGenerated : Obbevo.Scripting.CodeGenerator.Generate
             assertLogic(3968);
             addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.EndingGameOver(new Elsinore.Game.EndingId("END_FortinbrasPeaceful"),"Pulled back through time."), FSharpOption<string>.None, null);
         }
-        else
-        {
-            assertLogic(1047);
-            assertLogic(3968);
-            addStage(Obbevo.Scripting.Ast.StageDirectionBlockType.Default, _stageApi.EndingGameOver(new Elsinore.Game.EndingId("END_FortinbrasPeaceful"),"Pulled back through time."), FSharpOption<string>.None, null);
-        }
-
-        // A second chain that runs after the first one, checking allocated_1252, then
-        // allocated_1765, then allocated_1766. Each arm again records 1047 and 3968 and queues
-        // EndingGameOver, so every run gets one ending entry from each chain.
-        if (holds(allocated_1252))
+        // When neither holds, the chain goes on with allocated_1252, then allocated_1765, then
+        // allocated_1766, and otherwise the last arm. Each arm records 1047 and 3968 and queues
+        // EndingGameOver, so every run gets one ending entry.
+        else if (holds(allocated_1252))
         {
             // Unlike the other arms, this one uses its own ending text.
             addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction(("ophelia"), allocated_0, FSharpOption<string>.None, "(B-but, I'm still alive. Even though they're all...)")), FSharpOption<string>.None, null);
