@@ -61,8 +61,6 @@ public partial class GameDataGenerated : GeneratedInterpreterBase<IScriptApi, IS
       addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", allocated_0, null, "Don\'t apologize. You\'ve done everything I asked. And you\'ve showed me kindness.")), null, null);
       addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", allocated_0, null, "The invasion comes for us all soon enough, but when the dust has settled, I know at least that you and I will be all right.")), null, null);
     } else {
-      // This line also ends the other branch; it appears twice so each branch has its own copy.
-      addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", allocated_0, null, "The invasion comes for us all soon enough, but when the dust has settled, I know at least that you and I will be all right.")), null, null);
       addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", null, null, "With Claudius dead, Fortinbras has assured my father that Elsinore will fall all the more swiftly.")), null, null);
       addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", null, null, "He will liberate the castle tomorrow and formally place it under Norwegian rule.")), null, null);
       addDialogue(Obbevo.Scripting.RuntimeAction.NewDialogue(new Obbevo.Scripting.DialogueAction("brit", null, null, "And now, at last, I am free.")), null, null);
