@@ -38,12 +38,12 @@ namespace Elsinore.Game
                 }
             }
 
-            // NotesUpdate events must be triggered each turn.
+            // Automatic events must be triggered each turn.
             foreach (Scheduler.EventInfo info in gs.Schedule.EventState)
             {
                 EventState eventState = info.eventState;
                 EventTrigger trigger = info.primitiveEvent.Trigger;
-                // Only untriggered NotesUpdate events about to be entered fire, so each fires at
+                // Only untriggered Automatic events awaiting their trigger fire, so each fires at
                 // most once per pass.
                 if (eventState.IsAwaitingTrigger
                     && trigger == EventTrigger.Automatic
